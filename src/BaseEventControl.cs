@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty base for UI event controls.
+/// </summary>
+public class BaseEventControl : MonoBehaviour {
+}

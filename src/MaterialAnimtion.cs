@@ -1,0 +1,97 @@
+using System;
+using UnityEngine;
+
+public class MaterialAnimtion : MonoBehaviour
+{
+	[SerializeField]
+	private bool autoAnim;
+
+	[SerializeField]
+	private float autoSpeed = 0.01f;
+
+	[SerializeField]
+	private bool xAnim;
+
+	protected bool bEnableAnim;
+
+	protected bool bEnableAotuUpdate;
+
+	protected Material mMat;
+
+	protected Vector2 mOffset = Vector2.zero;
+
+	public void EnableAnim(bool Enable, Vector2 Offset)
+	{
+		bEnableAnim = Enable;
+		mOffset = Offset;
+	}
+
+	public void EnableAotuUpdate(bool Enable)
+	{
+		bEnableAotuUpdate = Enable;
+	}
+
+	/// <summary>
+	/// Every material whose name contains the text is reset to offset zero, and the last match is
+	/// the one animated.
+	/// </summary>
+	public void SetMatName(string MatNameLower)
+	{
+		Material[] materials = base.GetComponent<Renderer>().materials;
+		if (materials.Length > 0)
+		{
+			Material[] array = materials;
+			foreach (Material material in array)
+			{
+				if (material.name.ToLower().Contains(MatNameLower))
+				{
+					mMat = material;
+					mMat.SetTextureOffset("_MainTex", Vector2.zero);
+				}
+			}
+		}
+		else
+		{
+			// No materials means nothing to scroll, so the component removes itself.
+			UnityEngine.Object.Destroy(this);
+		}
+	}
+
+	public void Update()
+	{
+		if (autoAnim)
+		{
+			if (mMat == null)
+			{
+				Renderer component = base.GetComponent<MeshRenderer>();
+				if (component == null)
+				{
+					component = base.GetComponent<SkinnedMeshRenderer>();
+				}
+				// Unity adds " (Instance)" to cloned material names, and Contains still finds the
+				// lowercased name.
+				SetMatName(component.material.name.ToLower());
+			}
+			// The step scales with frame time: speed 0.01 moves the offset by 1 per second.
+			float num = autoSpeed * Time.deltaTime * 100f;
+			if (xAnim)
+			{
+				EnableAnim(true, new Vector2(num, 0f));
+			}
+			else
+			{
+				EnableAnim(true, new Vector2(0f, num));
+			}
+		}
+		if (mMat != null && bEnableAnim)
+		{
+			Vector2 textureOffset = mMat.GetTextureOffset("_MainTex");
+			mMat.SetTextureOffset("_MainTex", textureOffset + mOffset);
+		}
+		// Without auto update EnableAnim applies a single step and is then switched off.
+		if (!bEnableAotuUpdate)
+		{
+			bEnableAnim = false;
+		}
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty template control on BaseUIControl.
+/// </summary>
+public class TemplateLogicControl : BaseUIControl {
+}

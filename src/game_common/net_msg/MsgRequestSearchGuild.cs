@@ -1,0 +1,51 @@
+using ProtoBuf;
+using System;
+using System.ComponentModel;
+
+
+namespace game_common.net_msg
+{
+	/// <summary>
+	/// Request to search guilds by name. An empty name is not sent at all.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name="MsgRequestSearchGuild")]
+	public class MsgRequestSearchGuild : global::ProtoBuf.Net.Msg
+	{
+		public MsgRequestSearchGuild()
+		{
+			// Identifier that routes this message type. It must match the peer's value.
+			_MsgId = 3182834505; 
+		}
+		[global::ProtoBuf.ProtoMember(1, IsRequired = false, Name = "name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue("")]
+		public string name = "";
+
+		public override void Read(ProtoBuf.ProtoReader reader)
+		{
+				int num;
+				while ((num = reader.ReadFieldHeader()) > 0)
+				{
+					switch (num)
+					{
+					case 1:
+						name = reader.ReadString();
+						break;
+					default:
+						reader.SkipField();
+						break;
+					}
+				}
+		}
+
+		public override void Write(ProtoBuf.ProtoWriter writer)
+		{
+				// A field 1 with empty content is never written, so the receiver sees an empty
+				// name exactly as if it were absent.
+				if (name != "")
+				{
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
+					global::ProtoBuf.ProtoWriter.WriteString(name, writer);
+				}
+		}
+	}
+}
