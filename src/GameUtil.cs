@@ -7,8 +7,6 @@ using OzNet.Client;
 
 using game_common;
 using game_common.net_msg;
-using game_common.net_model;
-using game_common.table_structure;
 
 public static class GameUtil
 {

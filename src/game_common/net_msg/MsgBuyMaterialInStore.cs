@@ -1,5 +1,4 @@
 using System;
-using PureMVC.Patterns;
 using System.ComponentModel;
 
 using ProtoBuf;
