@@ -14,7 +14,7 @@ public class NetworkTests : EngineTest
         OzTcpClient client = OzTcpClient.instance;
         if (events != null) client.connectResultHandler += b => events.Add(b);
         client.Connect("127.0.0.1", server.Port);
-        Assert.True(Pump(() => client.isConnected, () => client.Update(0)));
+        Assert.True(Pump(() => client.IsLinking(), () => client.Update(0)));
         return client;
     }
 

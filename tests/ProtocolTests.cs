@@ -12,7 +12,7 @@ public class ProtocolTests : EngineTest
     {
         OzTcpClient client = OzTcpClient.instance;
         client.Connect("127.0.0.1", server.Port);
-        Assert.True(Pump(() => client.isConnected, () => client.Update(0)));
+        Assert.True(Pump(() => client.IsLinking(), () => client.Update(0)));
         return client;
     }
 
