@@ -45,7 +45,8 @@ public enum MatchState
     BattleTeam,
     BattleLegion,
     Matching,
-    UnMatching
+    UnMatching,
+    IDLE = None
 
 }
 

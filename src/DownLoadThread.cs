@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System;
-using LuaInterface;
 
 public class DownLoadThread
 {

@@ -286,7 +286,8 @@ public class LoginController : MonoBehaviour
         if (mDownloadProgress.IsShowProgress)
             return;
         UpdateLoginStep("登陆游戏服务器");
-
+        // A non-Android login types its account into the login layout; its login button goes on (OnRequestLogin).
+        if (Application.platform != RuntimePlatform.Android) { if (mNameInput == null) LayoutLogin(); else ReadCacheData(); return; }
         GameSceneManager.instance.OnRequestLoginServer();
     }
     #endregion
@@ -496,7 +497,7 @@ public class LoginController : MonoBehaviour
         {
             suid = mAccountName,
             username = mAccountName,
-            timestamp = "mAccountName",
+            timestamp = mAccountName,
             verifyToken = string.Empty
         };
         string ip = info.ip;

@@ -5,6 +5,7 @@ public enum MEG_BOX_TYPE
 {
     NONE,
     BATTLE,
-    FRIEND
+    FRIEND,
+    TYPE_0 = NONE
 	
 }

@@ -67,7 +67,7 @@ public class NestPrefab : MonoBehaviour
         // Parenting happens before ExResetLocal so that the reset is applied to local values under
         // this transform.
         mNestPrefabGO.transform.parent = transform;
-        mNestPrefabGO.transform.ExResetLocal();
+        mNestPrefabGO.transform.ExResetLocal_();
 
         // Shifts the NGUI widget depths of the new instance by adjustDepth, so it can be layered
         // against its siblings.
@@ -125,16 +125,16 @@ public class NestPrefab : MonoBehaviour
     {
         if(Application.isPlaying)
         {
-            gameObject.ExDestroyChildren();
+            gameObject.ExDestroyChildren_();
         }
         else
         {
-            gameObject.ExDestroyChildrenImmediate();
+            gameObject.ExDestroyChildrenImmediate_();
         }
         
         // Detaching is needed because Destroy is deferred to the end of the frame, and without it
         // the old children would still be under this transform during this frame.
-        gameObject.ExDetachChildren();
+        gameObject.ExDetachChildren_();
     
     }
 }
@@ -192,7 +192,7 @@ public class NestPrefabLite : MonoBehaviour
         mNestPrefabGO = Instantiate(prefab) as GameObject;
         mNestPrefabGO.name = NestPrefabConfig.NEST_PREFAB_GO_NAME;
         mNestPrefabGO.transform.parent = transform;
-        mNestPrefabGO.transform.ExResetLocal();
+        mNestPrefabGO.transform.ExResetLocal_();
 
         
         if (moveComponents)
@@ -238,14 +238,14 @@ public class NestPrefabLite : MonoBehaviour
     {
         if(Application.isPlaying)
         {
-            gameObject.ExDestroyChildren();
+            gameObject.ExDestroyChildren_();
         }
         else
         {
-            gameObject.ExDestroyChildrenImmediate();
+            gameObject.ExDestroyChildrenImmediate_();
         }
         
-        gameObject.ExDetachChildren();
+        gameObject.ExDetachChildren_();
     
     }
 }

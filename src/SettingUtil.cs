@@ -90,7 +90,7 @@ public class SettingUtil
             if (DungeonManager.instance != null){
                 if (DungeonManager.instance.BattleType == BattleType.LEGION_WAR_1 ||
                     DungeonManager.instance.BattleType == BattleType.LEGION_WAR_2) {
-                    Dialog.Alert("军团战期间不能开启自动瞄准", Color.white, Dialog.AlertType.TOP, DialogFadeType.ToUp, 3f);
+                    Dialog.Alert("军团战期间不能开启自动瞄准", Color.white, AlertType.TOP, DialogFadeType.ToUp, 3f);
                     return;
                 }
             }
@@ -120,7 +120,7 @@ public class SettingUtil
             if (DungeonManager.instance != null){
                 if (DungeonManager.instance.BattleType == BattleType.LEGION_WAR_1 ||
                     DungeonManager.instance.BattleType == BattleType.LEGION_WAR_2) {
-                    Dialog.Alert("军团战期间不能开启镜头回正", Color.white, Dialog.AlertType.TOP, DialogFadeType.ToUp, 3f);
+                    Dialog.Alert("军团战期间不能开启镜头回正", Color.white, AlertType.TOP, DialogFadeType.ToUp, 3f);
                     return;
                 }
             }

@@ -32,7 +32,7 @@ public class StartController : MonoBehaviour
 
     void Start()
     {
-        requestLoader = base.gameObject.AddComponent<HttpRequestLoader>();
+        requestLoader = base.gameObject.AddComponent<OzLoader>();
         LoginAdapter.OnCheckVersion += OnCheckVersionFail;
         GameSceneManager.OnDownloadFullApk += DownLoadFullApk;
         //如果分辨率过高则强制压低

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using OzSDK.Event;
 using UnityEngine;
 
-public class ViewManager
+public partial class ViewManager
 {
     /// <summary>
     /// Receives the new view id after ViewState has already changed.

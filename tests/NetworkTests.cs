@@ -88,4 +88,33 @@ public class NetworkTests : EngineTest
         Assert.True(Pump(() => !client.isConnected, () => client.Update(0)));
         Assert.Equal(new[] { true, false }, events);
     }
+
+    [Fact]
+    public void ConnectToAClosedPortIsReportedAsFailed()
+    {
+        var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        var events = new List<bool>();
+        OzTcpClient client = OzTcpClient.instance;
+        client.connectResultHandler += b => events.Add(b);
+        client.Connect("127.0.0.1", port);
+        Assert.True(Pump(() => events.Count > 0, () => client.Update(0)));
+        Assert.Equal(new[] { false }, events);
+        Assert.False(client.isConnected);
+    }
+
+    [Fact]
+    public void NoPongFor30SecondsClosesTheLink()
+    {
+        using var server = new FrameServer(); // reads pings, never answers
+        var events = new List<bool>();
+        OzTcpClient client = Connect(server, events);
+        for (int i = 0; i < 6; i++) client.Update(5.0f);
+        Assert.True(client.isConnected);
+        client.Update(0.5f);
+        Assert.False(client.isConnected);
+        Assert.Equal(new[] { true, false }, events);
+    }
 }

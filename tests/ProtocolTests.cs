@@ -69,7 +69,7 @@ public class ProtocolTests : EngineTest
         var factory = new MsgFactory();
         new OzFactoryRegistorImpl().Register(factory);
         var types = typeof(Msg).Assembly.GetTypes()
-            .Where(t => t.IsSubclassOf(typeof(Msg)) && t.Name != "MsgConnected" && t.Name != "NotifyEscGame").ToList();
+            .Where(t => t.IsSubclassOf(typeof(Msg)) && t.Namespace == "game_common.net_msg").ToList();
         Assert.Equal(305, types.Count);
         foreach (var t in types)
         {

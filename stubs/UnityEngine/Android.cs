@@ -14,24 +14,11 @@ namespace UnityEngine
         public T Call<T>(string methodName, params object[] args) => default;
         public void CallStatic(string methodName, params object[] args) { }
         public T CallStatic<T>(string methodName, params object[] args) => default;
-        public T Get<T>(string fieldName) => default;
-        public void Set<T>(string fieldName, T val) { }
         public T GetStatic<T>(string fieldName) => default;
-        public void SetStatic<T>(string fieldName, T val) { }
-        public IntPtr GetRawObject() => IntPtr.Zero;
-        public IntPtr GetRawClass() => IntPtr.Zero;
         public void Dispose() { }
     }
     public class AndroidJavaClass : AndroidJavaObject
     {
         public AndroidJavaClass(string className) { ClassName = className; }
     }
-    public class AndroidJavaProxy
-    {
-        public readonly string javaInterface;
-        public AndroidJavaProxy(string javaInterface) { this.javaInterface = javaInterface; }
-        public virtual AndroidJavaObject Invoke(string methodName, object[] args) => null;
-    }
-    public delegate void AndroidJavaRunnable();
-    public sealed class AndroidJavaException : Exception { public AndroidJavaException(string message) : base(message) { } }
 }

@@ -12,9 +12,6 @@ namespace UnityEngine
 {
     public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
     public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
-    public enum QueueMode { CompleteOthers = 0, PlayNow = 2 }
-    public enum AnimationBlendMode { Blend = 0, Additive = 1 }
-    public enum AnimationCullingType { AlwaysAnimate = 0, BasedOnRenderers = 1, BasedOnClipBounds = 2, BasedOnUserBounds = 3 }
 
     public struct Keyframe
     {
@@ -103,7 +100,6 @@ namespace UnityEngine
         public float frameRate { get; set; } = 60f;
         public WrapMode wrapMode { get; set; }
         public bool legacy { get; set; } = true;
-        public Bounds localBounds { get; set; }
         public AnimationEvent[] events { get => m_Events.ToArray(); set { m_Events.Clear(); if (value != null) m_Events.AddRange(value); } }
         public void SetCurve(string relativePath, Type type, string propertyName, AnimationCurve curve)
         {
@@ -116,9 +112,7 @@ namespace UnityEngine
         public void SampleAnimation(GameObject go, float time) => AnimationPlayer.Sample(this, go, time);
     }
 
-    public class TrackedReference { }
-
-    public sealed class AnimationState : TrackedReference
+    public sealed class AnimationState
     {
         internal Animation m_Owner;
         internal float m_PrevTime;
@@ -133,11 +127,6 @@ namespace UnityEngine
         public float length => clip?.length ?? 0f;
         public float weight { get; set; } = 1f;
         public WrapMode wrapMode { get; set; }
-        public int layer { get; set; }
-        public AnimationBlendMode blendMode { get; set; }
-        public void AddMixingTransform(Transform mix) { }
-        public void AddMixingTransform(Transform mix, bool recursive) { }
-        public void RemoveMixingTransform(Transform mix) { }
     }
 
     public sealed class Animation : Behaviour, IEnumerable
@@ -150,10 +139,6 @@ namespace UnityEngine
         public AnimationClip clip { get; set; }
         public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
-        public bool animatePhysics { get; set; }
-        public bool animateOnlyIfVisible { get; set; }
-        public AnimationCullingType cullingType { get; set; }
-        public Bounds localBounds { get; set; }
         public bool isPlaying => m_States.Any(s => s.enabled);
 
         public AnimationState this[string name] => m_States.FirstOrDefault(s => s.name == name);
@@ -196,21 +181,12 @@ namespace UnityEngine
         public void CrossFade(string animation) => Play(animation);
         public void CrossFade(string animation, float fadeLength) => Play(animation);
         public void CrossFade(string animation, float fadeLength, PlayMode mode) => Play(animation);
-        public AnimationState PlayQueued(string animation) { Play(animation); return this[animation]; }
-        public AnimationState PlayQueued(string animation, QueueMode queue) => PlayQueued(animation);
-        public AnimationState PlayQueued(string animation, QueueMode queue, PlayMode mode) => PlayQueued(animation);
-        public AnimationState CrossFadeQueued(string animation) => PlayQueued(animation);
-        public AnimationState CrossFadeQueued(string animation, float fadeLength) => PlayQueued(animation);
-        public void Blend(string animation) => Play(animation);
-        public void Blend(string animation, float targetWeight) => Play(animation);
-        public void Blend(string animation, float targetWeight, float fadeLength) => Play(animation);
         public void Stop() { foreach (var s in m_States) { s.enabled = false; s.time = 0f; } }
         public void Stop(string name) { var s = this[name]; if (s != null) { s.enabled = false; s.time = 0f; } }
         public void Rewind() { foreach (var s in m_States) s.time = 0f; }
         public void Rewind(string name) { var s = this[name]; if (s != null) s.time = 0f; }
         public bool IsPlaying(string name) => this[name]?.enabled == true;
         public void Sample() { foreach (var s in m_States.Where(x => x.enabled)) AnimationPlayer.Sample(s.clip, gameObject, s.time); }
-        public void SyncLayer(int layer) { }
 
         internal void Tick(float dt)
         {
@@ -336,68 +312,18 @@ namespace UnityEngine
         }
     }
 
-    // ---------------- Animator: parameters only ----------------
-    public class RuntimeAnimatorController : Object { public AnimationClip[] animationClips => new AnimationClip[0]; }
-    public enum AnimatorCullingMode { AlwaysAnimate = 0, CullUpdateTransforms = 1, CullCompletely = 2 }
-    public enum AnimatorUpdateMode { Normal = 0, AnimatePhysics = 1, UnscaledTime = 2 }
-    public struct AnimatorStateInfo
-    {
-        internal int m_Hash;
-        internal float m_Time;
-        public bool IsName(string name) => m_Hash == Animator.StringToHash(name);
-        public int nameHash => m_Hash;
-        public int shortNameHash => m_Hash;
-        public int fullPathHash => m_Hash;
-        public float normalizedTime => m_Time;
-        public float length => 0f;
-        public bool loop => false;
-        public bool IsTag(string tag) => false;
-    }
+    // ---------------- Animator: parameters and state name only ----------------
     public sealed class Animator : Behaviour
     {
-        readonly Dictionary<int, object> m_Params = new Dictionary<int, object>();
-        int m_State;
-        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+        readonly Dictionary<string, object> m_Params = new Dictionary<string, object>();
         public float speed { get; set; } = 1f;
-        public bool applyRootMotion { get; set; }
-        public AnimatorCullingMode cullingMode { get; set; }
-        public AnimatorUpdateMode updateMode { get; set; }
-        public int layerCount => 1;
-        public bool isInitialized => true;
-        public static int StringToHash(string name) { unchecked { int h = 17; foreach (char c in name ?? "") h = h * 31 + c; return h; } }
-        T Get<T>(int id) => m_Params.TryGetValue(id, out var v) && v is T t ? t : default;
-        public void SetBool(string name, bool v) => m_Params[StringToHash(name)] = v;
-        public void SetBool(int id, bool v) => m_Params[id] = v;
-        public bool GetBool(string name) => Get<bool>(StringToHash(name));
-        public bool GetBool(int id) => Get<bool>(id);
-        public void SetFloat(string name, float v) => m_Params[StringToHash(name)] = v;
-        public void SetFloat(string name, float v, float dampTime, float deltaTime) => SetFloat(name, v);
-        public void SetFloat(int id, float v) => m_Params[id] = v;
-        public float GetFloat(string name) => Get<float>(StringToHash(name));
-        public float GetFloat(int id) => Get<float>(id);
-        public void SetInteger(string name, int v) => m_Params[StringToHash(name)] = v;
-        public void SetInteger(int id, int v) => m_Params[id] = v;
-        public int GetInteger(string name) => Get<int>(StringToHash(name));
-        public int GetInteger(int id) => Get<int>(id);
-        public void SetTrigger(string name) => m_Params[StringToHash(name)] = true;
-        public void SetTrigger(int id) => m_Params[id] = true;
-        public void ResetTrigger(string name) => m_Params[StringToHash(name)] = false;
-        public void ResetTrigger(int id) => m_Params[id] = false;
-        public void Play(string stateName) => m_State = StringToHash(stateName);
+        internal string m_State = "";
+        public void SetBool(string name, bool v) => m_Params[name] = v;
+        public bool GetBool(string name) => m_Params.TryGetValue(name, out var v) && v is bool b && b;
+        public void SetTrigger(string name) => m_Params[name] = true;
+        public void SetFloat(string name, float v) => m_Params[name] = v;
+        public void SetInteger(string name, int v) => m_Params[name] = v;
+        public void Play(string stateName) => m_State = stateName ?? "";
         public void Play(string stateName, int layer) => Play(stateName);
-        public void Play(string stateName, int layer, float normalizedTime) => Play(stateName);
-        public void Play(int stateNameHash) => m_State = stateNameHash;
-        public void Play(int stateNameHash, int layer) => m_State = stateNameHash;
-        public void Play(int stateNameHash, int layer, float normalizedTime) => m_State = stateNameHash;
-        public void CrossFade(string stateName, float transitionDuration) => Play(stateName);
-        public void CrossFade(string stateName, float transitionDuration, int layer) => Play(stateName);
-        public void CrossFade(string stateName, float transitionDuration, int layer, float normalizedTime) => Play(stateName);
-        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer) => new AnimatorStateInfo { m_Hash = m_State, m_Time = 1f };
-        public AnimatorStateInfo GetNextAnimatorStateInfo(int layer) => new AnimatorStateInfo();
-        public bool IsInTransition(int layer) => false;
-        public void Update(float deltaTime) { }
-        public void Rebind() { }
-        public void SetLayerWeight(int layer, float weight) { }
-        public float GetLayerWeight(int layer) => 1f;
     }
 }

@@ -22,7 +22,6 @@ namespace UnityEngine
         public Component GetComponent(Type type) => m_GameObject.GetComponent(type);
         public T GetComponent<T>() => m_GameObject.GetComponent<T>();
         public Component GetComponent(string type) => m_GameObject.GetComponent(type);
-        public bool TryGetComponent<T>(out T c) => m_GameObject.TryGetComponent(out c);
         public Component[] GetComponents(Type type) => m_GameObject.GetComponents(type);
         public T[] GetComponents<T>() => m_GameObject.GetComponents<T>();
         public void GetComponents<T>(List<T> results) => m_GameObject.GetComponents(results);
@@ -38,8 +37,6 @@ namespace UnityEngine
         public void GetComponentsInChildren<T>(bool includeInactive, List<T> results) => m_GameObject.GetComponentsInChildren(includeInactive, results);
         public Component GetComponentInParent(Type t) => m_GameObject.GetComponentInParent(t);
         public T GetComponentInParent<T>() => m_GameObject.GetComponentInParent<T>();
-        public Component[] GetComponentsInParent(Type t, bool includeInactive = false) => m_GameObject.GetComponentsInParent(t, includeInactive);
-        public T[] GetComponentsInParent<T>(bool includeInactive = false) => m_GameObject.GetComponentsInParent<T>(includeInactive);
 
         public void SendMessage(string methodName) => m_GameObject.SendMessage(methodName);
         public void SendMessage(string methodName, object value) => m_GameObject.SendMessage(methodName, value);
@@ -61,11 +58,7 @@ namespace UnityEngine
         public Animation animation => GetComponent<Animation>();
         public AudioSource audio => GetComponent<AudioSource>();
         public Camera camera => GetComponent<Camera>();
-        public Light light => GetComponent<Light>();
         public ParticleSystem particleSystem => GetComponent<ParticleSystem>();
-        public ParticleEmitter particleEmitter => GetComponent<ParticleEmitter>();
-        public GUIText guiText => GetComponent<GUIText>();
-        public GUITexture guiTexture => GetComponent<GUITexture>();
     }
 
     public class Behaviour : Component
@@ -90,13 +83,10 @@ namespace UnityEngine
         internal bool m_Awoken, m_OnEnableCalled, m_Started, m_StartQueued;
         internal readonly List<Coroutine> m_Coroutines = new List<Coroutine>();
 
-        public bool useGUILayout { get; set; } = true;
-        public bool runInEditMode { get; set; }
 
         public static void print(object message) => Debug.Log(message);
 
         public Coroutine StartCoroutine(IEnumerator routine) => Coroutines.Start(this, routine, null);
-        public Coroutine StartCoroutine_Auto(IEnumerator routine) => StartCoroutine(routine);
         public Coroutine StartCoroutine(string methodName) => StartCoroutine(methodName, null);
         public Coroutine StartCoroutine(string methodName, object value)
         {

@@ -13,31 +13,18 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static bool isDebugBuild => true;
-        public static bool developerConsoleVisible { get; set; }
 
         public static void Log(object message) => Write(LogType.Log, message, null);
         public static void Log(object message, Object context) => Write(LogType.Log, message, null);
-        public static void LogFormat(string format, params object[] args) => Write(LogType.Log, string.Format(format, args), null);
         public static void LogWarning(object message) => Write(LogType.Warning, message, null);
         public static void LogWarning(object message, Object context) => Write(LogType.Warning, message, null);
-        public static void LogWarningFormat(string format, params object[] args) => Write(LogType.Warning, string.Format(format, args), null);
         public static void LogError(object message) => Write(LogType.Error, message, null);
         public static void LogError(object message, Object context) => Write(LogType.Error, message, null);
-        public static void LogErrorFormat(string format, params object[] args) => Write(LogType.Error, string.Format(format, args), null);
         public static void LogException(Exception exception) => Write(LogType.Exception, exception.GetType().Name + ": " + exception.Message, exception.StackTrace ?? "");
         public static void LogException(Exception exception, Object context) => LogException(exception);
-        public static void Assert(bool condition) { if (!condition) Write(LogType.Assert, "Assertion failed", null); }
-        public static void Assert(bool condition, object message) { if (!condition) Write(LogType.Assert, message, null); }
+        public static void ClearDeveloperConsole() { }
         public static void DrawLine(Vector3 start, Vector3 end) { }
         public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration, bool depthTest) { }
-        public static void DrawRay(Vector3 start, Vector3 dir) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration) { }
-        public static void Break() { }
-        public static void ClearDeveloperConsole() { }
 
         static readonly object s_Lock = new object();
         [ThreadStatic] static bool s_InHandler;
@@ -55,7 +42,7 @@ namespace UnityEngine
                 }
             if (s_InHandler) return;
             s_InHandler = true;
-            try { Application.DispatchLog(text, stack ?? StackTraceUtility.ExtractStackTrace(), type); }
+            try { Application.DispatchLog(text, stack, type); }
             catch (Exception e) { Console.Out.WriteLine("log handler failed: " + e.Message); }
             finally { s_InHandler = false; }
         }
@@ -64,7 +51,6 @@ namespace UnityEngine
     public static class StackTraceUtility
     {
         public static string ExtractStackTrace() => new StackTrace(1, true).ToString();
-        public static string ExtractStringFromException(object exception) => exception?.ToString() ?? "";
     }
 
     public static class Time
@@ -74,17 +60,10 @@ namespace UnityEngine
         public static float deltaTime { get; private set; }
         public static float unscaledTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }
-        public static float timeSinceLevelLoad => time - s_LevelLoadTime;
-        public static float fixedTime => time;
         public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float smoothDeltaTime => deltaTime;
-        public static float maximumDeltaTime { get; set; } = 0.3333333f;
         public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; private set; }
-        public static int renderedFrameCount => frameCount;
-        public static int captureFramerate { get; set; }
         public static float realtimeSinceStartup => (float)s_Clock.Elapsed.TotalSeconds;
-        static float s_LevelLoadTime;
 
         internal static void Advance(float dt)
         {
@@ -94,13 +73,11 @@ namespace UnityEngine
             deltaTime = dt * timeScale;
             time += deltaTime;
         }
-        internal static void OnLevelLoaded() => s_LevelLoadTime = time;
         internal static void Reset()
         {
             time = deltaTime = unscaledTime = unscaledDeltaTime = 0f;
             frameCount = 0;
             timeScale = 1f;
-            s_LevelLoadTime = 0f;
         }
     }
 
@@ -111,8 +88,6 @@ namespace UnityEngine
         WebGLPlayer = 17, WP8Player = 18, MetroPlayerX86 = 19, WSAPlayerX86 = 19
     }
     public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
-    public enum ThreadPriority { Low = 0, BelowNormal = 1, Normal = 2, High = 4 }
-    public enum SystemLanguage { Chinese = 6, English = 10, Japanese = 22, Korean = 23, ChineseSimplified = 40, ChineseTraditional = 41, Unknown = 42 }
 
     public static class Application
     {
@@ -124,25 +99,14 @@ namespace UnityEngine
         public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
         public static bool isEditor => false;
         public static bool isPlaying => true;
-        public static bool isMobilePlatform => false;
-        public static bool isConsolePlatform => false;
         public static bool isQuitting { get; private set; }
-        public static bool isLoadingLevel => false;
         public static string version { get; set; } = "1.0";
-        public static string unityVersion => "4.6.0f1";
-        public static string productName { get; set; } = "tank";
-        public static string companyName { get; set; } = "";
-        public static string bundleIdentifier { get; set; } = "com.oz.tank";
-        public static string identifier => bundleIdentifier;
-        public static SystemLanguage systemLanguage => SystemLanguage.ChineseSimplified;
         public static int targetFrameRate { get; set; } = -1;
         public static bool runInBackground { get; set; }
-        public static ThreadPriority backgroundLoadingPriority { get; set; } = ThreadPriority.Normal;
         // The host or a test may say the network is down.
         public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
         public static int loadedLevel { get; private set; }
         public static string loadedLevelName { get; private set; } = "";
-        public static int levelCount => 1;
 
         static string EnvDir(string var, string fallback)
         {
@@ -167,16 +131,21 @@ namespace UnityEngine
             isQuitting = true;
             EngineLoop.Broadcast("OnApplicationQuit", null);
         }
-        public static void CancelQuit() { }
         public static void OpenURL(string url) => Console.Out.WriteLine("[OpenURL] " + url);
-        public static void ExternalCall(string functionName, params object[] args) { }
 
         public static void RegisterLogCallback(LogCallback handler) => s_Handler = handler;
-        public static void RegisterLogCallbackThreaded(LogCallback handler) => s_Handler = handler;
+        public static void RegisterLogCallbackThreaded(LogCallback handler) => logMessageReceivedThreaded = handler;
         internal static void DispatchLog(string message, string stack, LogType type)
         {
-            s_Handler?.Invoke(message, stack, type);
-            logMessageReceived?.Invoke(message, stack, type);
+            var main = EngineLoop.MainThread;
+            bool onMain = main == null || main == System.Threading.Thread.CurrentThread;
+            if ((onMain && (s_Handler != null || logMessageReceived != null)) || logMessageReceivedThreaded != null)
+                stack = stack ?? new StackTrace(3, true).ToString();
+            if (onMain)
+            {
+                s_Handler?.Invoke(message, stack, type);
+                logMessageReceived?.Invoke(message, stack, type);
+            }
             logMessageReceivedThreaded?.Invoke(message, stack, type);
         }
 
@@ -184,17 +153,12 @@ namespace UnityEngine
         public static void LoadLevel(string name) => Load(0, name);
         public static AsyncOperation LoadLevelAsync(int index) { LoadLevel(index); return AsyncOperation.Done(); }
         public static AsyncOperation LoadLevelAsync(string name) { LoadLevel(name); return AsyncOperation.Done(); }
-        public static void LoadLevelAdditive(string name) { loadedLevelName = name; }
-        public static AsyncOperation LoadLevelAdditiveAsync(string name) { loadedLevelName = name; return AsyncOperation.Done(); }
         static void Load(int index, string name)
         {
             loadedLevel = index;
             loadedLevelName = name;
-            Time.OnLevelLoaded();
             EngineLoop.LoadLevel();
         }
-        public static bool CanStreamedLevelBeLoaded(string name) => true;
-        public static bool CanStreamedLevelBeLoaded(int index) => true;
 
         internal static void ResetState()
         {
@@ -276,8 +240,6 @@ namespace UnityEngine
     public static class Random
     {
         static System.Random s_Rng = new System.Random();
-        public static int seed { set => s_Rng = new System.Random(value); }
-        public static void InitState(int s) => s_Rng = new System.Random(s);
         public static float value => (float)s_Rng.NextDouble();
         public static float Range(float min, float max) => min + (float)s_Rng.NextDouble() * (max - min);
         public static int Range(int min, int max) => max <= min ? min : s_Rng.Next(min, max);
@@ -285,12 +247,6 @@ namespace UnityEngine
         {
             get { Vector3 v; do v = new Vector3(Range(-1f, 1f), Range(-1f, 1f), Range(-1f, 1f)); while (v.sqrMagnitude > 1f); return v; }
         }
-        public static Vector2 insideUnitCircle
-        {
-            get { Vector2 v; do v = new Vector2(Range(-1f, 1f), Range(-1f, 1f)); while (v.sqrMagnitude > 1f); return v; }
-        }
-        public static Vector3 onUnitSphere => insideUnitSphere.normalized;
-        public static Quaternion rotation => Quaternion.Euler(Range(0f, 360f), Range(0f, 360f), Range(0f, 360f));
     }
 
     public class TextAsset : Object

@@ -19,10 +19,17 @@ namespace UnityEngine
         public static bool QuitRequested { get; internal set; }
         // Debug.Log* also print to stdout when true (the default).
         public static bool LogToConsole { get; set; } = true;
+        // The thread that runs the frames (log handlers registered with RegisterLogCallback hear only it).
+        internal static System.Threading.Thread MainThread;
+
+        // The scene's root objects (not the loaded prefab templates), for a host that prints the scene.
+        public static GameObject[] RootObjects
+            => GameObject.SceneObjects.Where(g => g.transform.m_Parent == null).ToArray();
 
         // One frame: time, Start, FixedUpdate, Update, coroutines, Invoke timers, LateUpdate, end of frame, destroys.
         public static void RunFrame(float deltaTime = 1f / 30f)
         {
+            MainThread = System.Threading.Thread.CurrentThread;
             Time.Advance(deltaTime);
             RunPendingStarts();
             Call(mb => mb.m_Started, "FixedUpdate");
@@ -44,9 +51,15 @@ namespace UnityEngine
         // Destroys every object (DontDestroyOnLoad ones and loaded prefabs too) and clears the engine's statics.
         public static void Reset()
         {
+            // OnDestroy handlers may make new objects: a few passes, then whatever is left goes without callbacks
+            for (int pass = 0; pass < 3 && GameObject.s_All.Count > 0; pass++)
+                foreach (var go in GameObject.s_All.ToArray())
+                    if (!go.m_Destroyed && go.transform.m_Parent == null) SafeDestroy(go);
             foreach (var go in GameObject.s_All.ToArray())
-                if (!go.m_Destroyed && go.transform.m_Parent == null) SafeDestroy(go);
-            foreach (var go in GameObject.s_All.ToArray()) SafeDestroy(go);
+            {
+                go.m_Destroyed = true;
+                foreach (var c in go.m_Components) c.m_Destroyed = true;
+            }
             GameObject.s_All.Clear();
             s_Behaviours.Clear();
             s_StartQueue.Clear();
@@ -56,9 +69,11 @@ namespace UnityEngine
             Resources.ClearCache();
             PlayerPrefs.Reload();
             Input.Reset();
+            Screen.Reset();
             Time.Reset();
             Application.ResetState();
             QuitRequested = false;
+            MainThread = null;
         }
         static void SafeDestroy(Object o)
         {
@@ -71,7 +86,7 @@ namespace UnityEngine
             {
                 if (mb.m_Destroyed || !mb.m_Enabled || !when(mb) || !mb.m_GameObject.activeInHierarchy) continue;
                 var m = Messages.FindMethod(mb.GetType(), message, 0);
-                if (m != null) Messages.Invoke(mb, m, null);
+                if (m != null && m.GetParameters().Length == 0) Messages.Invoke(mb, m, null);
             }
         }
 
@@ -336,15 +351,19 @@ namespace UnityEngine
     public static class TypeFinder
     {
         static readonly Dictionary<string, Type> s_Cache = new Dictionary<string, Type>();
+        static readonly Dictionary<string, int> s_Misses = new Dictionary<string, int>();   // name -> assembly count when missed
 
         public static Type Find(string name)
         {
             if (string.IsNullOrEmpty(name)) return null;
             lock (s_Cache)
             {
-                if (s_Cache.TryGetValue(name, out var t) && t != null) return t;
+                if (s_Cache.TryGetValue(name, out var t)) return t;
+                int asmCount = AppDomain.CurrentDomain.GetAssemblies().Length;
+                if (s_Misses.TryGetValue(name, out int seen) && seen == asmCount) return null;
                 t = Search(name);
-                if (t != null) s_Cache[name] = t;
+                if (t != null) { s_Cache[name] = t; s_Misses.Remove(name); }
+                else s_Misses[name] = asmCount;
                 return t;
             }
         }

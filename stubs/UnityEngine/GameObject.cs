@@ -7,7 +7,6 @@ using System.Linq;
 namespace UnityEngine
 {
     public enum SendMessageOptions { RequireReceiver = 0, DontRequireReceiver = 1 }
-    public enum PrimitiveType { Sphere = 0, Capsule = 1, Cylinder = 2, Cube = 3, Plane = 4, Quad = 5 }
 
     public sealed class GameObject : Object
     {
@@ -32,18 +31,6 @@ namespace UnityEngine
             if (components != null) foreach (var t in components) AddComponent(t);
         }
 
-        public static GameObject CreatePrimitive(PrimitiveType type)
-        {
-            var go = new GameObject(type.ToString());
-            go.AddComponent<MeshFilter>();
-            go.AddComponent<MeshRenderer>();
-            if (type == PrimitiveType.Cube) go.AddComponent<BoxCollider>();
-            else if (type == PrimitiveType.Sphere) go.AddComponent<SphereCollider>();
-            else if (type == PrimitiveType.Capsule || type == PrimitiveType.Cylinder) go.AddComponent<CapsuleCollider>();
-            else go.AddComponent<MeshCollider>();
-            return go;
-        }
-
         public GameObject gameObject => this;
         public Transform transform => m_Transform;
         public int layer { get; set; }
@@ -65,15 +52,21 @@ namespace UnityEngine
             }
         }
 
+        // active in the tree, counting a prefab template as active (for lookups inside a loaded prefab)
+        internal bool ActiveInTree
+        {
+            get
+            {
+                for (Transform t = m_Transform; t != null; t = t.m_Parent)
+                    if (!t.m_GameObject.m_ActiveSelf || t.m_GameObject.m_Destroyed) return false;
+                return true;
+            }
+        }
+
         public void SetActive(bool value)
         {
             if (m_Destroyed || m_ActiveSelf == value) return;
             m_ActiveSelf = value;
-            EngineLoop.UpdateActivation(this);
-        }
-        public void SetActiveRecursively(bool value)
-        {
-            foreach (Transform t in m_Transform.SelfAndDescendants()) t.m_GameObject.m_ActiveSelf = value;
             EngineLoop.UpdateActivation(this);
         }
 
@@ -119,7 +112,6 @@ namespace UnityEngine
         public Component GetComponent(Type type) => type == null ? null : Live.FirstOrDefault(c => type.IsInstanceOfType(c));
         public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
         public Component GetComponent(string type) { var t = TypeFinder.Find(type); return t == null ? null : GetComponent(t); }
-        public bool TryGetComponent<T>(out T c) { c = GetComponent<T>(); return c != null; }
         public Component[] GetComponents(Type type) => Live.Where(c => type.IsInstanceOfType(c)).ToArray();
         public T[] GetComponents<T>() => Live.OfType<T>().ToArray();
         public void GetComponents<T>(List<T> results) { results.Clear(); results.AddRange(Live.OfType<T>()); }
@@ -141,26 +133,18 @@ namespace UnityEngine
         {
             for (Transform t = m_Transform; t != null; t = t.m_Parent)
             {
-                if (!t.m_GameObject.activeInHierarchy && t != m_Transform) continue;
+                if (!t.m_GameObject.ActiveInTree && t != m_Transform) continue;
                 var c = t.m_GameObject.GetComponent(type);
                 if (c != null) return c;
             }
             return null;
         }
         public T GetComponentInParent<T>() => (T)(object)GetComponentInParent(typeof(T));
-        public Component[] GetComponentsInParent(Type type, bool includeInactive = false)
-        {
-            var r = new List<Component>();
-            for (Transform t = m_Transform; t != null; t = t.m_Parent)
-                if (includeInactive || t.m_GameObject.activeInHierarchy) r.AddRange(t.m_GameObject.GetComponents(type));
-            return r.ToArray();
-        }
-        public T[] GetComponentsInParent<T>(bool includeInactive = false) => GetComponentsInParent(typeof(T), includeInactive).Cast<T>().ToArray();
 
         // this object and its descendants, depth first; inactive ones only when asked (the root always counts)
         IEnumerable<GameObject> Descend(bool includeInactive)
         {
-            if (!includeInactive && !activeInHierarchy && !m_IsTemplate) yield break;
+            if (!includeInactive && !ActiveInTree) yield break;
             var stack = new Stack<GameObject>();
             stack.Push(this);
             while (stack.Count > 0)
@@ -211,7 +195,6 @@ namespace UnityEngine
         public Animation animation => GetComponent<Animation>();
         public AudioSource audio => GetComponent<AudioSource>();
         public Camera camera => GetComponent<Camera>();
-        public Light light => GetComponent<Light>();
         public ParticleSystem particleSystem => GetComponent<ParticleSystem>();
 
         // ---- lookup ----
@@ -244,6 +227,5 @@ namespace UnityEngine
         }
         public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
         public static GameObject FindGameObjectWithTag(string tag) => SceneObjects.FirstOrDefault(g => g.m_Tag == tag && g.activeInHierarchy);
-        public static GameObject[] FindGameObjectsWithTag(string tag) => SceneObjects.Where(g => g.m_Tag == tag && g.activeInHierarchy).ToArray();
     }
 }

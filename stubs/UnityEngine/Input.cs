@@ -1,5 +1,5 @@
 // Stand-in of the Unity engine (UnityEngine.dll): written from the game's callers, not from Unity's source.
-// Input (fed by code: the host or a test sets touches, mouse and keys), Screen, SystemInfo, Handheld.
+// Input (fed by code: the host or a test sets touches, mouse and keys), Screen, Handheld.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -47,7 +47,7 @@ namespace UnityEngine
             else if (s_Keys.Remove(key)) s_KeysUp.Add(key);
         }
         public static void SimulateAxis(string axis, float value) => s_Axes[axis] = value;
-        // "down"/"up" edges last for the frame in which they were fed
+        // a down/up edge is seen in the frame it was fed in and in the next one (the host feeds between frames)
         static void Edge()
         {
             if (s_EdgeFrame == Time.frameCount) return;
@@ -65,23 +65,9 @@ namespace UnityEngine
 
         // ---- Unity's API ----
         public static bool multiTouchEnabled { get; set; } = true;
-        public static bool simulateMouseWithTouches { get; set; } = true;
-        public static bool mousePresent => true;
-        public static bool touchSupported => true;
         public static bool anyKey => s_Keys.Count > 0 || SimulatedMouseButtons.Any(b => b);
         public static bool anyKeyDown => Fresh && (s_KeysDown.Count > 0 || s_MouseDown.Any(b => b));
-        public static string inputString => "";
         public static Vector3 mousePosition => SimulatedMousePosition;
-        public static Vector2 mouseScrollDelta => Vector2.zero;
-        public static Vector3 acceleration => Vector3.zero;
-        public static int accelerationEventCount => 0;
-        public static IMECompositionMode imeCompositionMode { get; set; }
-        public static string compositionString => "";
-        public static Vector2 compositionCursorPos { get; set; }
-        public static DeviceOrientation deviceOrientation => DeviceOrientation.LandscapeLeft;
-        public static Gyroscope gyro { get; } = new Gyroscope();
-        public static LocationService location { get; } = new LocationService();
-        public static Compass compass { get; } = new Compass();
         public static int touchCount => SimulatedTouches.Count;
         public static Touch[] touches => SimulatedTouches.ToArray();
         public static Touch GetTouch(int index) => SimulatedTouches[index];
@@ -91,44 +77,9 @@ namespace UnityEngine
         public static bool GetKey(KeyCode key) => s_Keys.Contains(key);
         public static bool GetKeyDown(KeyCode key) => Fresh && s_KeysDown.Contains(key);
         public static bool GetKeyUp(KeyCode key) => Fresh && s_KeysUp.Contains(key);
-        public static bool GetKey(string name) => Enum.TryParse(name, true, out KeyCode k) && GetKey(k);
-        public static bool GetKeyDown(string name) => Enum.TryParse(name, true, out KeyCode k) && GetKeyDown(k);
-        public static bool GetKeyUp(string name) => Enum.TryParse(name, true, out KeyCode k) && GetKeyUp(k);
-        public static bool GetButton(string name) => false;
-        public static bool GetButtonDown(string name) => false;
-        public static bool GetButtonUp(string name) => false;
         public static float GetAxis(string name) => s_Axes.TryGetValue(name, out float v) ? v : 0f;
-        public static float GetAxisRaw(string name) => GetAxis(name);
-        public static void ResetInputAxes() => s_Axes.Clear();
-        public static AccelerationEvent GetAccelerationEvent(int index) => default;
     }
-    public enum IMECompositionMode { Auto = 0, On = 1, Off = 2 }
-    public struct AccelerationEvent { public Vector3 acceleration { get; set; } public float deltaTime { get; set; } }
-    public sealed class Gyroscope
-    {
-        public bool enabled { get; set; }
-        public Vector3 rotationRate => Vector3.zero;
-        public Vector3 rotationRateUnbiased => Vector3.zero;
-        public Vector3 gravity => new Vector3(0f, -1f, 0f);
-        public Vector3 userAcceleration => Vector3.zero;
-        public Quaternion attitude => Quaternion.identity;
-        public float updateInterval { get; set; }
-    }
-    public enum LocationServiceStatus { Stopped = 0, Initializing = 1, Running = 2, Failed = 3 }
-    public struct LocationInfo { public float latitude, longitude, altitude, horizontalAccuracy, verticalAccuracy; public double timestamp; }
-    public sealed class LocationService
-    {
-        public bool isEnabledByUser => false;
-        public LocationServiceStatus status => LocationServiceStatus.Stopped;
-        public LocationInfo lastData => default;
-        public void Start() { }
-        public void Start(float desiredAccuracyInMeters) { }
-        public void Start(float desiredAccuracyInMeters, float updateDistanceInMeters) { }
-        public void Stop() { }
-    }
-    public sealed class Compass { public bool enabled { get; set; } public float magneticHeading => 0f; public float trueHeading => 0f; }
 
-    public enum DeviceOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, FaceUp = 5, FaceDown = 6 }
     public enum ScreenOrientation { Unknown = 0, Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5, Landscape = 3 }
     public struct Resolution
     {
@@ -144,99 +95,24 @@ namespace UnityEngine
         public static int height { get; set; } = 720;
         public static float dpi { get; set; } = 160f;
         public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
-        public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
+        public static int sleepTimeout { get; set; } = -2;
         public static bool fullScreen { get; set; } = true;
         public static bool autorotateToPortrait { get; set; }
         public static bool autorotateToPortraitUpsideDown { get; set; }
         public static bool autorotateToLandscapeLeft { get; set; } = true;
         public static bool autorotateToLandscapeRight { get; set; } = true;
-        public static bool showCursor { get; set; } = true;
-        public static bool lockCursor { get; set; }
         public static Resolution currentResolution => new Resolution { width = width, height = height, refreshRate = 60 };
-        public static Resolution[] resolutions => new[] { currentResolution };
         public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
-        public static void SetResolution(int w, int h, bool full, int preferredRefreshRate) => SetResolution(w, h, full);
+        internal static void Reset() { width = 1280; height = 720; dpi = 160f; orientation = ScreenOrientation.LandscapeLeft; }
     }
-    public sealed class SleepTimeout { public const int NeverSleep = -1, SystemSetting = -2; }
-
-    public enum DeviceType { Unknown = 0, Handheld = 1, Console = 2, Desktop = 3 }
-    public enum NPOTSupport { None = 0, Restricted = 1, Full = 2 }
-    public static class SystemInfo
-    {
-        public static string deviceUniqueIdentifier => "standin-device-0001";
-        public static string deviceName => Environment.MachineName;
-        public static string deviceModel => "StandIn";
-        public static DeviceType deviceType => DeviceType.Desktop;
-        public static string operatingSystem => Environment.OSVersion.ToString();
-        public static int systemMemorySize => 4096;
-        public static int graphicsMemorySize => 1024;
-        public static string graphicsDeviceName => "None";
-        public static string graphicsDeviceVendor => "None";
-        public static string graphicsDeviceVersion => "None";
-        public static int graphicsDeviceID => 0;
-        public static int graphicsDeviceVendorID => 0;
-        public static int graphicsShaderLevel => 30;
-        public static string processorType => "x86_64";
-        public static int processorCount => Environment.ProcessorCount;
-        public static int processorFrequency => 2000;
-        public static bool supportsShadows => false;
-        public static bool supportsRenderTextures => true;
-        public static bool supportsImageEffects => false;
-        public static bool supportsVibration => false;
-        public static bool supportsAccelerometer => false;
-        public static bool supportsGyroscope => false;
-        public static bool supportsLocationService => false;
-        public static int maxTextureSize => 4096;
-        public static NPOTSupport npotSupport => NPOTSupport.Full;
-        public static bool SupportsRenderTextureFormat(RenderTextureFormat format) => true;
-    }
-    public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, ARGBHalf = 2, RGB565 = 4, ARGB4444 = 5, Default = 7 }
 
     public enum FullScreenMovieControlMode { Full = 0, Minimal = 1, CancelOnInput = 2, Hidden = 3 }
     public enum FullScreenMovieScalingMode { None = 0, AspectFit = 1, AspectFill = 2, Fill = 3 }
-    public enum iPhoneGeneration { Unknown = 0 }
     public static class Handheld
     {
-        public static bool use32BitDisplayBuffer { get; set; }
-        public static bool PlayFullScreenMovie(string path) => false;
-        public static bool PlayFullScreenMovie(string path, Color bgColor) => false;
-        public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode) => false;
+        // no movie is played here
         public static bool PlayFullScreenMovie(string path, Color bgColor, FullScreenMovieControlMode controlMode, FullScreenMovieScalingMode scalingMode) => false;
-        public static void Vibrate() { }
-        public static void SetActivityIndicatorStyle(int style) { }
-        public static void StartActivityIndicator() { }
-        public static void StopActivityIndicator() { }
-        public static void ClearShaderCache() { }
     }
-
-    public sealed class Ping
-    {
-        public Ping(string address) { ip = address; }
-        public string ip { get; }
-        public bool isDone => true;
-        public int time => -1;
-        public void DestroyPing() { }
-    }
-
-    public sealed class TouchScreenKeyboard
-    {
-        public static bool isSupported => false;
-        public static bool visible => false;
-        public static bool hideInput { get; set; }
-        public static Rect area => new Rect();
-        public string text { get; set; } = "";
-        public bool active { get; set; }
-        public bool done => true;
-        public bool wasCanceled => false;
-        public static TouchScreenKeyboard Open(string text) => new TouchScreenKeyboard { text = text ?? "" };
-        public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType type) => Open(text);
-        public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType type, bool autocorrection) => Open(text);
-        public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType type, bool autocorrection, bool multiline) => Open(text);
-        public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType type, bool autocorrection, bool multiline, bool secure) => Open(text);
-        public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType type, bool autocorrection, bool multiline, bool secure, bool alert) => Open(text);
-        public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType type, bool autocorrection, bool multiline, bool secure, bool alert, string textPlaceholder) => Open(text);
-    }
-    public enum TouchScreenKeyboardType { Default = 0, ASCIICapable = 1, NumbersAndPunctuation = 2, URL = 3, NumberPad = 4, PhonePad = 5, NamePhonePad = 6, EmailAddress = 7 }
 
     public enum KeyCode
     {

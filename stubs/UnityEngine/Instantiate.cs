@@ -1,5 +1,6 @@
 // Stand-in of the Unity engine (UnityEngine.dll): written from the game's callers, not from Unity's source.
 // Instantiate: clones a hierarchy, copying the scripts' fields and pointing references inside it at the copies.
+#pragma warning disable SYSLIB0050 // [Serializable] and [NonSerialized] are what Unity goes by
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -111,7 +112,9 @@ namespace UnityEngine
                 {
                     foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
-                        if (f.IsNotSerialized || f.IsInitOnly || f.Name.StartsWith("<")) continue;
+                        if ((f.Attributes & FieldAttributes.NotSerialized) != 0 || f.IsInitOnly) continue;
+                        // auto-property backing fields: the engine's own components keep their state in them
+                        if (f.Name.StartsWith("<") && t.Assembly != typeof(Object).Assembly) continue;
                         list.Add(f);
                     }
                 }
@@ -127,7 +130,7 @@ namespace UnityEngine
             if (t.IsArray) return t.GetArrayRank() == 1 && Copyable(t.GetElementType());
             if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return Copyable(t.GetGenericArguments()[0]);
             if (typeof(Delegate).IsAssignableFrom(t) || t.IsInterface || t.IsAbstract) return false;
-            return t.IsClass && t.IsSerializable && !(t.Namespace ?? "").StartsWith("System");
+            return t.IsClass && (t.Attributes & TypeAttributes.Serializable) != 0 && !(t.Namespace ?? "").StartsWith("System");
         }
 
         static object CloneValue(object v, Dictionary<object, object> map)
@@ -151,14 +154,16 @@ namespace UnityEngine
                 foreach (var e in list) copy.Add(CloneValue(e, map));
                 return copy;
             }
-            // a [Serializable] class: a new instance with its fields copied the same way
-            var obj = RuntimeHelpers.GetUninitializedObject(t);
+            // a [Serializable] class: a new instance (its constructor sets the rest) with the serialized fields copied
+            object obj;
+            try { obj = Activator.CreateInstance(t, true); }
+            catch (MissingMethodException) { obj = RuntimeHelpers.GetUninitializedObject(t); }
             map[v] = obj;
             for (var bt = t; bt != null && bt != typeof(object); bt = bt.BaseType)
                 foreach (var f in bt.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    var fv = f.GetValue(v);
-                    f.SetValue(obj, Copyable(f.FieldType) && !f.IsNotSerialized ? CloneValue(fv, map) : fv);
+                    if ((f.Attributes & FieldAttributes.NotSerialized) != 0 || f.IsInitOnly || !Copyable(f.FieldType)) continue;
+                    f.SetValue(obj, CloneValue(f.GetValue(v), map));
                 }
             return obj;
         }

@@ -32,13 +32,6 @@ namespace UnityEngine
                 result = ViewLoader.LoadFile(prefab, Path.GetFileName(path));
             else if (wantsText && other != null)
                 result = new TextAsset(Path.GetFileNameWithoutExtension(other), File.ReadAllBytes(other));
-            else if (typeof(Component).IsAssignableFrom(type) && type != typeof(Transform) && !type.IsAbstract)
-            {
-                // e.g. an atlas or font prefab that is not shipped: a template object holding that component
-                var go = new GameObject(Path.GetFileName(path)) { m_IsTemplate = true, m_WasActive = false };
-                go.AddComponent(type);
-                result = go;
-            }
             else if (!wantsView && !wantsText && typeof(Object).IsAssignableFrom(type) && !type.IsAbstract)
                 result = Placeholder(type, Path.GetFileName(path));
             if (result == null) return null;

@@ -9,6 +9,7 @@ namespace UnityEngine.SceneManagement
         public string name { get; internal set; }
         public int buildIndex { get; internal set; }
         public bool isLoaded => true;
+        public GameObject[] GetRootGameObjects() => EngineLoop.RootObjects;
     }
     public static class SceneManager
     {

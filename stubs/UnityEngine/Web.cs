@@ -1,5 +1,5 @@
 // Stand-in of the Unity engine (UnityEngine.dll): written from the game's callers, not from Unity's source.
-// WWW (file://, jar:file://X!/Y, local paths, http(s) through HttpClient), WWWForm, AssetBundle (the files
+// WWW (file://, jar:file://X!/Y, local paths, http(s) through HttpClient), AssetBundle (the files
 // of a zip archive), AsyncOperation and its requests.
 using System;
 using System.Collections.Generic;
@@ -29,9 +29,8 @@ namespace UnityEngine
     }
     public class AssetBundleRequest : AsyncOperation
     {
-        internal AssetBundleRequest(Object asset, Object[] all) { this.asset = asset; allAssets = all ?? (asset != null ? new[] { asset } : new Object[0]); }
+        internal AssetBundleRequest(Object asset) { this.asset = asset; }
         public Object asset { get; }
-        public Object[] allAssets { get; }
     }
     public class AssetBundleCreateRequest : AsyncOperation
     {
@@ -66,15 +65,9 @@ namespace UnityEngine
             }
         }
 
-        public static AssetBundle CreateFromMemoryImmediate(byte[] binary) => new AssetBundle(binary, null);
         public static AssetBundleCreateRequest CreateFromMemory(byte[] binary) => new AssetBundleCreateRequest(new AssetBundle(binary, null));
-        public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) => CreateFromMemory(binary);
-        public static AssetBundle LoadFromMemory(byte[] binary) => new AssetBundle(binary, null);
-        public static AssetBundle CreateFromFile(string path) => File.Exists(path) ? new AssetBundle(File.ReadAllBytes(path), Path.GetFileName(path)) : null;
-        public static AssetBundle LoadFromFile(string path) => CreateFromFile(path);
 
         public Object mainAsset => m_Main;
-        public string[] GetAllAssetNames() => m_Entries.Keys.ToArray();
 
         string FindEntry(string name)
         {
@@ -113,15 +106,11 @@ namespace UnityEngine
         public Object LoadAsset(string name) => Load(name, typeof(Object));
         public Object LoadAsset(string name, Type type) => Load(name, type);
         public T LoadAsset<T>(string name) where T : Object => (T)Load(name, typeof(T));
-        public AssetBundleRequest LoadAsync(string name, Type type) => new AssetBundleRequest(Load(name, type), null);
-        public AssetBundleRequest LoadAssetAsync(string name, Type type) => LoadAsync(name, type);
-        public AssetBundleRequest LoadAssetAsync(string name) => LoadAsync(name, typeof(Object));
+        public AssetBundleRequest LoadAsync(string name, Type type) => new AssetBundleRequest(Load(name, type));
         public Object[] LoadAll() => LoadAll(typeof(Object));
         public Object[] LoadAll(Type type) => m_Entries.Keys.ToArray().Select(k => LoadEntry(k, type)).Where(o => o != null).ToArray();
         public Object[] LoadAllAssets() => LoadAll();
         public Object[] LoadAllAssets(Type type) => LoadAll(type);
-        public T[] LoadAllAssets<T>() where T : Object => LoadAll(typeof(T)).Cast<T>().ToArray();
-        public AssetBundleRequest LoadAllAssetsAsync() { var all = LoadAll(); return new AssetBundleRequest(all.FirstOrDefault(), all); }
 
         public void Unload(bool unloadAllLoadedObjects)
         {
@@ -129,18 +118,6 @@ namespace UnityEngine
             m_Loaded.Clear();
             m_Destroyed = true;
         }
-    }
-
-    public sealed class WWWForm
-    {
-        readonly List<KeyValuePair<string, string>> m_Fields = new List<KeyValuePair<string, string>>();
-        public Dictionary<string, string> headers { get; } = new Dictionary<string, string> { { "Content-Type", "application/x-www-form-urlencoded" } };
-        public void AddField(string fieldName, string value) => m_Fields.Add(new KeyValuePair<string, string>(fieldName, value ?? ""));
-        public void AddField(string fieldName, int i) => AddField(fieldName, i.ToString());
-        public void AddBinaryData(string fieldName, byte[] contents) => AddField(fieldName, Convert.ToBase64String(contents ?? new byte[0]));
-        public void AddBinaryData(string fieldName, byte[] contents, string fileName) => AddBinaryData(fieldName, contents);
-        public void AddBinaryData(string fieldName, byte[] contents, string fileName, string mimeType) => AddBinaryData(fieldName, contents);
-        public byte[] data => Encoding.UTF8.GetBytes(string.Join("&", m_Fields.Select(f => WWW.EscapeURL(f.Key) + "=" + WWW.EscapeURL(f.Value))));
     }
 
     public class WWW : IDisposable, IAsyncWait
@@ -155,7 +132,6 @@ namespace UnityEngine
         Texture2D m_Texture;
 
         public WWW(string url) : this(url, null, null) { }
-        public WWW(string url, WWWForm form) : this(url, form?.data, form?.headers) { }
         public WWW(string url, byte[] postData) : this(url, postData, null) { }
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
@@ -164,21 +140,14 @@ namespace UnityEngine
         }
 
         public static WWW LoadFromCacheOrDownload(string url, int version) => new WWW(url);
-        public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) => new WWW(url);
-        public static string EscapeURL(string s) => Uri.EscapeDataString(s ?? "").Replace("%20", "+");
-        public static string EscapeURL(string s, Encoding e) => EscapeURL(s);
-        public static string UnEscapeURL(string s) => Uri.UnescapeDataString((s ?? "").Replace('+', ' '));
-        public static string UnEscapeURL(string s, Encoding e) => UnEscapeURL(s);
 
         public string url { get; }
         public bool isDone => m_Done;
         bool IAsyncWait.IsDone => m_Done;
         public float progress => m_Done ? 1f : 0f;
-        public float uploadProgress => m_Done ? 1f : 0f;
         public string error => m_Done ? m_Error : null;
         public byte[] bytes => m_Done && m_Error == null ? m_Bytes : null;
         public int bytesDownloaded => m_Done && m_Bytes != null ? m_Bytes.Length : 0;
-        public int size => bytesDownloaded;
         public string text
         {
             get
@@ -189,8 +158,6 @@ namespace UnityEngine
                 return Encoding.UTF8.GetString(b, skip, b.Length - skip);
             }
         }
-        public Dictionary<string, string> responseHeaders { get; } = new Dictionary<string, string>();
-        public ThreadPriority threadPriority { get; set; }
         public AssetBundle assetBundle
         {
             get
@@ -200,11 +167,6 @@ namespace UnityEngine
             }
         }
         public Texture2D texture => m_Texture ?? (m_Texture = new Texture2D(2, 2) { name = Path.GetFileNameWithoutExtension(url ?? "") });
-        public Texture2D textureNonReadable => texture;
-        public AudioClip audioClip => GetAudioClip(false);
-        public AudioClip GetAudioClip(bool threeD) => new AudioClip { name = Path.GetFileNameWithoutExtension(url ?? "") };
-        public AudioClip GetAudioClip(bool threeD, bool stream) => GetAudioClip(threeD);
-        public void LoadImageIntoTexture(Texture2D tex) { }
 
         public void Dispose() { }
 
@@ -219,8 +181,8 @@ namespace UnityEngine
             {
                 string rest = u.Substring(4);
                 int bang = rest.IndexOf('!');
-                string jar = bang < 0 ? rest : rest.Substring(0, bang), inner = bang < 0 ? "" : rest.Substring(bang + 1);
-                return StripFile(jar).TrimEnd('/') + "/" + inner.TrimStart('/');
+                if (bang < 0) return StripFile(rest);
+                return StripFile(rest.Substring(0, bang)).TrimEnd('/') + "/" + rest.Substring(bang + 1).TrimStart('/');
             }
             if (u.StartsWith("file:", StringComparison.OrdinalIgnoreCase)) return StripFile(u);
             if (u.Contains("://")) return null;
@@ -262,7 +224,6 @@ namespace UnityEngine
                         foreach (var h in headers) if (h.Key != "Content-Type") req.Headers.TryAddWithoutValidation(h.Key, h.Value);
                     using (var resp = s_Http.SendAsync(req).GetAwaiter().GetResult())
                     {
-                        foreach (var h in resp.Headers.Concat(resp.Content.Headers)) responseHeaders[h.Key.ToUpperInvariant()] = string.Join(",", h.Value);
                         m_Bytes = resp.Content.ReadAsByteArrayAsync().GetAwaiter().GetResult();
                         if ((int)resp.StatusCode >= 400) m_Error = (int)resp.StatusCode + " " + resp.ReasonPhrase;
                     }

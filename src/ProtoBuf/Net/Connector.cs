@@ -120,7 +120,7 @@ namespace ProtoBuf.Net
             {
                 IPAddress[] address = Dns.GetHostAddresses(addr);
                 // Only the first resolved address is tried; if DNS returns none, indexing throws
-                // and the catch below marks the connection lost.
+                // and the catch below queues a failed connect.
                 host = new IPEndPoint(address[0].Address, iPort);
                 DebugConsole.Log("Connect: " + host.ToString());
                 Debug.Log(string.Format("socket connect:{0}:{1}", addr, iPort));
@@ -131,7 +131,7 @@ namespace ProtoBuf.Net
                 m_kErrLogs.WriteOne(string.Format("Network, on connect err:{0}", e.ToString()));
                 mException = e;
                 m_kSock = null;
-                m_iLost = 1;
+                m_kMsgs.WriteOne(new MsgConnected());
             }
         }
 
@@ -286,7 +286,6 @@ namespace ProtoBuf.Net
                 mException = e;
                 Debug.Log(string.Format("OnConnect, receive error:{0}", e.Message));
                 m_kSock = null;
-                m_iLost = 1;
             }
             Debug.Log(string.Format("socket connect state:{0} ,{1}, {2}", m_kSock, m_iLost, m_bOnRead));
             var msg = new MsgConnected();
