@@ -35,10 +35,12 @@ public class AudioClassifier : MonoBehaviour
         // Both calls run, but only the one matching mType changes anything.
         OnRespAudioChanged(musicVolume, AudioType.Music);
         OnRespAudioChanged(soundVolume, AudioType.Sound);
+        Notice.OnAudioChanged.Listen(OnRespAudioChanged);
     }
 
     void OnDestroy()
     {
+        Notice.OnAudioChanged.Release(OnRespAudioChanged);
     }
 
     void OnRespAudioChanged(float volume, AudioType type)

@@ -130,6 +130,7 @@ public class UICamera : MonoBehaviour
     protected virtual void Update()
     {
         if (list.Count == 0 || list[0] != this) return;
+        if (currentCamera == null) currentCamera = cachedCamera;
         if (mLastWidth != Screen.width || mLastHeight != Screen.height)
         {
             bool first = mLastWidth < 0;

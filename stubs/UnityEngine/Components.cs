@@ -318,7 +318,24 @@ namespace UnityEngine
         public bool isTrigger { get; set; }
         public Rigidbody attachedRigidbody => GetComponentInParent<Rigidbody>();
         public virtual Bounds bounds => new Bounds(transform.position, Vector3.zero);
-        public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = default; return false; }
+        // A ray against the collider's own box (Collider.Raycast tests one collider; Physics.Raycast hits nothing).
+        public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
+        {
+            hitInfo = default;
+            Bounds b = bounds;
+            float near = 0f, far = maxDistance;
+            for (int i = 0; i < 3; i++)
+            {
+                float o = ray.origin[i], d = ray.direction[i];
+                if (Math.Abs(d) < 1e-8f) { if (o < b.min[i] || o > b.max[i]) return false; continue; }
+                float t1 = (b.min[i] - o) / d, t2 = (b.max[i] - o) / d;
+                near = Math.Max(near, Math.Min(t1, t2));
+                far = Math.Min(far, Math.Max(t1, t2));
+                if (near > far) return false;
+            }
+            hitInfo = new RaycastHit { point = ray.origin + ray.direction * near, distance = near, collider = this };
+            return enabled;
+        }
     }
     public sealed class BoxCollider : Collider
     {
