@@ -59,13 +59,6 @@ public class DirectoryUtil
 
         if (!kDirectoryInfo.Exists)
         {
-            // If the path itself is missing, it falls back to its parent, cut just after the last
-            // slash. That parent is then cleared and deleted.
-            kDirectoryInfo = new DirectoryInfo(dir.Substring(0, dir.LastIndexOf(DirectoryUtil.PATH_SPLIT_CHAR) + 1));
-        }
-
-        if (!kDirectoryInfo.Exists)
-        {
             return false;
         }
 

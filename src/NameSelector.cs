@@ -21,7 +21,9 @@ public class NameSelector
     {
         get
         {
-            return NSingleton.GetScriptSingleton<NameSelector>(true);
+            NameSelector selector = NSingleton.GetScriptSingleton<NameSelector>(true);
+            selector.OnInit();
+            return selector;
         }
     }
 
