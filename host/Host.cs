@@ -75,6 +75,8 @@ namespace ClientHost
         /// </summary>
         public void Start()
         {
+            // The engine loads the game's scripts before any scene, so views find their components.
+            System.Reflection.Assembly.Load("Assembly-CSharp");
             EngineLoop.Reset();
             EngineLoop.LogToConsole = mVerbose;
             if (!mVerbose)

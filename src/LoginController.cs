@@ -286,8 +286,8 @@ public class LoginController : MonoBehaviour
         if (mDownloadProgress.IsShowProgress)
             return;
         UpdateLoginStep("登陆游戏服务器");
-        // A non-Android login types its account into the login layout; its login button goes on (OnRequestLogin).
-        if (Application.platform != RuntimePlatform.Android) { if (mNameInput == null) LayoutLogin(); else ReadCacheData(); return; }
+        // A non-Android login first shows the account layout; with the account typed, enter logs in as its login button does.
+        if (Application.platform != RuntimePlatform.Android) { if (mNameInput == null) LayoutLogin(); else OnRequestLogin(null); return; }
         GameSceneManager.instance.OnRequestLoginServer();
     }
     #endregion
