@@ -162,6 +162,7 @@ public class ReconnectController : MonoBehaviour {
             mSceneMrg.OnRestartGame();
         }else if (state == DialogState.Ok) {
             Dialog.ShowReconnect("重连中");
+            isWaitRetry = true;
         }
     }
 }

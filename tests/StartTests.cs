@@ -4,6 +4,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using ClientHost;
+using OzNet.Client;
 using UnityEngine;
 using Xunit;
 
@@ -113,6 +114,24 @@ public class StartTests : IDisposable
         Do(host, "type " + Account + " tester", "click " + Enter);
         Assert.True(host.WaitFor(() => Application.loadedLevelName == GameUtil.SCENE_MAIN, 10), mOutput + host.Screen());
         Assert.Equal(player, PlayerData.instance.playerId);
+    }
+
+    [Fact]
+    public void ALinkDroppedInTheGameIsReconnectedAndEndsOnMapUrl()
+    {
+        Host host = Run();
+        Do(host, "click " + Enter, "type " + Account + " rejoin", "click " + Login);
+        Assert.True(host.WaitFor(() => Application.loadedLevelName == GameUtil.SCENE_MAIN, 10), mOutput + host.Screen());
+
+        foreach (var session in GameServerStub.Program.Sessions()) session.Close();
+        Assert.True(host.WaitFor(() => GameSceneManager.instance.SceneState == GameSceneManager.GameState.RECONNECT, 5));
+        host.Frame();
+        Assert.Contains("重连中", host.Screen());
+        Assert.True(host.WaitFor(() => GameSceneManager.instance.SceneState == GameSceneManager.GameState.GAME, 10), mOutput + host.Screen());
+        host.Wait(0.5f);
+        Assert.DoesNotContain("重连中", host.Screen());
+        Assert.Null(GameObject.Find("Reconnect"));
+        Assert.True(OzTcpClient.instance.IsLinking());
     }
 
     public void Dispose()

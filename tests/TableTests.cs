@@ -335,6 +335,7 @@ sealed class TestProxy : IWebProxy
     [ModuleInitializer]
     internal static void Install()
     {
+        if (HttpClient.DefaultProxy is TestProxy) return;
         Machine = HttpClient.DefaultProxy;
         HttpClient.DefaultProxy = new TestProxy();
     }

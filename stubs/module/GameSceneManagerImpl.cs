@@ -26,6 +26,7 @@ public class GameSceneManagerImpl : GameSceneManager
 
     GameState mSceneState = GameState.NONE;
     GameState mLastSceneState = GameState.NONE;
+    GameObject mReconnect;
 
     LinkType mLink = LinkType.NONE;
     bool mLinkUp = false;
@@ -75,9 +76,15 @@ public class GameSceneManagerImpl : GameSceneManager
 
     public override GameState lastSceneState { get { return mLastSceneState; } }
 
+    /// <summary>
+    /// The end of a reconnect (ReconnectController's MsgMapURL): back to the state before it, and the
+    /// reconnect driver goes, since its ticks would start another attempt.
+    /// </summary>
     public override void ResotreSceneState()
     {
         SceneState = mLastSceneState;
+        if (mReconnect != null)
+            Destroy(mReconnect);
     }
 
     #endregion
@@ -509,6 +516,14 @@ public class GameSceneManagerImpl : GameSceneManager
         {
             if (SceneState == GameState.LOGIN_SEVER)
                 OnLoginFail("连接游戏服务器失败,请稍后再试!");
+            // A link lost in the game: the reconnect notice, and ReconnectController retries (it
+            // lives in the scene, so going back to the login ends it).
+            else if (SceneState == GameState.GAME && mReconnect == null)
+            {
+                SceneState = GameState.RECONNECT;
+                Dialog.ShowReconnect();
+                mReconnect = new GameObject("Reconnect").AddComponent<ReconnectController>().gameObject;
+            }
             return;
         }
         PlayerData playerData = PlayerData.instance;
