@@ -104,6 +104,9 @@ namespace ClientHost
                 Thread.Sleep(TimeSpan.FromSeconds(wait));
             mNextFrame = Math.Max(mNextFrame + FrameTime, mClock.Elapsed.TotalSeconds - FrameTime);
             EngineLoop.RunFrame(FrameTime);
+            // A touch is seen in one frame per phase: began and moved fingers are then held, ended ones lifted.
+            List<Touch> touches = Input.SimulatedTouches.FindAll(t => t.phase != TouchPhase.Ended);
+            Input.SimulateTouches(touches.ConvertAll(t => { t.phase = TouchPhase.Stationary; return t; }).ToArray());
             if (EngineLoop.QuitRequested)
                 Quit = true;
         }
@@ -159,16 +162,19 @@ namespace ClientHost
                         seconds = 1f;
                     Wait(seconds);
                     return true;
+                case "touch":
+                    Touch(rest);
+                    return true;
                 case "quit":
                 case "exit":
                     Application.Quit();
                     Quit = true;
                     return true;
                 case "help":
-                    mOutput.WriteLine("commands: click <path> | type <path> <text> | screen | wait <seconds> | quit");
+                    mOutput.WriteLine("commands: click <path> | type <path> <text> | touch began|moved|ended <x> <y> [<x2> <y2>] | screen | wait <seconds> | quit");
                     return true;
                 default:
-                    mOutput.WriteLine("? unknown command '" + command + "' (click <path> | type <path> <text> | screen | wait <seconds> | quit)");
+                    mOutput.WriteLine("? unknown command '" + command + "' (click <path> | type <path> <text> | touch began|moved|ended <x> <y> [<x2> <y2>] | screen | wait <seconds> | quit)");
                     return false;
             }
         }
@@ -179,6 +185,26 @@ namespace ClientHost
         public string Screen()
         {
             return "[scene " + Application.loadedLevelName + "]\n" + NGUIDebugTree.PrintAll();
+        }
+
+        // touch began|moved|ended <x> <y> [<x2> <y2>]: one or two fingers at screen positions (pixels).
+        void Touch(string rest)
+        {
+            string[] words = rest.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            TouchPhase phase;
+            if (words.Length < 3 || !Enum.TryParse(words[0], true, out phase))
+            {
+                mOutput.WriteLine("? touch began|moved|ended <x> <y> [<x2> <y2>]");
+                return;
+            }
+            var touches = new List<Touch>();
+            for (int i = 1; i + 1 < words.Length; i += 2)
+            {
+                var position = new Vector2(float.Parse(words[i], System.Globalization.CultureInfo.InvariantCulture), float.Parse(words[i + 1], System.Globalization.CultureInfo.InvariantCulture));
+                Touch old = Input.SimulatedTouches.Find(t => t.fingerId == touches.Count);
+                touches.Add(new Touch { fingerId = touches.Count, phase = phase, position = position, deltaPosition = phase == TouchPhase.Began ? Vector2.zero : position - old.position });
+            }
+            Input.SimulateTouches(touches.ToArray());
         }
 
         void Click(string path)
