@@ -7,25 +7,23 @@ using UnityEngine;
 // Base of the NGUI behaviours that hold widgets (the game's CustomGrid derives from it).
 public class UIWidgetContainer : MonoBehaviour { }
 
-// Lays its children out in rows and columns sized by each child's widget bounds.
-public class UITable : UIWidgetContainer
+// What UITable and UIGrid share: the children to lay out, in order, and a reposition on request.
+public abstract class UILayoutGroup : UIWidgetContainer
 {
     public delegate void OnReposition();
-    public enum Direction { Down, Up }
     public enum Sorting { None, Alphabetic, Horizontal, Vertical, Custom }
 
-    public int columns = 0;
-    public Direction direction = Direction.Down;
     public Sorting sorting = Sorting.None;
     public bool hideInactive = true;
     public bool keepWithinPanel = false;
-    public Vector2 padding = Vector2.zero;
     public OnReposition onReposition;
     public Comparison<Transform> onCustomSort;
 
-    [NonSerialized] bool mReposition = false;
+    [NonSerialized] protected bool mReposition = false;
 
     public bool repositionNow { set { if (value) { mReposition = true; enabled = true; } } }
+
+    protected virtual bool SortByName { get { return false; } }
 
     protected virtual void Start() { Reposition(); }
 
@@ -43,15 +41,27 @@ public class UITable : UIWidgetContainer
             Transform c = t.GetChild(i);
             if (!hideInactive || (c != null && c.gameObject.activeSelf)) list.Add(c);
         }
-        if (sorting == Sorting.Alphabetic) list.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
+        if (SortByName || sorting == Sorting.Alphabetic) list.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
         else if (sorting == Sorting.Horizontal) list.Sort((a, b) => a.localPosition.x.CompareTo(b.localPosition.x));
         else if (sorting == Sorting.Vertical) list.Sort((a, b) => b.localPosition.y.CompareTo(a.localPosition.y));
         else if (sorting == Sorting.Custom && onCustomSort != null) list.Sort(onCustomSort);
         return list;
     }
 
+    public abstract void Reposition();
+}
+
+// Lays its children out in rows and columns sized by each child's widget bounds.
+public class UITable : UILayoutGroup
+{
+    public enum Direction { Down, Up }
+
+    public int columns = 0;
+    public Direction direction = Direction.Down;
+    public Vector2 padding = Vector2.zero;
+
     [ContextMenu("Execute")]
-    public virtual void Reposition()
+    public override void Reposition()
     {
         mReposition = false;
         List<Transform> children = GetChildList();
@@ -97,51 +107,19 @@ public class UITable : UIWidgetContainer
 }
 
 // Lays its children out in fixed-size cells.
-public class UIGrid : UIWidgetContainer
+public class UIGrid : UILayoutGroup
 {
-    public delegate void OnReposition();
     public enum Arrangement { Horizontal, Vertical, CellSnap }
-    public enum Sorting { None, Alphabetic, Horizontal, Vertical, Custom }
 
     public Arrangement arrangement = Arrangement.Horizontal;
-    public Sorting sorting = Sorting.None;
     public UIWidget.Pivot pivot = UIWidget.Pivot.TopLeft;
     public int maxPerLine = 0;
     public float cellWidth = 200f;
     public float cellHeight = 200f;
     public bool animateSmoothly = false;
-    public bool hideInactive = true;
-    public bool keepWithinPanel = false;
     public bool sorted = false;
-    public OnReposition onReposition;
-    public Comparison<Transform> onCustomSort;
 
-    [NonSerialized] bool mReposition = false;
-
-    public bool repositionNow { set { if (value) { mReposition = true; enabled = true; } } }
-
-    protected virtual void Start() { Reposition(); }
-
-    protected virtual void Update()
-    {
-        if (mReposition) Reposition();
-    }
-
-    public List<Transform> GetChildList()
-    {
-        var list = new List<Transform>();
-        Transform t = transform;
-        for (int i = 0; i < t.childCount; ++i)
-        {
-            Transform c = t.GetChild(i);
-            if (!hideInactive || (c != null && c.gameObject.activeSelf)) list.Add(c);
-        }
-        if (sorted || sorting == Sorting.Alphabetic) list.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
-        else if (sorting == Sorting.Horizontal) list.Sort((a, b) => a.localPosition.x.CompareTo(b.localPosition.x));
-        else if (sorting == Sorting.Vertical) list.Sort((a, b) => b.localPosition.y.CompareTo(a.localPosition.y));
-        else if (sorting == Sorting.Custom && onCustomSort != null) list.Sort(onCustomSort);
-        return list;
-    }
+    protected override bool SortByName { get { return sorted; } }
 
     public Transform GetChild(int index)
     {
@@ -152,7 +130,7 @@ public class UIGrid : UIWidgetContainer
     public void AddChild(Transform t) { if (t != null) { t.parent = transform; Reposition(); } }
 
     [ContextMenu("Execute")]
-    public virtual void Reposition()
+    public override void Reposition()
     {
         mReposition = false;
         List<Transform> list = GetChildList();
