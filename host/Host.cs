@@ -5,6 +5,8 @@
 //   type <path> <text>    the text typed into the input at that path ("" for none)
 //   screen                the active UI: each object with its labels' text and sprites' names
 //   wait <seconds>        frames for that long
+//   message <object> <method> <text>   what the native side sends (UnitySendMessage): the method of the
+//                         object of that name is called with the text; \u0001 in it is the character 1
 //   quit
 // A path is the object's path from its root, or the end of it; name[n] picks the n-th (from 0) active
 // child of that name, e.g. UI Root/LoginRoot/mAreaList/Areas/AreaItem(Clone)[2].
@@ -165,16 +167,19 @@ namespace ClientHost
                 case "touch":
                     Touch(rest);
                     return true;
+                case "message":
+                    Message(rest);
+                    return true;
                 case "quit":
                 case "exit":
                     Application.Quit();
                     Quit = true;
                     return true;
                 case "help":
-                    mOutput.WriteLine("commands: click <path> | type <path> <text> | touch began|moved|ended <x> <y> [<x2> <y2>] | screen | wait <seconds> | quit");
+                    mOutput.WriteLine("commands: click <path> | type <path> <text> | touch began|moved|ended <x> <y> [<x2> <y2>] | message <object> <method> <text> | screen | wait <seconds> | quit");
                     return true;
                 default:
-                    mOutput.WriteLine("? unknown command '" + command + "' (click <path> | type <path> <text> | touch began|moved|ended <x> <y> [<x2> <y2>] | screen | wait <seconds> | quit)");
+                    mOutput.WriteLine("? unknown command '" + command + "' (click <path> | type <path> <text> | touch began|moved|ended <x> <y> [<x2> <y2>] | message <object> <method> <text> | screen | wait <seconds> | quit)");
                     return false;
             }
         }
@@ -205,6 +210,17 @@ namespace ClientHost
                 touches.Add(new Touch { fingerId = touches.Count, phase = phase, position = position, deltaPosition = phase == TouchPhase.Began ? Vector2.zero : position - old.position });
             }
             Input.SimulateTouches(touches.ToArray());
+        }
+
+        // message <object> <method> <text>: UnitySendMessage from the native side.
+        void Message(string rest)
+        {
+            string[] words = rest.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+            GameObject go = words.Length < 2 ? null : GameObject.Find(words[0]);
+            if (go == null)
+                mOutput.WriteLine("? message <object> <method> <text>: no object " + (words.Length > 0 ? words[0] : string.Empty));
+            else
+                go.SendMessage(words[1], words.Length > 2 ? words[2].Replace("\\u0001", "\u0001") : string.Empty);
         }
 
         void Click(string path)

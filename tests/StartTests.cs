@@ -1,87 +1,15 @@
 using System;
-using System.IO;
-using System.Linq;
-using System.Runtime.CompilerServices;
-using System.Threading;
 using ClientHost;
 using OzNet.Client;
+using Tests.Support;
 using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The program's start on the host's frame loop, against the GameServer stand-in (in this process, on a
-/// free port): a copy of data/ whose config points at it, the module read as module.assetbundle.
+/// The program's start: boot, patch and login on the host's frame loop against the server stand-in.
 /// </summary>
-public class StartTests : IDisposable
+public class StartTests : HostTest
 {
-    const string Enter = "UI Root/LoginRoot/mEnter/Button";
-    const string Account = "UI Root/LoginContainer(Clone)/Account";
-    const string AccountList = "UI Root/LoginContainer(Clone)/AccountList";
-    const string Login = "UI Root/LoginContainer(Clone)/Login";
-
-    static int s_port;
-    readonly string mDir = Path.Combine(Path.GetTempPath(), "start-tests-" + Guid.NewGuid().ToString("N"));
-    readonly StringWriter mOutput = new StringWriter();
-
-    public StartTests()
-    {
-        string data = Path.Combine(mDir, "data");
-        CopyDir(FindRepoData(), data);
-        string package = Path.Combine(data, "assets/AssetBundles/android");
-        File.Copy(Path.Combine(AppContext.BaseDirectory, "module.dll"), Path.Combine(package, "module.assetbundle"), true);
-        string config = Path.Combine(package, "config.txt");
-        File.WriteAllLines(config, File.ReadAllLines(config).Select(l => l.StartsWith("port=") ? "port=" + ServerPort() : l));
-        Environment.SetEnvironmentVariable("UNITY_DATA_PATH", data);
-        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(mDir, "persistent"));
-    }
-
-    static int ServerPort()
-    {
-        if (s_port == 0)
-        {
-            string state = Path.Combine(Path.GetTempPath(), "start-tests-server-" + Guid.NewGuid().ToString("N") + ".txt");
-            new Thread(() => GameServerStub.Program.Main(new[] { "0", "--state", state })) { IsBackground = true }.Start();
-            for (int i = 0; i < 500 && GameServerStub.Program.Port == 0; i++)
-                Thread.Sleep(10);
-            s_port = GameServerStub.Program.Port;
-        }
-        return s_port;
-    }
-
-    // The repository's data/, next to this file's folder.
-    static string FindRepoData([CallerFilePath] string thisFile = "")
-    {
-        return Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(thisFile)), "data");
-    }
-
-    static void CopyDir(string from, string to)
-    {
-        foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
-        {
-            string target = Path.Combine(to, Path.GetRelativePath(from, file));
-            Directory.CreateDirectory(Path.GetDirectoryName(target));
-            File.Copy(file, target, true);
-        }
-    }
-
-    Host Run()
-    {
-        var host = new Host(mOutput, false);
-        host.Start();
-        Assert.True(host.WaitFor(() => Host.Find(Enter) != null, 45), mOutput + host.Screen());
-        host.Wait(0.5f); // the enter panel fades in
-        return host;
-    }
-
-    static void Do(Host host, params string[] commands)
-    {
-        foreach (string command in commands)
-        {
-            Assert.True(host.Execute(command));
-            host.Frame();
-        }
-    }
-
     [Fact]
     public void StartLogsInToTheMainScene_ASecondRunPicksThePlayerFromTheServersHistory()
     {
@@ -103,6 +31,12 @@ public class StartTests : IDisposable
         uint player = PlayerData.instance.playerId;
         Assert.NotEqual(0u, player);
         Assert.Equal(GameSceneManager.GameState.GAME, GameSceneManager.instance.SceneState);
+        // the main screen: its logic added once, the view registry on the main view and listening
+        host.Frame();
+        Assert.Single(GameObject.Find("Main").GetComponents<MonoBehaviour>(), c => c.GetType().Name == "MainUILogicControl"); // the module's, as loaded
+        Assert.Equal(ViewManager.MAIN_VIEW, ViewManager.instance.ViewState);
+        Notice.OnSwitchToView.Fire(EviewGameObject.GuildView);
+        Assert.Equal(EviewGameObject.GuildView, ViewManager.instance.ViewState);
 
         // a second run: the last server and its account history; an empty account gets the code's alert
         host = Run();
@@ -119,9 +53,7 @@ public class StartTests : IDisposable
     [Fact]
     public void ALinkDroppedInTheGameIsReconnectedAndEndsOnMapUrl()
     {
-        Host host = Run();
-        Do(host, "click " + Enter, "type " + Account + " rejoin", "click " + Login);
-        Assert.True(host.WaitFor(() => Application.loadedLevelName == GameUtil.SCENE_MAIN, 10), mOutput + host.Screen());
+        Host host = LogIn("rejoin");
 
         foreach (var session in GameServerStub.Program.Sessions()) session.Close();
         Assert.True(host.WaitFor(() => GameSceneManager.instance.SceneState == GameSceneManager.GameState.RECONNECT, 5));
@@ -134,12 +66,20 @@ public class StartTests : IDisposable
         Assert.True(OzTcpClient.instance.IsLinking());
     }
 
-    public void Dispose()
+    [Fact]
+    public void ALoginNoticeShowsItsTextAndATickedCloseHidesItsIdFromNowOn()
     {
-        EngineLoop.Reset();
-        EngineLoop.LogToConsole = true;
-        Environment.SetEnvironmentVariable("UNITY_DATA_PATH", null);
-        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", null);
-        try { Directory.Delete(mDir, true); } catch (IOException) { }
+        Host host = LogIn("notice");
+        foreach (var (id, ticked) in new[] { (3u, true), (7u, true), (9u, false) })
+        {
+            LoginNoticeControler.instance.Show("公告" + id, id); // the opener's one call
+            host.Wait(1f);
+            Assert.Contains("Content label=\"公告" + id + "\"", host.Screen());
+            if (ticked)
+                Do(host, "click LoginNotice(Clone)/Remember");
+            Do(host, "click LoginNotice(Clone)/Close", "wait 1");
+            Assert.DoesNotContain("公告", host.Screen());
+        }
+        Assert.Equal("3,7", LocalData.instance.GetStringValue("Login_Notice_Tip"));
     }
 }

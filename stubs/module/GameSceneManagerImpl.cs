@@ -106,6 +106,8 @@ public class GameSceneManagerImpl : GameSceneManager
         client.AddMessageListener<MsgResponseSelectLine>(OnResponseSelectLine, priority);
         client.AddMessageListener<MsgServerTime>(OnResponseMsgServerTime, priority);
         client.AddMessageListener<MsgMapURL>(OnMapUrl, priority);
+        // The SDK's login callback (FNSdkCallbackUnity) reaches the game's handlers (LoginController).
+        LoginAdapter.OnLoginCallback = delegate(LoginParam param) { if (OnLoginCallback != null) OnLoginCallback(param); };
     }
 
     /// <summary>
