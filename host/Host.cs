@@ -7,6 +7,7 @@
 //   wait <seconds>        frames for that long
 //   message <object> <method> <text>   what the native side sends (UnitySendMessage): the method of the
 //                         object of that name is called with the text; \u0001 in it is the character 1
+//   console <line>        a line typed into the debug console (e.g. console playerid); its result is printed
 //   quit
 // A path is the object's path from its root, or the end of it; name[n] picks the n-th (from 0) active
 // child of that name, e.g. UI Root/LoginRoot/mAreaList/Areas/AreaItem(Clone)[2].
@@ -170,16 +171,19 @@ namespace ClientHost
                 case "message":
                     Message(rest);
                     return true;
+                case "console":
+                    mOutput.WriteLine("console: " + (DebugConsole.Run(rest) ?? "? no such command"));
+                    return true;
                 case "quit":
                 case "exit":
                     Application.Quit();
                     Quit = true;
                     return true;
                 case "help":
-                    mOutput.WriteLine("commands: click <path> | type <path> <text> | touch began|moved|ended <x> <y> [<x2> <y2>] | message <object> <method> <text> | screen | wait <seconds> | quit");
+                    mOutput.WriteLine("commands: click <path> | type <path> <text> | touch began|moved|ended <x> <y> [<x2> <y2>] | message <object> <method> <text> | console <line> | screen | wait <seconds> | quit");
                     return true;
                 default:
-                    mOutput.WriteLine("? unknown command '" + command + "' (click <path> | type <path> <text> | touch began|moved|ended <x> <y> [<x2> <y2>] | message <object> <method> <text> | screen | wait <seconds> | quit)");
+                    mOutput.WriteLine("? unknown command '" + command + "' (click <path> | type <path> <text> | touch began|moved|ended <x> <y> [<x2> <y2>] | message <object> <method> <text> | console <line> | screen | wait <seconds> | quit)");
                     return false;
             }
         }

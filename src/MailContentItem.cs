@@ -76,22 +76,25 @@ public class MailContentItem : MonoBehaviour {
 		}
 	}
 	
+	// The state last shown of each mail by id: after the sort a mail may come back on another row.
+	static System.Collections.Generic.Dictionary<int, int> sMailStates = new System.Collections.Generic.Dictionary<int, int>();
+
 	public void Set(int index, MailData mailData)
 	{
-		// A state change on the same row means the claim went through, so the rewards of the
-		// previous data are shown in the award popup. The first Set has no previous data and never
-		// shows it.
-		if(mMailData != null && mailData.state != mMailData.state)
+		// A change from the state last shown for this mail means the claim went through, so its
+		// rewards are shown in the award popup. A mail shown for the first time never shows it.
+		int lastState;
+		if(sMailStates.TryGetValue(mailData.id, out lastState) && mailData.state != lastState)
 		{
 			// Each reward adds three entries in order: item type, count, item id. Two attachments
 			// make six entries.
 			BetterList<object> objList = new BetterList<object>();
-			int length = mMailData.itemdata.Count;
+			int length = mailData.itemdata.Count;
 			BagData bag = null;
 
 			for(int i = 0; i < length; i++)
 			{
-				bag = mMailData.itemdata[i];
+				bag = mailData.itemdata[i];
 
 				objList.Add(CommonItemDataType.GOODS);
 				objList.Add(bag.num);
@@ -174,8 +177,7 @@ public class MailContentItem : MonoBehaviour {
 		}
 		
 		TextIndex.text = index + string.Empty;
-		// This is stored last, so the state check above compares the new data with the previous
-		// data.
+		sMailStates[mailData.id] = mailData.state;
 		mMailData = mailData;
 
 		// Coroutines cannot start on an inactive object, so layout is only refreshed while the row

@@ -61,10 +61,10 @@ public class MailSystemDialog : MonoBehaviour {
 			Init();
 		}
 		
-		// While the window is hidden the data is only stored, and OnEnable replays it.
+		// The latest data is kept for OnEnable to replay; while the window is hidden it is only stored.
+		mMailInfo = mailInfo;
 		if(!NGUITools.GetActive(cacheGameObject))
 		{
-			mMailInfo = mailInfo;
 			return;
 		}
 		

@@ -53,7 +53,8 @@ namespace GameServerStub
                 case MsgRequestSelectLine m: OnSelectLine(s, m); break;
                 case MsgSceneLogin m: OnSceneLogin(s, m); break;
                 default:
-                    Program.Log(s, "   (" + msg.getClassName() + " is not handled by the stand-in; no reply)");
+                    if (!PlayerHandlers.Handle(s, msg))
+                        Program.Log(s, "   (" + msg.getClassName() + " is not handled by the stand-in; no reply)");
                     break;
             }
         }
@@ -357,7 +358,7 @@ namespace GameServerStub
 
         /// <summary>
         /// A good code (the one select line issued last for that player; it stays valid for
-        /// reconnects) gets the server time and then MsgMapURL, which is what ends the client's
+        /// reconnects) gets the server time, the player's data and mail, and then MsgMapURL, which is what ends the client's
         /// reconnect flow (ReconnectController.OnMapUrl). A bad one gets MsgKickPlayer and the
         /// link is closed.
         /// </summary>
@@ -376,6 +377,7 @@ namespace GameServerStub
             s.ScenePlayerId = p.PlayerId;
             Program.State.Touch(p);
             s.Send(new MsgServerTime { timestamp = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds() });
+            PlayerHandlers.OnSceneLogin(s, p);
             s.Send(new MsgMapURL { url = SCENE_MAIN, rejoinkey = p.PlayerId + ":" + p.VerifyCode });
         }
     }

@@ -51,11 +51,37 @@ namespace GameServerStub
         public uint VerifyCode { get; set; }
         /// <summary>Unix seconds of the last select line or scene login (orders "recent").</summary>
         public long LastUsed { get; set; }
+
+        // What the scene server's player requests read and change (PlayerHandlers.cs).
+        public uint Level { get; set; } = 1;
+        public uint HeadType { get; set; }
+        public uint Gold { get; set; } = 10000;
+        public uint Coin { get; set; } = 100;
+        public int Energy { get; set; } = 60;
+        public uint FreeReborns { get; set; } = 1;
+        public List<uint> Friends { get; set; } = new List<uint>();
+        public List<string> Codes { get; set; } = new List<string>();
+        public List<string> RankRewards { get; set; } = new List<string>();
+        /// <summary>Null until the first scene login, which gives the welcome mail.</summary>
+        public List<MailRecord> Mails { get; set; }
+    }
+
+    /// <summary>A mail with one attachment; State 1 unclaimed, 0 claimed (MailContentItem.cs).</summary>
+    public sealed class MailRecord
+    {
+        public int Id { get; set; }
+        public string Label { get; set; }
+        public string Text { get; set; }
+        public uint Time { get; set; }
+        public int State { get; set; } = 1;
+        public int ItemId { get; set; }
+        public int Num { get; set; }
     }
 
     public sealed class StateData
     {
         public uint NextPlayerId { get; set; } = 10001;
+        public int NextMailId { get; set; } = 1;
         public List<string> Accounts { get; set; } = new List<string>();
         public List<PlayerRecord> Players { get; set; } = new List<PlayerRecord>();
     }
@@ -136,7 +162,8 @@ namespace GameServerStub
                 {
                     Account = account,
                     AreaId = areaId,
-                    PlayerId = m_data.NextPlayerId++,
+                    // The last three digits are the area: the client reads a player's server so (RankItem.cs).
+                    PlayerId = m_data.NextPlayerId++ * 1000 + areaId,
                     Name = name,
                     Gender = gender,
                     LastUsed = Now(),
@@ -166,6 +193,17 @@ namespace GameServerStub
             {
                 rec.LastUsed = Now();
                 Save();
+            }
+        }
+
+        /// <summary>Runs a change of the data under the lock and writes the file; gives the change's result.</summary>
+        public T Change<T>(Func<StateData, T> change)
+        {
+            lock (m_lock)
+            {
+                T result = change(m_data);
+                Save();
+                return result;
             }
         }
 

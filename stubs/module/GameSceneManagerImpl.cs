@@ -2,7 +2,8 @@
 // login flow (login server, choose area or create a player, select line, scene login) over the shell's
 // OzTcpClient, which it pumps every frame. Worked out from its callers in src (LoginController,
 // AreaListController, AreaItemController, EnterController, ReconnectController, StartController), the
-// comments of GameSceneManager and the messages in src/game_common (MsgLogin.cs and net_msg).
+// comments of GameSceneManager and the messages in src/game_common (MsgLogin.cs and net_msg). It also
+// keeps the player's data (PlayerInfo) that the scene server sends after the scene login.
 using System.Collections.Generic;
 using game_common.net_msg;
 using OzNet.Client;
@@ -106,6 +107,7 @@ public class GameSceneManagerImpl : GameSceneManager
         client.AddMessageListener<MsgResponseSelectLine>(OnResponseSelectLine, priority);
         client.AddMessageListener<MsgServerTime>(OnResponseMsgServerTime, priority);
         client.AddMessageListener<MsgMapURL>(OnMapUrl, priority);
+        client.AddMessageListener<PlayerInfo>(OnPlayerInfo, priority);
         // The SDK's login callback (FNSdkCallbackUnity) reaches the game's handlers (LoginController).
         LoginAdapter.OnLoginCallback = delegate(LoginParam param) { if (OnLoginCallback != null) OnLoginCallback(param); };
     }
@@ -568,6 +570,19 @@ public class GameSceneManagerImpl : GameSceneManager
         Dialog.CloseWaiting();
         Dialog.Alert(reason, Color.yellow, AlertType.CENTER, DialogFadeType.ToUp, 3f);
         SceneState = GameState.WELCOME;
+    }
+
+    #endregion
+
+    #region 玩家数据
+
+    /// <summary>
+    /// The player's data, which the scene server sends after the scene login.
+    /// </summary>
+    void OnPlayerInfo(Msg msg, MsgRouter target)
+    {
+        PlayerData.instance.playerInfo = (PlayerInfo)msg;
+        Notice.OnPlayerInfoUpdate.Fire(PlayerData.instance.playerInfo);
     }
 
     #endregion

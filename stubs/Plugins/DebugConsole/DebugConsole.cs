@@ -1,4 +1,5 @@
-// Stand-in of the DebugConsole script (the in-game log and command console), written from the game's callers: Connector, OzTcpClient, OzFirstPass and DebugConsoleController log to it, open or close it and register commands.
+// Stand-in of the DebugConsole script (the in-game log and command console), written from the game's callers: Connector, OzTcpClient, OzFirstPass and DebugConsoleController log to it, open or close it and register commands; Run is the console's input line (the host's `console` command).
+using System;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -46,5 +47,23 @@ public static class DebugConsole
     public static void RegisterCommand(string commandString, DebugCommand commandCallback)
     {
         sCommands[commandString] = commandCallback;
+    }
+
+    /// <summary>
+    /// A typed line: the first word names the command, which gets all the words (its name first); the
+    /// result is logged and returned. An unknown command is logged and gives null.
+    /// </summary>
+    public static object Run(string line)
+    {
+        string[] args = (line ?? string.Empty).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+        DebugCommand command;
+        if (args.Length == 0 || !sCommands.TryGetValue(args[0], out command))
+        {
+            LogError("no command " + line);
+            return null;
+        }
+        object result = command(args);
+        Log(line + ": " + result);
+        return result;
     }
 }
