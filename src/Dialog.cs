@@ -513,7 +513,7 @@ public class Dialog
             if (mMapCacheWindows.ContainsKey(dialogInfo.mId))
                 mMapCacheWindows.Remove(dialogInfo.mId);
 
-            if (mMapCacheWindows.Count <= 0)
+            if (mMapCacheWindows.Count <= 0 && mModalNum <= 0)
             {
                 var popup = GameObject.FindGameObjectWithTag("Popup");
                 if (popup != null)

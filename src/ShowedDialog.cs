@@ -149,7 +149,8 @@ public class ShowedDialog : MonoBehaviour
         }
 
         // Reset before removal so a pooled notice comes back with no timer, no shift count and
-        // auto destroy on.
+        // auto destroy on; the destroy flag is read first.
+        bool needDestroy = bNeedDestroy;
         ResetAll();
 
         DialogManager.instance.RemoveAlert((int)Type, this);
@@ -159,7 +160,7 @@ public class ShowedDialog : MonoBehaviour
             // Stops the pending timer so OnFadeComplete can't call Close a second time.
             iTween.Stop(cacheObject);
 
-            if (bNeedDestroy == true)
+            if (needDestroy == true)
             {
                 Destroy(cacheObject);
             }
