@@ -111,9 +111,33 @@ public class StartTests : IDisposable
         Assert.Contains("popup=\"tester\"", host.Screen());
         Do(host, "type " + AccountList + " \"\"", "click " + Login);
         Assert.Contains("不要懒,输入账号会好点", host.Screen());
+        Assert.Contains("Waiting(Clone)", host.Screen()); // the waiting panel with the toast, both gone after 3.5 s
+        host.Wait(3.5f);
+        Assert.DoesNotContain("不要懒", host.Screen());
         Do(host, "type " + Account + " tester", "click " + Enter);
         Assert.True(host.WaitFor(() => Application.loadedLevelName == GameUtil.SCENE_MAIN, 10), mOutput + host.Screen());
         Assert.Equal(player, PlayerData.instance.playerId);
+    }
+
+    [Fact]
+    public void AnUnreachableAreaServerGivesTheRetryBoxWhoseButtonConnectsOnceTheServerIsUp()
+    {
+        string config = Path.Combine(Environment.GetEnvironmentVariable("UNITY_DATA_PATH"), "assets/AssetBundles/android/config.txt");
+        File.WriteAllLines(config, File.ReadAllLines(config).Select(l => l.StartsWith("port=") ? "port=1" : l));
+        var host = new Host(mOutput, false);
+        host.Start();
+        Assert.True(host.WaitFor(() => Host.Find("DialogMessage(Clone)") != null, 45), mOutput + host.Screen());
+        string screen = host.Screen();
+        Assert.Contains("系统提示", screen);
+        Assert.Contains("当前网络缓慢,连接服务器失败,请检测网络后再尝试!", screen);
+        Assert.Contains("重新连接", screen);
+        Assert.DoesNotContain("Cancel", screen);
+        Assert.Contains("PopModal", screen);
+
+        GameConfig.areaServerPort = ServerPort(); // the server is up
+        Do(host, "wait 0.5", "click DialogMessage(Clone)/OK");
+        Assert.True(host.WaitFor(() => Host.Find(Enter) != null, 10), mOutput + host.Screen());
+        Assert.Null(Host.Find("DialogMessage(Clone)"));
     }
 
     [Fact]
