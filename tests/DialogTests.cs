@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using ClientHost;
+using Tests.Support;
 using UnityEngine;
 using Xunit;
 
