@@ -1,7 +1,8 @@
 // Stand-in of the hot-update module's TextEffectLogic: the logic EffectManager adds by name to the text
 // effect windows (CommonUI/CommonEffect, FightingEffect) and drives with InvokeMember. It reads
 // TextEffectBinding's fields through DynamicComponent, plays the window's animation and ends the window
-// when that finishes. Only Set, SetEffectType and SetEffectColor.
+// when that finishes. Only Set, SetEffectType and SetEffectColor. EffectWindow (the stand-in's own) is what
+// the three effect logics share.
 using UnityEngine;
 
 public class TextEffectLogic : DynamicComponent
