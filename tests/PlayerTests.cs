@@ -44,6 +44,11 @@ public class PlayerTests : HostTest
         return GameServerStub.Program.State.Create(name + Guid.NewGuid().ToString("N"), me.AreaId, name, 0).PlayerId;
     }
 
+    static DungeonPlayerInfo Tanker(uint id, string name)
+    {
+        return new DungeonPlayerInfo { player_id = id, name = name, tankdata = new TankData { type = 101 } };
+    }
+
     static void Listen<T>(Action<T> handler) where T : Msg
     {
         OzTcpClient.instance.AddMessageListener<T>((m, r) => handler((T)m));
@@ -105,5 +110,179 @@ public class PlayerTests : HostTest
         string screen = host.Screen();
         Assert.Contains("Name label=\"修理包\"", screen);
         Assert.Contains("Icon sprite=\"Icon/Item30\"", screen);
+    }
+
+    [Fact]
+    public void BefriendRanksTeamAndRevive()
+    {
+        Host host = LogIn("ranks");
+        uint me = PlayerData.instance.playerId, other = OtherPlayer("战友");
+
+        // a scoreboard row: befriend switches the sprite; a second click sends nothing; the own row has no button
+        RankItem row = Place<RankItem>(host, "RankItem");
+        row.SetPlayerInfo(Tanker(other, "战友"));
+        Assert.Contains("Tank label=\"虎式\"", host.Screen());
+        Do(host, "click RankItem(Clone)/Social");
+        Assert.True(host.WaitFor(() => host.Screen().Contains("Social sprite=\"zhandouhaoyou2\""), 5), host.Screen());
+        Do(host, "click RankItem(Clone)/Social");
+        Assert.Single(Sent<MsgRequestAddFriend>());
+        FriendsManager.OnRequestAddFriend(other + 1000); // unknown on the server
+        Assert.True(host.WaitFor(() => host.Screen().Contains("该指挥官不存在"), 5), host.Screen());
+        row.SetPlayerInfo(Tanker(me, "我"));
+        Assert.DoesNotContain("Social", host.Screen());
+        // 30 follows: the cap's alert, nothing sent
+        for (uint i = 1; FriendsManager.instance.Follows.Length < 30; i++)
+            OzTcpClient.instance.FireMsg(new MsgResponseAddFriend { data = new FriendData { playerid = other + i * 1000 } });
+        row.SetPlayerInfo(Tanker(other + 31000, "路人"));
+        Do(host, "click RankItem(Clone)/Social");
+        Assert.Contains("好友数达到上限", host.Screen());
+        Assert.Equal(2, Sent<MsgRequestAddFriend>().Count);
+        row.gameObject.SetActive(false);
+
+        // the own rank row: unranked; placings and rewards at the bands' edges; claimed; a claim sends once
+        PlayerMyRankItem mine = Place<PlayerMyRankItem>(host, "PlayerMyRankItem");
+        mine.SetData(null, 1);
+        Assert.Contains("Rank label=\"未上榜\"", host.Screen());
+        foreach (var (last, award) in new[] { (3u, "50000"), (4u, "41920"), (100u, "40000"), (101u, "29985"), (2000u, "1500"), (2001u, "1000") })
+        {
+            mine.SetData(new CommonListSummary { rank = 7, int3 = last, str2 = "1", score = 88 }, 1);
+            Assert.Contains("Award label=\"" + award + "\"", host.Screen());
+        }
+        string screen = host.Screen();
+        Assert.Contains("LastRank label=\"第2001名\"", screen);
+        Assert.Contains("Label label=\"已领\"", screen);
+        Assert.Contains("Claim sprite=\"\" button(disabled)", screen);
+        mine.SetData(new CommonListSummary { rank = 7, int3 = 2, str2 = "0" }, 2);
+        Assert.Contains("Period label=\"上周排行\"", host.Screen());
+        Listen<MsgResponseRankReward>(r => mine.ResponseRankReward()); // the rank panel's part
+        Do(host, "click PlayerMyRankItem(Clone)/Claim", "click PlayerMyRankItem(Clone)/Claim");
+        Assert.Equal("week", Assert.Single(Sent<MsgRequestRankReward>()).ranklist_name);
+        Assert.True(host.WaitFor(() => host.Screen().Contains("Num label=\"+160000\""), 5), host.Screen());
+        Do(host, "click PlayerMyRankItem(Clone)/Rule", "wait 0.5");
+        screen = host.Screen();
+        Assert.Contains("Title label=\"每周排行奖励\"", screen);
+        Assert.Contains("Award6 label=\"1500\"", screen);
+        Do(host, "click RankAwardDialog(Clone)/OK", "wait 0.5");
+
+        // the list rows, filled and cleared by the module's dynamics
+        Place<PlayerRankItem>(host, "PlayerRankItem").SetData(new CommonListSummary { name = "榜一", rank = 1, score = 9 });
+        Place<GuildRankItem>(host, "GuildRankItem").SetData(new GuildSummary { name = "军团", cur_season_rank = 12, online_member = 3, all_member = 20 });
+        HegemonyRankItem hegemony = Place<HegemonyRankItem>(host, "HegemonyRankItem");
+        hegemony.SetData(new CommonListSummary { name = "霸主", rank = 4 });
+        screen = host.Screen();
+        Assert.Contains("RankIcon sprite=\"Rank/Rank1\"", screen);
+        Assert.Contains("Members label=\"3/20\"", screen);
+        Assert.Contains("Rank label=\"12\"", screen);
+        Assert.Contains("Name label=\"霸主\"", screen);
+        hegemony.ClearData();
+        Assert.DoesNotContain("霸主", host.Screen());
+
+        // a team member: only the leader kicks, and not himself
+        TeamerItem teamer = Place<TeamerItem>(host, "TeamerItem");
+        teamer.Set(new PlayerSummary { playerid = other, name = "战友" });
+        Do(host, "click TeamerItem(Clone)");
+        FriendsManager.instance.BattleTeamHeader = me;
+        Do(host, "click TeamerItem(Clone)");
+        teamer.Set(new PlayerSummary { playerid = me, name = "我" });
+        Do(host, "click TeamerItem(Clone)");
+        Assert.Equal(other, Assert.Single(Sent<MsgRequestKickTeamMember>()).team_id);
+        teamer.gameObject.SetActive(false);
+
+        // revive: a free one left (the server's count), then none: paid, then not enough diamonds
+        var self = new DungeonPlayerData { player_id = me, gold = 5 };
+        DungeonManager.instance.mMapPlayer[me] = self;
+        Place<RebornController>(host, "Reborn");
+        Assert.True(host.WaitFor(() => host.Screen().Contains("免费复活"), 5), host.Screen());
+        Do(host, "click Reborn(Clone)/Revive");
+        OzTcpClient.instance.FireMsg(new MsgGetVipDayLeftTimes { name = { "FreeRebornTimes" }, times = { 0 } });
+        Assert.Contains("钻石复活", host.Screen());
+        Do(host, "click Reborn(Clone)/Revive");
+        self.gold = 0;
+        Do(host, "click Reborn(Clone)/Revive");
+        Assert.Equal(new[] { 1, 0 }, Sent<MsgRequestRebornByGold>().Select(m => m.freeborn).ToArray());
+        Assert.Contains("钻石不足...", host.Screen());
+    }
+
+    static MailData Mail(int id, string label, uint time, int state, int item, int num)
+    {
+        var mail = new MailData { id = id, label = label, time = time, state = state };
+        mail.itemdata.Add(new BagData { itemid = item, num = num });
+        return mail;
+    }
+
+    [Fact]
+    public void GiftCodeGuildNoticeAndMail()
+    {
+        Host host = Run();
+        MsgMailInfo serverMail = null;
+        Listen<MsgMailInfo>(m => serverMail = m); // the mail panel's part: it takes the server's mail list
+        Do(host, "click " + Enter, "type " + Account + " gifts", "click " + Login);
+        Assert.True(host.WaitFor(() => serverMail != null && GameObject.Find("Main") != null, 10), mOutput + host.Screen());
+        host.Frame();
+
+        // gift code: 4 letters keep the button off, 7 turn it on, a bad char shows the hint; ret 1 clears, a reused code fails
+        ExchangeCode code = Place<ExchangeCode>(host, "ExchangeCode");
+        Listen<MsgExchangeCode>(code.OnResponseExchangeCode); // the activity panel's part
+        Do(host, "type ExchangeCode(Clone)/Input ABCD");
+        Assert.Contains("Exchange sprite=\"\" button(disabled)", host.Screen());
+        Do(host, "type ExchangeCode(Clone)/Input AB-D123");
+        Assert.Contains("兑换失败", host.Screen());
+        Do(host, "type ExchangeCode(Clone)/Input GIFT0012");
+        Assert.Contains("Input input=\"GIFT001\"", host.Screen());
+        Do(host, "click ExchangeCode(Clone)/Exchange");
+        Assert.True(host.WaitFor(() => host.Screen().Contains("Input input=\"\""), 5), host.Screen());
+        Assert.DoesNotContain("兑换失败", host.Screen());
+        Do(host, "type ExchangeCode(Clone)/Input GIFT001", "click ExchangeCode(Clone)/Exchange");
+        Assert.True(host.WaitFor(() => host.Screen().Contains("兑换失败"), 5), host.Screen());
+        Assert.Equal(2, Sent<MsgExchangeCode>().Count);
+
+        // guild notice: the leader's text filtered and kept; an empty one gets the server's reason; a member sends nothing
+        LegionNotice notice = Place<LegionNotice>(host, "LegionNotice");
+        var guild = new GuildData { name = "铁军", info = "旧介绍", flag = 3 };
+        guild.member.Add(new GuildMember { playerid = PlayerData.instance.playerId, guild_level = (uint)eGuildDuty.Duty_Lead });
+        LocalGuildInfo.instance.LocalGuildData = guild;
+        notice.Set(guild);
+        Do(host, "click LegionNotice(Clone)/Edit", "type LegionNotice(Clone)/Input 欢迎傻逼加入", "click LegionNotice(Clone)/Edit");
+        GuildData sent = Assert.Single(Sent<MsgRequestSetGuild>()).guild;
+        Assert.Equal("欢迎*加入", sent.info);
+        Assert.Equal(3u, sent.flag);
+        Assert.True(host.WaitFor(() => guild.info == "欢迎*加入", 5));
+        Do(host, "click LegionNotice(Clone)/Edit", "type LegionNotice(Clone)/Input \"\"", "click LegionNotice(Clone)/Edit");
+        Assert.True(host.WaitFor(() => host.Screen().Contains("军团介绍不能为空"), 5), host.Screen());
+        guild.member[0].guild_level = 0;
+        LocalGuildInfo.instance.LocalGuildData = guild;
+        Do(host, "click LegionNotice(Clone)/Edit", "click LegionNotice(Clone)/Edit");
+        Assert.Equal(2, Sent<MsgRequestSetGuild>().Count);
+        notice.gameObject.SetActive(false);
+
+        // mail: the new player's mail claimed pops its item; the list sorted unclaimed and newest first
+        MailSystemDialog mails = Place<MailSystemDialog>(host, "MailSystemDialog");
+        mails.Set(serverMail);
+        Listen<MsgMailInfo>(mails.Set);
+        Do(host, "click MailSystemDialog(Clone)/List/MailItem_01/Recieve");
+        Assert.True(host.WaitFor(() => host.Screen().Contains("Num label=\"+5\""), 5), host.Screen());
+        Assert.Null(Host.Find("MailSystemDialog(Clone)/List/MailItem_01/Recieve"));
+        Func<int, string> header = i => Host.Find("MailSystemDialog(Clone)/List/MailItem_0" + i + "/Header").GetComponent<UILabel>().text;
+        var list = new MsgMailInfo();
+        list.mail.AddRange(new[] { Mail(9001, "A", 100, 0, 30, 1), Mail(9002, "B", 300, 1, 31, 2), Mail(9003, "C", 200, 1, 30, 3) });
+        mails.gameObject.SetActive(false);
+        mails.Set(list); // stored while hidden, shown on the next show
+        mails.gameObject.SetActive(true);
+        host.Frame();
+        Assert.Equal("BCA", header(1) + header(2) + header(3));
+        // claiming the newest: its own items pop, though its row after the sort showed another mail
+        Do(host, "click MailSystemDialog(Clone)/List/MailItem_01/Recieve");
+        Assert.Equal(9002, Sent<MsgGetMailReward>().Last().id);
+        list = new MsgMailInfo();
+        list.mail.AddRange(new[] { Mail(9001, "A", 100, 0, 30, 1), Mail(9002, "B", 300, 0, 31, 2), Mail(9003, "C", 200, 1, 30, 3) });
+        mails.Set(list);
+        Assert.True(host.WaitFor(() => host.Screen().Contains("Num label=\"+2\""), 5), host.Screen());
+        Assert.Contains("Icon sprite=\"Icon/Item31\"", host.Screen());
+        // hide and show keep the latest list
+        mails.gameObject.SetActive(false);
+        mails.gameObject.SetActive(true);
+        host.Frame();
+        Assert.Equal("CBA", header(1) + header(2) + header(3));
+        Assert.Null(Host.Find("MailSystemDialog(Clone)/List/MailItem_02/Recieve"));
     }
 }
