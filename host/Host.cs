@@ -172,7 +172,7 @@ namespace ClientHost
                     Message(rest);
                     return true;
                 case "console":
-                    mOutput.WriteLine("console: " + (DebugConsole.Run(rest) ?? "? no such command"));
+                    mOutput.WriteLine("console: " + DebugConsole.Run(rest));
                     return true;
                 case "quit":
                 case "exit":

@@ -86,6 +86,11 @@ public class PlayerTests : HostTest
         Assert.Empty(Sent<MsgBuyEnergy>());
         Assert.False(PlayerData.instance.IsEnoughEnergy(61));
         Assert.Equal((int)BuyEnergyOperate.Buy, Assert.Single(Sent<MsgBuyEnergy>()).action);
+        Assert.False(PlayerData.instance.IsEnoughGuildPoint(10)); // no guild: the prompt's toggle on, OK to the guild view
+        host.Wait(0.5f);
+        Assert.Contains("Cost toggle=on", host.Screen());
+        Do(host, "click FortuneNotice(Clone)/OK", "wait 0.5");
+        Assert.Equal(EviewGameObject.GuildView, ViewManager.instance.ViewState);
 
         // name: kept by the server; a taken one gets the GameText alert; too short or long sends nothing
         OtherPlayer("占用");

@@ -1,6 +1,7 @@
 // Stand-in of the game's area/login/scene server, on 127.0.0.1.
 // One process plays all three roles the client talks to: the area list, the login server (accounts,
-// players per area, random names, create player, select line) and the scene server (scene login).
+// players per area, random names, create player, select line) and the scene server (scene login, the
+// player's requests: PlayerHandlers.cs).
 // Select line points the client back at this same address and port.
 //
 //   dotnet run --project stubs/GameServer -- <port> [--state FILE] [--areas N]

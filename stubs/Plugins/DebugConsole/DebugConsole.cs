@@ -51,18 +51,21 @@ public static class DebugConsole
 
     /// <summary>
     /// A typed line: the first word names the command, which gets all the words (its name first); the
-    /// result is logged and returned. An unknown command is logged and gives null.
+    /// result is logged and returned. A command that throws is reported as the engine reports a script's
+    /// exception, and the game goes on.
     /// </summary>
     public static object Run(string line)
     {
         string[] args = (line ?? string.Empty).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
         DebugCommand command;
+        object result;
         if (args.Length == 0 || !sCommands.TryGetValue(args[0], out command))
+            result = "no command " + line;
+        else
         {
-            LogError("no command " + line);
-            return null;
+            try { result = command(args); }
+            catch (Exception e) { Debug.LogException(e); result = e.Message; }
         }
-        object result = command(args);
         Log(line + ": " + result);
         return result;
     }
