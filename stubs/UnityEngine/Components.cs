@@ -253,10 +253,16 @@ namespace UnityEngine
     }
 
     // Keeps clip, volume, loop and play state; plays nothing. A non-looping clip ends after its length (game time).
+    // A one-shot is kept (clip, volume × scale) for its clip's length; oneShots (the stand-in's own) lists those still sounding.
     public sealed class AudioSource : Behaviour
     {
         bool m_Playing;
         float m_StartTime;
+        readonly List<(AudioClip clip, float volume, float end)> m_OneShots = new List<(AudioClip, float, float)>();
+        public (AudioClip clip, float volume)[] oneShots
+        {
+            get { m_OneShots.RemoveAll(o => o.end <= Time.time); return m_OneShots.ConvertAll(o => (o.clip, o.volume)).ToArray(); }
+        }
         public AudioClip clip { get; set; }
         public float volume { get; set; } = 1f;
         public float pitch { get; set; } = 1f;
@@ -286,8 +292,8 @@ namespace UnityEngine
         }
         public void Play() { m_Playing = clip != null; m_StartTime = Time.time; }
         public void Play(ulong delay) => Play();
-        public void PlayOneShot(AudioClip c) { }
-        public void PlayOneShot(AudioClip c, float volumeScale) { }
+        public void PlayOneShot(AudioClip c) => PlayOneShot(c, 1f);
+        public void PlayOneShot(AudioClip c, float volumeScale) { if (c != null) m_OneShots.Add((c, volume * volumeScale, Time.time + c.length / Math.Max(pitch, 1e-3f))); }
         public void Stop() => m_Playing = false;
         public void Pause() => m_Playing = false;
         public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }

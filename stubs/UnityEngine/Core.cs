@@ -130,6 +130,7 @@ namespace UnityEngine
             if (isQuitting) return;
             isQuitting = true;
             EngineLoop.Broadcast("OnApplicationQuit", null);
+            EngineLoop.DestroyAll(); // then every object goes, as the engine closes (OnDisable, OnDestroy)
         }
         public static void OpenURL(string url) => Console.Out.WriteLine("[OpenURL] " + url);
 

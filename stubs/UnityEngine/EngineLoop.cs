@@ -51,10 +51,7 @@ namespace UnityEngine
         // Destroys every object (DontDestroyOnLoad ones and loaded prefabs too) and clears the engine's statics.
         public static void Reset()
         {
-            // OnDestroy handlers may make new objects: a few passes, then whatever is left goes without callbacks
-            for (int pass = 0; pass < 3 && GameObject.s_All.Count > 0; pass++)
-                foreach (var go in GameObject.s_All.ToArray())
-                    if (!go.m_Destroyed && go.transform.m_Parent == null) SafeDestroy(go);
+            DestroyAll();
             foreach (var go in GameObject.s_All.ToArray())
             {
                 go.m_Destroyed = true;
@@ -74,6 +71,14 @@ namespace UnityEngine
             Application.ResetState();
             QuitRequested = false;
             MainThread = null;
+        }
+        // Destroys every object with its callbacks (Reset, Application.Quit). OnDestroy handlers may make
+        // new objects: a few passes (Reset drops whatever is left without callbacks).
+        internal static void DestroyAll()
+        {
+            for (int pass = 0; pass < 3 && GameObject.s_All.Count > 0; pass++)
+                foreach (var go in GameObject.s_All.ToArray())
+                    if (!go.m_Destroyed && go.transform.m_Parent == null) SafeDestroy(go);
         }
         static void SafeDestroy(Object o)
         {

@@ -95,7 +95,14 @@ namespace UnityEngine
         public static Object FindObjectOfType(Type type) { return FindObjectsOfType(type).FirstOrDefault(); }
         public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
         public static T[] FindObjectsOfType<T>() where T : Object { return FindObjectsOfType(typeof(T)).Cast<T>().ToArray(); }
-        public static Object[] FindObjectsOfType(Type type) { return FindAll(type, false).ToArray(); }
+        // An array of the asked type, as the engine gives (callers cast it, e.g. "as AudioListener[]").
+        public static Object[] FindObjectsOfType(Type type)
+        {
+            var found = FindAll(type, false).ToArray();
+            var typed = (Object[])Array.CreateInstance(type, found.Length);
+            Array.Copy(found, typed, found.Length);
+            return typed;
+        }
 
         // Active scene objects only, unless includeAll (then also inactive ones and prefab templates).
         internal static IEnumerable<Object> FindAll(Type type, bool includeAll)
