@@ -207,13 +207,31 @@ public static class NGUITools
         return panel;
     }
 
-    // ---- sound (there is no audio output) ----
+    // ---- sound (there is no audio output: the source keeps what it plays) ----
 
     public static float soundVolume = 1f;
 
     public static AudioSource PlaySound(AudioClip clip) { return PlaySound(clip, 1f, 1f); }
     public static AudioSource PlaySound(AudioClip clip, float volume) { return PlaySound(clip, volume, 1f); }
-    public static AudioSource PlaySound(AudioClip clip, float volume, float pitch) { return null; }
+    // The clip once, at volume × soundVolume, from a source at the listener (one is added to the main
+    // camera, or else to any camera, when there is none); null without a camera.
+    public static AudioSource PlaySound(AudioClip clip, float volume, float pitch)
+    {
+        if (clip == null) return null;
+        AudioListener listener = UnityEngine.Object.FindObjectOfType<AudioListener>();
+        if (listener == null)
+        {
+            Camera cam = Camera.main;
+            if (cam == null) cam = UnityEngine.Object.FindObjectOfType<Camera>();
+            if (cam == null) return null;
+            listener = cam.gameObject.AddComponent<AudioListener>();
+        }
+        AudioSource source = listener.GetComponent<AudioSource>();
+        if (source == null) source = listener.gameObject.AddComponent<AudioSource>();
+        source.pitch = pitch;
+        source.PlayOneShot(clip, volume * soundVolume);
+        return source;
+    }
 }
 
 public static class NGUIMath
