@@ -3,7 +3,8 @@
 // the login scene), the frame loop (about 30 frames a second) and the typed commands:
 //   click <path>          a click on the object at that path (e.g. UI Root/LoginRoot/mEnter/Button)
 //   type <path> <text>    the text typed into the input at that path ("" for none)
-//   screen                the active UI: each object with its labels' text and sprites' names
+//   screen                the active UI: each object with its labels' text and sprites' names; then
+//                         what sounds: each playing AudioSource and its one-shots
 //   wait <seconds>        frames for that long
 //   quit
 // A path is the object's path from its root, or the end of it; name[n] picks the n-th (from 0) active
@@ -184,8 +185,25 @@ namespace ClientHost
         /// </summary>
         public string Screen()
         {
-            return "[scene " + Application.loadedLevelName + "]\n" + NGUIDebugTree.PrintAll();
+            return "[scene " + Application.loadedLevelName + "]\n" + NGUIDebugTree.PrintAll() + Audio();
         }
+
+        // What would be heard: each playing source (object path, clip, volume, loop, mute), then its one-shots still sounding.
+        static string Audio()
+        {
+            var sb = new System.Text.StringBuilder();
+            foreach (AudioSource s in UnityEngine.Object.FindObjectsOfType<AudioSource>())
+            {
+                string path = "  " + NGUITools.GetHierarchy(s.gameObject), mute = s.mute ? " mute" : string.Empty;
+                if (s.isPlaying && s.clip != null)
+                    sb.Append(path + " \"" + s.clip.name + "\" volume=" + Volume(s.volume) + (s.loop ? " loop" : string.Empty) + mute + "\n");
+                foreach (var shot in s.oneShots)
+                    sb.Append(path + " one-shot \"" + shot.clip.name + "\" volume=" + Volume(shot.volume) + mute + "\n");
+            }
+            return sb.Length == 0 ? string.Empty : "[audio]\n" + sb;
+        }
+
+        static string Volume(float v) => v.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture);
 
         // touch began|moved|ended <x> <y> [<x2> <y2>]: one or two fingers at screen positions (pixels).
         void Touch(string rest)
