@@ -134,7 +134,7 @@ public class AudioManager : MonoBehaviour
         }
         else
         {
-            UnityEngine.Object.Destroy(mInstance);
+            UnityEngine.Object.Destroy(this);
         }
     }
 
@@ -504,12 +504,19 @@ public class AudioManager : MonoBehaviour
 
     public AudioSource PlaySpeech(string audioName, bool loop = false)
     {
-        return Play(audioName, loop, SpeechVolume);
+        return SpeechMute(Play(audioName, loop, SpeechVolume));
     }
 
     public AudioSource PlaySpeech(string audioName, Transform emitter, bool loop = false)
     {
-        return Play(audioName, emitter, loop, dSpeechVolume);
+        return SpeechMute(Play(audioName, emitter, loop, dSpeechVolume));
+    }
+
+    // Play mutes by the Sound switch; a speech follows the Speech switch.
+    AudioSource SpeechMute(AudioSource source)
+    {
+        if (source != null) source.mute = !bSpeech;
+        return source;
     }
 
     public AudioSource Play(AudioClip audioClip, Transform emitter, bool loop)

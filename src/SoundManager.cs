@@ -1433,6 +1433,22 @@ public class SoundManager : MonoBehaviour
             }
         }
 
+        // BGM fade of StopMusic(float)/PauseMusic(float): down to 0 over fadeOutTime, then stopped or paused.
+        if (fadeout != Fadeout.none)
+        {
+            timer += deltaTime;
+            if (timer < fadeOutTime)
+            {
+                mMusicAudio.volume = Mathf.SmoothStep(volume, 0f, timer / fadeOutTime);
+            }
+            else
+            {
+                mMusicAudio.volume = 0f;
+                if (fadeout == Fadeout.stop) StopMusic(); else PauseMusic();
+                fadeout = Fadeout.none;
+            }
+        }
+
         //ターゲットロック音声の間隔
         if (mIsLockTargetPlay)
         {
@@ -1477,8 +1493,9 @@ public class SoundManager : MonoBehaviour
         if (muteMyAudio)
             return;
 
-        // A new line is dropped while the effect source is busy, so voice lines never overlap it.
-        if (mMySoundAudio.isPlaying)
+        // A new line is dropped while the speech source is still playing one, so voice lines never
+        // overlap.
+        if (mMySpeechAudio.isPlaying)
         {
             return;
         }
@@ -1486,8 +1503,8 @@ public class SoundManager : MonoBehaviour
         if (mMySpeechAudio == null || clip == null)
             return;
         mMySpeechAudio.volume = speechVolume;
-        mMySoundAudio.clip = clip;
-        mMySoundAudio.Play();
+        mMySpeechAudio.clip = clip;
+        mMySpeechAudio.Play();
     }
     public void PlayOtherOneShot(AudioClip clip, Vector3 pos)
     {
@@ -2675,8 +2692,8 @@ public class SoundManager : MonoBehaviour
             return;
         }
 
-        // Only the fade parameters are recorded here. The music keeps playing at its current
-        // volume until something applies them.
+        // Only the fade parameters are recorded here. Update fades the music out from its current
+        // volume, then pauses it.
         fadeOutTime = fadeoutTime;
         volume = mMusicAudio.volume;
         timer = 0;

@@ -223,8 +223,8 @@ public class TutorialAudioPlayer : TutorialMonoBehaviour
     void PostSoundMgrStart()
     {
         Debug.Log("PostSoundMgrStart");
-        SoundManager.Instance.SetMusicVolume(MUISC_VOLUME_IN_TUTORIAL_SPEECH, 0.5f);
-        SoundManager.Instance.SetSoundVolume(SOUND_VOLUME_IN_TUTORIAL_SPEECH);
+        SoundManager.Instance.SetMusicVolume(mOldMusicVolume * MUISC_VOLUME_IN_TUTORIAL_SPEECH, 0.5f);
+        SoundManager.Instance.SetSoundVolume(mOldSoundVolume * SOUND_VOLUME_IN_TUTORIAL_SPEECH);
     }
 
     IEnumerator DestoryCameraAudioListener()
