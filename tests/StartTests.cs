@@ -134,6 +134,22 @@ public class StartTests : IDisposable
         Assert.True(OzTcpClient.instance.IsLinking());
     }
 
+    [Fact]
+    public void MusicAndClicksSoundAtTheSavedVolumes()
+    {
+        string prefs = Path.Combine(mDir, "persistent", "playerprefs.txt");
+        Directory.CreateDirectory(Path.GetDirectoryName(prefs));
+        File.WriteAllText(prefs, "Tank_Music_Volume=f:0.2\nTank_Sound_Volume=f:0.5\n");
+        Host host = Run();
+        const string music = "[audio]\n  _AudioManager \"music_zhengchang\" volume=0.2 loop\n";
+        Assert.EndsWith(music, host.Screen());
+        Do(host, "click " + Enter); // UIPlaySound at the volume its AudioClassifier read
+        Assert.Contains("UI Root/Camera one-shot \"Click\" volume=0.5\n", host.Screen());
+        Do(host, "type " + Account + " melody", "click " + Login);
+        Assert.True(host.WaitFor(() => Application.loadedLevelName == GameUtil.SCENE_MAIN, 10), mOutput + host.Screen());
+        Assert.EndsWith(music, host.Screen()); // the one track plays on
+    }
+
     public void Dispose()
     {
         EngineLoop.Reset();
