@@ -58,8 +58,10 @@ public class PlayerTests : HostTest
     public void ConsoleCurrencyNameAndHeadAndTooltip()
     {
         PlayerInfo updated = null;
-        Notice.OnPlayerInfoUpdate.Listen(info => updated = info);
+        Notice.NoticeFun<PlayerInfo> onUpdate = info => updated = info;
+        Notice.OnPlayerInfoUpdate.Listen(onUpdate);
         Host host = LogIn("console");
+        Notice.OnPlayerInfoUpdate.Release(onUpdate);
         uint me = PlayerData.instance.playerId;
         Assert.Same(updated, PlayerData.instance.playerInfo);
         Assert.Equal(me, updated.playerid);
@@ -112,9 +114,9 @@ public class PlayerTests : HostTest
         AccoutMaterialItem slot = Place<AccoutMaterialItem>(host, "AccoutMaterialItem");
         slot.Set("5", DataConfigProxy.instance.GetInstance("ConsumeItemConfig", 30));
         Do(host, "click AccoutMaterialItem(Clone)");
-        string screen = host.Screen();
-        Assert.Contains("Name label=\"修理包\"", screen);
-        Assert.Contains("Icon sprite=\"Icon/Item30\"", screen);
+        string tip = NGUIDebugTree.Print(GameObject.Find("ToolTip(Clone)"));
+        Assert.Contains("Name label=\"修理包\"", tip);
+        Assert.Contains("Icon sprite=\"Icon/Item30\"", tip);
     }
 
     [Fact]
@@ -123,7 +125,7 @@ public class PlayerTests : HostTest
         Host host = LogIn("ranks");
         uint me = PlayerData.instance.playerId, other = OtherPlayer("战友");
 
-        // a scoreboard row: befriend switches the sprite; a second click sends nothing; the own row has no button
+        // a scoreboard row: befriend switches the sprite, a second click sends nothing; a report hides its button; the own row has no befriend button
         RankItem row = Place<RankItem>(host, "RankItem");
         row.SetPlayerInfo(Tanker(other, "战友"));
         Assert.Contains("Tank label=\"虎式\"", host.Screen());
@@ -131,7 +133,10 @@ public class PlayerTests : HostTest
         Assert.True(host.WaitFor(() => host.Screen().Contains("Social sprite=\"zhandouhaoyou2\""), 5), host.Screen());
         Do(host, "click RankItem(Clone)/Social");
         Assert.Single(Sent<MsgRequestAddFriend>());
-        FriendsManager.OnRequestAddFriend(other + 1000); // unknown on the server
+        Do(host, "click RankItem(Clone)/Report");
+        Assert.Equal(other, Assert.Single(Sent<MsgReportPlayer>()).reportwhoid);
+        Assert.DoesNotContain("Report", host.Screen());
+        FriendsManager.OnRequestAddFriend(999); // unknown on the server
         Assert.True(host.WaitFor(() => host.Screen().Contains("该指挥官不存在"), 5), host.Screen());
         row.SetPlayerInfo(Tanker(me, "我"));
         Assert.DoesNotContain("Social", host.Screen());
