@@ -1,6 +1,7 @@
 // Stand-in of the game's scene server: the player's own requests once the link has logged in to the
-// scene (name and portrait, friends, gift codes, guild notice, rank rewards, free revives, mail), each
-// answered from the request and the player's record in the state file. Reports, kicks and chat (GM
+// scene (name and portrait, friends, gift codes, guild notice, rank rewards, free revives, mail, the
+// battle tutorial and the main screen's guide steps), each answered from the request and the player's
+// record in the state file. Reports, kicks and chat (GM
 // commands travel as chat) are logged. The fail codes are rows of the client's GameText table
 // (data/Resources/XML/GameText.csv), which shows them with Dialog.AlertServerErrorCode.
 using System;
@@ -57,6 +58,8 @@ namespace GameServerStub
                 case MsgReportPlayer m: Program.Log(s, "   player " + p.PlayerId + " reports player " + m.reportwhoid); break;
                 case MsgRequestKickTeamMember m: Program.Log(s, "   player " + p.PlayerId + " kicks player " + m.team_id + " from the team"); break;
                 case MsgChat m: Program.Log(s, "   chat from player " + m.playerid + ": " + m.chatdata); break;
+                case MsgNewbieGuild m: OnNewbieGuild(s, p, m); break;
+                case MsgPlayerGuideStep m: OnGuideStep(s, p, m); break;
                 default: return false;
             }
             return true;
@@ -76,6 +79,7 @@ namespace GameServerStub
             s.Send(new PlayerInfo { playerid = p.PlayerId, name = p.Name, gender = p.Gender, level = p.Level, headtype = p.HeadType,
                 goldnum = p.Gold, coinnum = p.Coin, energy = p.Energy });
             SendMail(s, p);
+            SendTutorial(s, p);
         }
 
         /// <summary>A name of 1 to 12 characters without spaces, free in the player's area, is kept.</summary>
@@ -134,5 +138,43 @@ namespace GameServerStub
             }
             s.Send(info);
         }
+    
+        #region 新手教程
+
+        // GuideCommon.MAX_STEP (src/GuideCommon.cs): a guide step past it means the guide is over.
+        public const int GUIDE_MAX_STEP = 26;
+
+        /// <summary>
+        /// At the scene login: the battle tutorial's state (action 1 to play it, 2 finished: the client's
+        /// TutorialManager.InitTutorial) and, while the main screen's guide is not over, its current step.
+        /// </summary>
+        private static void SendTutorial(Session s, PlayerRecord p)
+        {
+            s.Send(new MsgNewbieGuild { action = p.TutorialDone ? 2 : 1 });
+            if (p.GuideStep <= GUIDE_MAX_STEP)
+                s.Send(new MsgPlayerGuideStep { step = p.GuideStep });
+        }
+
+        /// <summary>Action 2: the player finished (or left) the battle tutorial.</summary>
+        private static void OnNewbieGuild(Session s, PlayerRecord p, MsgNewbieGuild req)
+        {
+            if (req.action != 2)
+                return;
+            Program.State.Change(d => p.TutorialDone = true);
+            Program.Log(s, "   player " + p.PlayerId + " finished the tutorial");
+        }
+
+        /// <summary>
+        /// Action 1 completes the step: from the current step on, the next one becomes current. Any request
+        /// gets the current step back (past GUIDE_MAX_STEP the client ends its guide).
+        /// </summary>
+        private static void OnGuideStep(Session s, PlayerRecord p, MsgPlayerGuideStep req)
+        {
+            if (req.action == 1 && req.step >= p.GuideStep)
+                Program.State.Change(d => p.GuideStep = req.step + 1);
+            s.Send(new MsgPlayerGuideStep { step = p.GuideStep });
+        }
+
+        #endregion
     }
 }

@@ -4,7 +4,8 @@
 // player's requests: PlayerHandlers.cs).
 // Select line points the client back at this same address and port.
 //
-//   dotnet run --project stubs/GameServer -- <port> [--state FILE] [--areas N]
+//   dotnet run --project stubs/GameServer -- <port> [--state FILE] [--areas N] [--no-tutorial]
+// (--no-tutorial: new players are made with the battle tutorial finished)
 //   dotnet run --project stubs/GameServer -- --port <port> ...
 //
 // Console commands on stdin: list | drop | drop <n> | quit | help. When stdin ends the server keeps
@@ -71,6 +72,7 @@ namespace GameServerStub
         public static int Port;
         public static ServerState State;
         public static List<Area> Areas;
+        public static bool NoTutorial;
         public static readonly MsgFactory Factory = new MsgFactory();
 
         private static readonly object s_logLock = new object();
@@ -90,6 +92,7 @@ namespace GameServerStub
                 if ((a == "--port" || a == "-p") && i + 1 < args.Length) port = ParseInt(args[++i], -1);
                 else if (a == "--state" && i + 1 < args.Length) statePath = args[++i];
                 else if (a == "--areas" && i + 1 < args.Length) areaCount = ParseInt(args[++i], 23);
+                else if (a == "--no-tutorial") NoTutorial = true;
                 else if (!a.StartsWith("-") && port < 0) port = ParseInt(a, -1);
                 else { Usage("unknown argument: " + a); return 2; }
             }
@@ -124,7 +127,7 @@ namespace GameServerStub
         private static void Usage(string why)
         {
             Console.Error.WriteLine("GameServer: " + why);
-            Console.Error.WriteLine("usage: GameServer <port> | --port <port>  [--state FILE] [--areas N]");
+            Console.Error.WriteLine("usage: GameServer <port> | --port <port>  [--state FILE] [--areas N] [--no-tutorial]");
         }
 
         /// <summary>The same twenty register classes the client's OzFactoryRegistorImpl calls.</summary>

@@ -62,6 +62,9 @@ namespace GameServerStub
         public List<uint> Friends { get; set; } = new List<uint>();
         public List<string> Codes { get; set; } = new List<string>();
         public List<string> RankRewards { get; set; } = new List<string>();
+        /// <summary>The battle tutorial finished (MsgNewbieGuild action 2); the main screen's guide step.</summary>
+        public bool TutorialDone { get; set; } = Program.NoTutorial;
+        public int GuideStep { get; set; } = 1;
         /// <summary>Null until the first scene login, which gives the welcome mail.</summary>
         public List<MailRecord> Mails { get; set; }
     }

@@ -3,7 +3,8 @@
 // OzTcpClient, which it pumps every frame. Worked out from its callers in src (LoginController,
 // AreaListController, AreaItemController, EnterController, ReconnectController, StartController), the
 // comments of GameSceneManager and the messages in src/game_common (MsgLogin.cs and net_msg). It also
-// keeps the player's data (PlayerInfo) that the scene server sends after the scene login.
+// keeps the player's data (PlayerInfo) that the scene server sends after the scene login, and starts the
+// battle tutorial of a player that has not finished it (TutorialManager).
 using System.Collections.Generic;
 using game_common.net_msg;
 using OzNet.Client;
@@ -108,6 +109,7 @@ public class GameSceneManagerImpl : GameSceneManager
         client.AddMessageListener<MsgServerTime>(OnResponseMsgServerTime, priority);
         client.AddMessageListener<MsgMapURL>(OnMapUrl, priority);
         client.AddMessageListener<PlayerInfo>(OnPlayerInfo, priority);
+        AddTutorialListeners(client, priority);
         // The SDK's login callback (FNSdkCallbackUnity) reaches the game's handlers (LoginController).
         LoginAdapter.OnLoginCallback = delegate(LoginParam param) { if (OnLoginCallback != null) OnLoginCallback(param); };
     }
@@ -559,6 +561,11 @@ public class GameSceneManagerImpl : GameSceneManager
             return;
         SceneState = GameState.GAME;
         Dialog.CloseWaiting();
+        if (TutorialManager.Instance.IsPlayTutorial)
+        {
+            TutorialManager.Instance.ShowTutorialBegin();
+            return;
+        }
         string scene = mSelectLine != null && !string.IsNullOrEmpty(mSelectLine.scenename) ? mSelectLine.scenename : GameUtil.SCENE_MAIN;
         LoadingScene.Instance.LoadLevel(scene, true);
     }
@@ -583,6 +590,39 @@ public class GameSceneManagerImpl : GameSceneManager
     {
         PlayerData.instance.playerInfo = (PlayerInfo)msg;
         Notice.OnPlayerInfoUpdate.Fire(PlayerData.instance.playerInfo);
+    }
+
+    #endregion
+
+    #region 新手教程
+
+    MsgPlayerGuideStep mGuideStep;
+
+    void AddTutorialListeners(OzTcpClient client, int priority)
+    {
+        client.AddMessageListener<MsgNewbieGuild>(OnNewbieGuild, priority);
+        client.AddMessageListener<MsgPlayerGuideStep>(delegate(Msg msg, MsgRouter target) { mGuideStep = (MsgPlayerGuideStep)msg; }, priority);
+    }
+
+    /// <summary>
+    /// The scene login's tutorial state (action 1: play it); OnMapUrl then starts it. A reconnect's
+    /// scene login leaves a running tutorial alone.
+    /// </summary>
+    void OnNewbieGuild(Msg msg, MsgRouter target)
+    {
+        if (SceneState == GameState.RECONNECT || SceneState == GameState.CLOSE_BEFORE_CON || SceneState == GameState.GAME)
+            return;
+        TutorialManager.Instance.InitTutorial((MsgNewbieGuild)msg);
+    }
+
+    /// <summary>
+    /// The guide step the server sent last (it pushes the current one with the scene login, before the
+    /// main screen's NewPlayerGuideManager listens): the main screen hands it on once it is up.
+    /// </summary>
+    public void ReplayGuideStep()
+    {
+        if (mGuideStep != null)
+            OzTcpClient.instance.FireMsg(mGuideStep);
     }
 
     #endregion

@@ -1,7 +1,8 @@
 // Stand-in of the hot-update module's MainUILogicControl: MainUIStartControl adds it by name to the main
 // screen. Its duties that the shell implies: the view registry starts listening to Notice.OnSwitchToView
 // (ViewManager.Initalize has no other caller) and the main screen is the current view; the currency
-// prompts' OK (Notice.OnShowShopView, PlayerData.cs:302/349, no listener in src) opens the shop view.
+// prompts' OK (Notice.OnShowShopView, PlayerData.cs:302/349, no listener in src) opens the shop view;
+// the guide (NewPlayerGuideManager, in the main screen's view) gets the step the server sent with the login.
 using UnityEngine;
 
 public class MainUILogicControl : MonoBehaviour
@@ -11,6 +12,9 @@ public class MainUILogicControl : MonoBehaviour
         ViewManager.instance.Initalize();
         Notice.OnSwitchToView.Fire(ViewManager.MAIN_VIEW);
         Notice.OnShowShopView.Listen(OnShowShopView);
+        GameSceneManagerImpl manager = GameSceneManager.instance as GameSceneManagerImpl;
+        if (manager != null)
+            manager.ReplayGuideStep();
     }
 
     void OnDestroy()

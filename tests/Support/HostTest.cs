@@ -41,7 +41,7 @@ namespace Tests.Support
             if (s_port == 0)
             {
                 string state = Path.Combine(Path.GetTempPath(), "host-tests-server-" + Guid.NewGuid().ToString("N") + ".txt");
-                new Thread(() => GameServerStub.Program.Main(new[] { "0", "--state", state })) { IsBackground = true }.Start();
+                new Thread(() => GameServerStub.Program.Main(new[] { "0", "--state", state, "--no-tutorial" })) { IsBackground = true }.Start();
                 for (int i = 0; i < 500 && GameServerStub.Program.Port == 0; i++)
                     Thread.Sleep(10);
                 s_port = GameServerStub.Program.Port;
