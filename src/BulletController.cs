@@ -28,10 +28,6 @@ public class BulletController : MonoBehaviour
         isCheck = false;
     }
 
-    /// <summary>
-    /// target may be null for a miss; mTargetTank is then left from any earlier use of this pooled
-    /// bullet unless reassigned.
-    /// </summary>
     public void SetEndPoint(uint playerID, Vector3 pt, GameObject target, uint hitPosition, bool useGoldAmmo)
     {
         mOwnerID = playerID;
@@ -39,10 +35,7 @@ public class BulletController : MonoBehaviour
         targetObj = target;
         mHitPosition = hitPosition;
         mUseGoldAmmo = useGoldAmmo;
-        if (targetObj != null)
-        {
-            mTargetTank = targetObj.GetComponent<TankController>();
-        }
+        mTargetTank = targetObj != null ? targetObj.GetComponent<TankController>() : null;
 
         // 设置弹道
         transform.LookAt(ptEnd);

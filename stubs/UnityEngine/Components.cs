@@ -299,7 +299,7 @@ namespace UnityEngine
         public static bool pause { get; set; }
     }
 
-    // ---------------- physics: nothing collides here, every query misses ----------------
+    // ---------------- physics: the colliders' axis-aligned boxes; rigid bodies do not move ----------------
     public sealed class Rigidbody : Component
     {
         public Vector3 velocity { get; set; }
@@ -318,7 +318,7 @@ namespace UnityEngine
         public bool isTrigger { get; set; }
         public Rigidbody attachedRigidbody => GetComponentInParent<Rigidbody>();
         public virtual Bounds bounds => new Bounds(transform.position, Vector3.zero);
-        // A ray against the collider's own box (Collider.Raycast tests one collider; Physics.Raycast hits nothing).
+        // A ray against the collider's own box (the axis-aligned bounds).
         public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
         {
             hitInfo = default;
@@ -373,18 +373,71 @@ namespace UnityEngine
         public static int NameToLayer(string name) => Array.IndexOf(s_Names, name);
     }
 
+    // Queries over the enabled colliders of active objects, by their boxes (Collider.bounds): a ray hits the
+    // nearest box it enters (not one it starts inside), a sphere every box within its radius. A trigger's
+    // scripts and those of the collider that came to overlap it hear OnTriggerEnter once, when they start
+    // to overlap (EngineLoop steps this after FixedUpdate).
     public static class Physics
     {
         public const int DefaultRaycastLayers = -5, AllLayers = -1;
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = default; return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { hitInfo = default; return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo) { hitInfo = default; return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = default; return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = default; return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = default; return false; }
-        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask) => new RaycastHit[0];
-        public static Collider[] OverlapSphere(Vector3 position, float radius) => new Collider[0];
-        public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask) => new Collider[0];
+        static HashSet<(Collider, Collider)> s_Touching = new HashSet<(Collider, Collider)>();
+
+        static IEnumerable<Collider> Live(int layerMask)
+        {
+            foreach (Collider c in Object.FindAll(typeof(Collider), false))
+                if (c.enabled && (layerMask & (1 << c.gameObject.layer)) != 0) yield return c;
+        }
+
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
+        {
+            hitInfo = default;
+            bool found = false;
+            foreach (Collider c in Live(layerMask))
+                if (!c.bounds.Contains(ray.origin) && c.Raycast(ray, out RaycastHit hit, maxDistance) && (!found || hit.distance < hitInfo.distance))
+                {
+                    hitInfo = hit;
+                    found = true;
+                }
+            return found;
+        }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) => Raycast(ray, out hitInfo, maxDistance, DefaultRaycastLayers);
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo) => Raycast(ray, out hitInfo, float.PositiveInfinity, DefaultRaycastLayers);
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) => Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask);
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) => Raycast(new Ray(origin, direction), out hitInfo, maxDistance, DefaultRaycastLayers);
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo) => Raycast(new Ray(origin, direction), out hitInfo, float.PositiveInfinity, DefaultRaycastLayers);
+        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask)
+        {
+            var hits = new List<RaycastHit>();
+            foreach (Collider c in Live(layerMask))
+                if (!c.bounds.Contains(ray.origin) && c.Raycast(ray, out RaycastHit hit, maxDistance)) hits.Add(hit);
+            return hits.ToArray();
+        }
+        public static Collider[] OverlapSphere(Vector3 position, float radius) => OverlapSphere(position, radius, AllLayers);
+        public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask)
+        {
+            var found = new List<Collider>();
+            foreach (Collider c in Live(layerMask))
+                if (c.bounds.SqrDistance(position) <= radius * radius) found.Add(c);
+            return found.ToArray();
+        }
+
+        internal static void Step()
+        {
+            var live = new List<Collider>(Live(AllLayers));
+            var now = new HashSet<(Collider, Collider)>();
+            foreach (Collider a in live)
+                foreach (Collider b in live)
+                {
+                    if (!a.isTrigger || a == b || a.gameObject == b.gameObject || (b.isTrigger && b.GetInstanceID() < a.GetInstanceID())) continue;
+                    if (!a.bounds.Intersects(b.bounds)) continue;
+                    now.Add((a, b));
+                    if (s_Touching.Contains((a, b))) continue;
+                    Messages.Send(a.gameObject, "OnTriggerEnter", b);
+                    Messages.Send(b.gameObject, "OnTriggerEnter", a);
+                }
+            s_Touching = now;
+        }
+        internal static void Reset() => s_Touching.Clear();
     }
 
     public static class StaticBatchingUtility

@@ -26,7 +26,7 @@ namespace UnityEngine
         public static GameObject[] RootObjects
             => GameObject.SceneObjects.Where(g => g.transform.m_Parent == null).ToArray();
 
-        // One frame: time, Start, FixedUpdate, Update, coroutines, Invoke timers, LateUpdate, end of frame, destroys.
+        // One frame: time, Start, FixedUpdate, triggers, Update, coroutines, Invoke timers, LateUpdate, end of frame, destroys.
         public static void RunFrame(float deltaTime = 1f / 30f)
         {
             MainThread = System.Threading.Thread.CurrentThread;
@@ -34,6 +34,7 @@ namespace UnityEngine
             RunPendingStarts();
             Call(mb => mb.m_Started, "FixedUpdate");
             Coroutines.Resume(Coroutines.Phase.Fixed);
+            Physics.Step();
             Call(mb => mb.m_Started, "Update");
             Coroutines.Resume(Coroutines.Phase.Update);
             Invoker.Tick();
@@ -69,6 +70,7 @@ namespace UnityEngine
             Resources.ClearCache();
             PlayerPrefs.Reload();
             Input.Reset();
+            Physics.Reset();
             Screen.Reset();
             Time.Reset();
             Application.ResetState();
