@@ -53,7 +53,8 @@ namespace GameServerStub
                 case MsgRequestSelectLine m: OnSelectLine(s, m); break;
                 case MsgSceneLogin m: OnSceneLogin(s, m); break;
                 default:
-                    Program.Log(s, "   (" + msg.getClassName() + " is not handled by the stand-in; no reply)");
+                    if (!Battle.Handle(s, msg))
+                        Program.Log(s, "   (" + msg.getClassName() + " is not handled by the stand-in; no reply)");
                     break;
             }
         }

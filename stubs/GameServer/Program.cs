@@ -6,8 +6,9 @@
 //   dotnet run --project stubs/GameServer -- <port> [--state FILE] [--areas N]
 //   dotnet run --project stubs/GameServer -- --port <port> ...
 //
-// Console commands on stdin: list | drop | drop <n> | quit | help. When stdin ends the server keeps
-// running. One line per received and sent message goes to stdout.
+// Console commands on stdin: list | drop | drop <n> | battle [team] [<seconds>s] <n>... (Battle.cs) |
+// quit | help. When stdin ends the server keeps running. One line per received and sent message goes to
+// stdout.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -263,6 +264,10 @@ namespace GameServerStub
                                 s.Close();
                             break;
                         }
+                    case "battle":
+                        if (!Battle.Command(words))
+                            Log(null, "usage: battle [team] [<seconds>s] <n>... (the n-th clients in the scene, 1 = the first)");
+                        break;
                     case "quit":
                     case "exit":
                         Log(null, "quitting");
@@ -272,10 +277,10 @@ namespace GameServerStub
                             s.Close();
                         return;
                     case "help":
-                        Log(null, "commands: list | drop | drop <n> | quit");
+                        Log(null, "commands: list | drop | drop <n> | battle [team] [<seconds>s] <n>... | quit");
                         break;
                     default:
-                        Log(null, "unknown command '" + words[0] + "' (list | drop | drop <n> | quit)");
+                        Log(null, "unknown command '" + words[0] + "' (list | drop | drop <n> | battle ... | quit)");
                         break;
                 }
             }
