@@ -526,7 +526,7 @@ public static class NGUIDebugTree
         {
             if (w == null) continue;
             if (w is UILabel l) sb.Append(" label=").Append(Quote(l.text));
-            else if (w is UISprite s) sb.Append(" sprite=").Append(Quote(s.spriteName));
+            else if (w is UISprite s) sb.Append(" sprite=").Append(Quote(s.spriteName)).Append(s.type == UIBasicSprite.Type.Filled ? " fill=" + s.fillAmount.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) : "");
             else if (w is UITexture tx) sb.Append(" texture=").Append(Quote(tx.mainTexture != null ? tx.mainTexture.name : ""));
             if (!w.enabled || w.finalAlpha <= 0.001f) hidden = true;
         }

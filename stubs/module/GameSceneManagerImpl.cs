@@ -1,6 +1,7 @@
 // Stand-in of the hot-update module's GameSceneManagerImpl: the game flow state, the area list and the
 // login flow (login server, choose area or create a player, select line, scene login) over the shell's
-// OzTcpClient, which it pumps every frame. Worked out from its callers in src (LoginController,
+// OzTcpClient, which it pumps every frame; the battle's messages (invite, enter, players, frames, drops,
+// game over, leave) into DungeonManager and GameController. Worked out from its callers in src (LoginController,
 // AreaListController, AreaItemController, EnterController, ReconnectController, StartController), the
 // comments of GameSceneManager and the messages in src/game_common (MsgLogin.cs and net_msg).
 using System.Collections.Generic;
@@ -106,6 +107,7 @@ public class GameSceneManagerImpl : GameSceneManager
         client.AddMessageListener<MsgResponseSelectLine>(OnResponseSelectLine, priority);
         client.AddMessageListener<MsgServerTime>(OnResponseMsgServerTime, priority);
         client.AddMessageListener<MsgMapURL>(OnMapUrl, priority);
+        AddDungeonListeners(client, priority);
         // The SDK's login callback (FNSdkCallbackUnity) reaches the game's handlers (LoginController).
         LoginAdapter.OnLoginCallback = delegate(LoginParam param) { if (OnLoginCallback != null) OnLoginCallback(param); };
     }
@@ -568,6 +570,161 @@ public class GameSceneManagerImpl : GameSceneManager
         Dialog.CloseWaiting();
         Dialog.Alert(reason, Color.yellow, AlertType.CENTER, DialogFadeType.ToUp, 3f);
         SceneState = GameState.WELCOME;
+    }
+
+    #endregion
+
+    #region 战场
+
+    // The battle scenes by MsgResponseEnterDungeon.sceneid: no table maps it, so the order of GameUtil.
+    static readonly string[] GAME_SCENES =
+    {
+        GameUtil.SCENE_GAME_0, GameUtil.SCENE_GAME_1, GameUtil.SCENE_GAME_2, GameUtil.SCENE_GAME_3,
+        GameUtil.SCENE_GAME_4, GameUtil.SCENE_GAME_5, GameUtil.SCENE_GAME_6, GameUtil.SCENE_GAME_7,
+        GameUtil.SCENE_GAME_8, GameUtil.SCENE_GAME_9, GameUtil.SCENE_GAME_10,
+    };
+
+    /// <summary>
+    /// The dungeon's messages keep DungeonManager's players and items; what arrives while the battle
+    /// scene loads waits there until GameController starts (DungeonManager.OnGameControllerStart).
+    /// </summary>
+    void AddDungeonListeners(OzTcpClient client, int priority)
+    {
+        client.AddMessageListener<MsgNotifyInviteEnterDungeon>(OnNotifyInviteEnterDungeon, priority);
+        client.AddMessageListener<MsgResponseEnterDungeon>(OnResponseEnterDungeon, priority);
+        client.AddMessageListener<MsgResponseLoadOver>(OnResponseLoadOver, priority);
+        client.AddMessageListener<MsgNotifyPlayerAdd>(OnNotifyPlayerAdd, priority);
+        client.AddMessageListener<MsgNotifyPlayerLeave>(OnNotifyPlayerLeave, priority);
+        client.AddMessageListener<MsgNotifyFrameSync>(OnNotifyFrameSync, priority);
+        client.AddMessageListener<MsgNotifyPickItemPrepared>(OnNotifyPickItemPrepared, priority);
+        client.AddMessageListener<MsgNotifyAddPickItem>(OnNotifyAddPickItem, priority);
+        client.AddMessageListener<MsgNotifyGameOver>(OnNotifyGameOver, priority);
+        client.AddMessageListener<MsgResponseLeaveDungeon>(delegate(Msg msg, MsgRouter target) { OnResponseEscGame(); }, priority);
+    }
+
+    public override void OnNotifyInviteEnterDungeon(Msg msg, MsgRouter target)
+    {
+        DungeonManager.InviteDungeonId = ((MsgNotifyInviteEnterDungeon)msg).dungeonid;
+        MsgRequestEnterDungeon request = new MsgRequestEnterDungeon();
+        request.invite_dungeonid = DungeonManager.InviteDungeonId;
+        OzTcpClient.instance.SendMsg(request);
+    }
+
+    public override void OnResponseEnterDungeon(Msg msg, MsgRouter target)
+    {
+        MsgResponseEnterDungeon resp = (MsgResponseEnterDungeon)msg;
+        DungeonManager.InviteDungeonId = 0;
+        if (!string.IsNullOrEmpty(resp.failreason) || resp.sceneid >= GAME_SCENES.Length)
+        {
+            Dialog.Alert(string.IsNullOrEmpty(resp.failreason) ? "地图不存在" : resp.failreason, Color.yellow, AlertType.CENTER, DialogFadeType.ToUp, 3f);
+            return;
+        }
+        DungeonManager dungeon = DungeonManager.instance;
+        dungeon.Clear();
+        dungeon.SetBattleType(resp.battletype);
+        dungeon.StartFrameCount(resp.framestart, resp.frameleft);
+        SceneState = GameState.GAME;
+        LoadingScene.Instance.LoadLevel(GAME_SCENES[resp.sceneid], true);
+    }
+
+    void OnResponseLoadOver(Msg msg, MsgRouter target)
+    {
+        MsgResponseLoadOver resp = (MsgResponseLoadOver)msg;
+        DungeonManager.instance.SyncFrameCount(resp.framestart, resp.frameleft);
+    }
+
+    /// <summary>
+    /// A player's entry is replaced, never changed in place, so a tank's SyncPlayerInfo stays the old
+    /// state until GameController.UpdateSyncData compares them.
+    /// </summary>
+    static DungeonPlayerData Keep(DungeonPlayerInfo info)
+    {
+        DungeonPlayerData data = new DungeonPlayerData();
+        DungeonPlayerInfoHelper.Copy(data, info);
+        DungeonManager.instance.mMapPlayer[data.player_id] = data;
+        if (data.player_id == PlayerData.instance.playerId)
+            PlayerData.instance.myCamp = data.camp;
+        return data;
+    }
+
+    void OnNotifyPlayerAdd(Msg msg, MsgRouter target)
+    {
+        MsgNotifyPlayerAdd notify = (MsgNotifyPlayerAdd)msg;
+        foreach (DungeonPlayerInfo info in notify.data)
+        {
+            DungeonPlayerData data = Keep(info);
+            if (GameController.instance != null)
+                GameController.instance.AddPlayer(data);
+        }
+        foreach (PickItemInfo item in notify.pick_items)
+            AddPickItem(item);
+        FirePlayerChange();
+    }
+
+    void OnNotifyPlayerLeave(Msg msg, MsgRouter target)
+    {
+        uint playerId = ((MsgNotifyPlayerLeave)msg).playerid;
+        DungeonManager.instance.mMapPlayer.Remove(playerId);
+        if (GameController.instance != null)
+            GameController.instance.RemovePlayer(playerId);
+        FirePlayerChange();
+    }
+
+    void OnNotifyFrameSync(Msg msg, MsgRouter target)
+    {
+        MsgNotifyFrameSync notify = (MsgNotifyFrameSync)msg;
+        GameController controller = GameController.instance;
+        foreach (DungeonPlayerInfo info in notify.player_update)
+        {
+            DungeonPlayerData data = Keep(info);
+            if (controller != null)
+                controller.UpdateSyncData(data);
+        }
+        if (controller != null)
+            foreach (PlayerFrameSyncInfo frame in notify.data)
+                controller.OnFrameSync(DungeonManager.instance.GetPlayer(frame.playerid), frame);
+        if (notify.player_update.Count > 0)
+            FirePlayerChange();
+    }
+
+    void OnNotifyPickItemPrepared(Msg msg, MsgRouter target)
+    {
+        if (GameController.instance != null)
+            GameController.instance.AddAirPlane();
+    }
+
+    void OnNotifyAddPickItem(Msg msg, MsgRouter target)
+    {
+        AddPickItem(((MsgNotifyAddPickItem)msg).data);
+    }
+
+    void AddPickItem(PickItemInfo item)
+    {
+        DungeonManager.instance.mPickItems[item.id] = item;
+        if (GameController.instance != null)
+            GameController.instance.AddPickItem(item);
+    }
+
+    static void FirePlayerChange()
+    {
+        if (DungeonManager.OnPlayerChange != null)
+            DungeonManager.OnPlayerChange();
+    }
+
+    void OnNotifyGameOver(Msg msg, MsgRouter target)
+    {
+        SceneState = GameState.GAME_OVER;
+        if (DungeonManager.GameOverHandler != null)
+            DungeonManager.GameOverHandler((MsgNotifyGameOver)msg);
+    }
+
+    /// <summary>
+    /// The leave reply: back to the main scene.
+    /// </summary>
+    public override void OnResponseEscGame()
+    {
+        SceneState = GameState.GAME;
+        LoadingScene.Instance.LoadLevel(GameUtil.SCENE_MAIN, true);
     }
 
     #endregion

@@ -1,7 +1,8 @@
 // Stand-in of the hot-update module's PoolManagerImpl: the generic pool behind PoolManager. Each type's
 // view is "Pool/<PoolObjectType>" under data/Resources; a spawned object carries a PoolController with
 // its type, so DespawnObject (which passes no type) gives it back to the right stack.
-// Only the generic members (SpawnObject, DespawnObjectImpl, PreSpawnObject).
+// The generic members (SpawnObject, DespawnObjectImpl, PreSpawnObject); for the battle the drops (one view
+// "Pool/DropItem" for every type) and the replacements of destroyed scenery ("Pool/Destroy/<ObjDestroyType>").
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -50,6 +51,75 @@ public class PoolManagerImpl : PoolManager
         if (!stack.Contains(obj))
             stack.Push(obj);
     }
+
+    #region 场景模型和掉落
+
+    readonly Dictionary<string, Stack<GameObject>> mKept = new Dictionary<string, Stack<GameObject>>();
+    readonly Dictionary<GameObject, string> mViewOf = new Dictionary<GameObject, string>();
+
+    /// <summary>A kept object of that view, or a new one; null when there is no such view.</summary>
+    GameObject Take(string view)
+    {
+        Stack<GameObject> stack;
+        GameObject go = null;
+        if (mKept.TryGetValue(view, out stack))
+            while (go == null && stack.Count > 0)
+                go = stack.Pop();
+        if (go == null)
+        {
+            GameObject prefab = Resources.Load<GameObject>(view);
+            if (prefab == null)
+                return null;
+            go = Instantiate(prefab) as GameObject;
+            mViewOf[go] = view;
+        }
+        go.SetActive(true);
+        return go;
+    }
+
+    /// <summary>Hides and keeps an object made by Take; destroys any other.</summary>
+    void Keep(GameObject obj)
+    {
+        string view;
+        if (obj == null)
+            return;
+        if (!mViewOf.TryGetValue(obj, out view))
+        {
+            Destroy(obj);
+            return;
+        }
+        obj.SetActive(false);
+        obj.transform.parent = transform;
+        if (!mKept.ContainsKey(view))
+            mKept[view] = new Stack<GameObject>();
+        if (!mKept[view].Contains(obj))
+            mKept[view].Push(obj);
+    }
+
+    public override GameObject SpawnDestroyObject(ObjDestroyType type)
+    {
+        return Take("Pool/Destroy/" + type);
+    }
+
+    protected override void DespawnDestroyObjectImpl(GameObject obj)
+    {
+        Keep(obj);
+    }
+
+    public override GameObject CreateDropItem(uint type)
+    {
+        GameObject go = Take("Pool/DropItem");
+        if (go != null)
+            go.GetComponent<DropItem>().type = type;
+        return go;
+    }
+
+    protected override void DestroyDropItemImpl(GameObject obj)
+    {
+        Keep(obj);
+    }
+
+    #endregion
 
     Stack<GameObject> Stack(PoolObjectType type)
     {
