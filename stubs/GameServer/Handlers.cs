@@ -53,7 +53,7 @@ namespace GameServerStub
                 case MsgRequestSelectLine m: OnSelectLine(s, m); break;
                 case MsgSceneLogin m: OnSceneLogin(s, m); break;
                 default:
-                    if (!PlayerHandlers.Handle(s, msg))
+                    if (!PlayerHandlers.Handle(s, msg) && !Battle.Handle(s, msg))
                         Program.Log(s, "   (" + msg.getClassName() + " is not handled by the stand-in; no reply)");
                     break;
             }

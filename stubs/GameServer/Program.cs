@@ -8,8 +8,9 @@
 // (--no-tutorial: new players are made with the battle tutorial finished)
 //   dotnet run --project stubs/GameServer -- --port <port> ...
 //
-// Console commands on stdin: list | drop | drop <n> | quit | help. When stdin ends the server keeps
-// running. One line per received and sent message goes to stdout.
+// Console commands on stdin: list | drop | drop <n> | battle [team] [<seconds>s] <n>... (Battle.cs) |
+// quit | help. When stdin ends the server keeps running. One line per received and sent message goes to
+// stdout.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -267,6 +268,10 @@ namespace GameServerStub
                                 s.Close();
                             break;
                         }
+                    case "battle":
+                        if (!Battle.Command(words))
+                            Log(null, "usage: battle [team] [<seconds>s] <n>... (the n-th clients in the scene, 1 = the first)");
+                        break;
                     case "quit":
                     case "exit":
                         Log(null, "quitting");
@@ -276,10 +281,10 @@ namespace GameServerStub
                             s.Close();
                         return;
                     case "help":
-                        Log(null, "commands: list | drop | drop <n> | quit");
+                        Log(null, "commands: list | drop | drop <n> | battle [team] [<seconds>s] <n>... | quit");
                         break;
                     default:
-                        Log(null, "unknown command '" + words[0] + "' (list | drop | drop <n> | quit)");
+                        Log(null, "unknown command '" + words[0] + "' (list | drop | drop <n> | battle ... | quit)");
                         break;
                 }
             }
