@@ -35,6 +35,76 @@ public class TutorialTests : HostTest
         base.Dispose();
     }
 
+    TutorialManager.TutorialState State => TutorialManager.Instance.tutorialState;
+
+    // The joystick held off its centre (screen pixels) until the condition holds, then let go.
+    static void Drive(Host host, int dx, int dy, System.Func<bool> until)
+    {
+        Do(host, "touch began 160 160", "touch moved " + (160 + dx) + " " + (160 + dy));
+        Assert.True(host.WaitFor(until, 10), host.Screen());
+        Do(host, "touch ended 160 160");
+    }
+
+    static bool Facing(Vector3 at)
+    {
+        Transform me = GameController.instance.FindMainRole().transform;
+        Vector3 way = at - me.position;
+        way.y = 0;
+        return Vector3.Angle(me.forward, way) < 2f;
+    }
+
+    static Vector3 Tank(uint id) => GameController.instance.FindTankObject(id).transform.position;
+
+    void Window(Host host, string name)
+    {
+        Assert.True(host.WaitFor(() => Host.Find(name + "(Clone)") != null, 3), mOutput + host.Screen());
+        Do(host, "wait 0.5", "click PopModal", "wait 0.5"); // a click anywhere goes on
+    }
+
+    [Fact]
+    public void ANewPlayerIsWalkedThroughTheTutorialToTheMainScene_TheNextLoginGoesStraightThere()
+    {
+        GameServerStub.Program.NoTutorial = false;
+        Host host = Run();
+        Do(host, "click " + Enter, "type " + Account + " rookie", "click " + Login);
+        Assert.True(host.WaitFor(() => State == TutorialManager.TutorialState.Move, 15), mOutput + host.Screen());
+        Assert.Equal(GameUtil.SCENE_TUTORIAL, Application.loadedLevelName);
+        string screen = host.Screen();
+        Assert.True(new[] { "TutorialJoystick(Clone)", "移动到指定位置", "Joystick [click]", "Fire [click]" }.All(screen.Contains), screen);
+        Assert.DoesNotContain("Sniper", screen);
+
+        Drive(host, 0, 80, () => State == TutorialManager.TutorialState.ArrivePos);
+        Window(host, "TutorialTargetFinish");
+        Drive(host, 0, 80, () => State == TutorialManager.TutorialState.ArriveFirePos);
+        Window(host, "TutorialFire");
+        Assert.Contains("攻击敌人坦克", host.Screen());
+        Drive(host, 80, 0, () => Facing(Tank(TutorialConfig.FIXED_TANK_ID))); // the lock: the gun on the fixed tank
+        Window(host, "TutorialStartFire");
+        Assert.Equal(TutorialManager.TutorialState.Fire, State);
+        Do(host, "click UI Root/HUD/Fire");
+        Assert.True(host.WaitFor(() => State == TutorialManager.TutorialState.FireFree, 2), host.Screen());
+        Assert.Contains("TutorialJoystickFire(Clone)", host.Screen());
+        Drive(host, -80, 0, () => Facing(Tank(TutorialConfig.AI_TANK_ID)));
+        Assert.True(host.WaitFor(() => State == TutorialManager.TutorialState.Aim2, 2));
+        Do(host, "click UI Root/HUD/Fire");
+        Window(host, "TutorialTargetFinish");
+        Assert.Equal(TutorialManager.TutorialState.DropItem, State);
+        Assert.True(host.WaitFor(() => GameController.instance.DropItems.Count == 1, 5), host.Screen());
+        Assert.Contains("TutorialDropItem(Clone)", host.Screen());
+        Drive(host, -80, 0, () => Facing(GameController.instance.DropItems[0].transform.position));
+        Drive(host, 0, 80, () => Host.Find("TutorialTargetFinish(Clone)") != null); // over the drop
+        Window(host, "TutorialTargetFinish");
+        Window(host, "TutorialAirplane");
+        Assert.Equal(2, Assert.Single(Sent<MsgNewbieGuild>()).action);
+        Window(host, "TutorialFinishEffect");
+        Assert.True(host.WaitFor(() => Application.loadedLevelName == GameUtil.SCENE_MAIN && GameObject.Find("Main") != null, 10), mOutput + host.Screen());
+        Assert.False(TutorialManager.Instance.IsPlayTutorial);
+        Assert.True(GameServerStub.Program.State.FindPlayer(PlayerData.instance.playerId).TutorialDone);
+        Assert.Equal("Welcome Move ArrivePos Move2 ArriveFirePos LockTarget Aim1 Fire FireFree Aim2 DropItem AirPlane FinishBattleTutorial Finish", string.Join(" ", mStates));
+
+        LogIn("rookie");
+    }
+
     [Fact]
     public void OneEventPerChange_ExitRefusedBeforeMoveAndWhileAWindowIsOpen()
     {
@@ -88,5 +158,42 @@ public class TutorialTests : HostTest
         Assert.True(host.WaitFor(() => LocalData.instance.GetBoolValue("New_Guide_Player"), 5));
         Assert.Equal(GuideCommon.MAX_STEP + 1, me.GuideStep);
         Assert.False(modal.activeSelf);
+    }
+}
+
+/// <summary>The tutorial's scene scripts on their own objects (J11).</summary>
+public class TutorialScriptTests : ViewTest
+{
+    static GameObject Box(float x, float z, bool trigger)
+    {
+        var go = new GameObject("Target");
+        go.transform.position = new Vector3(x, 2, z);
+        var box = go.AddComponent<BoxCollider>();
+        box.size = new Vector3(4, 4, 4);
+        box.isTrigger = trigger;
+        return go;
+    }
+
+    static GameObject Tank(float x, float z) => (GameObject)Object.Instantiate(Resources.Load<GameObject>("Prefabs/Tank"), new Vector3(x, 0, z), Quaternion.identity);
+
+    [Fact]
+    public void TheGunsLineOnAnAimTargetSetsAim1_AMoveTargetCallsBackOnce()
+    {
+        GameObject side = Box(10, 0, false), ahead = Box(0, 10, false);
+        side.AddComponent<TutorialAimTarget>();
+        ahead.AddComponent<TutorialAimTarget>();
+        Tank(0, 0); // its turret (paotai) along +z
+        Frames(0.1f);
+        Assert.Equal(TutorialManager.TutorialState.Aim1, TutorialManager.Instance.tutorialState);
+        Assert.True(ahead == null && side != null);
+
+        int arrived = 0;
+        GameObject target = Box(0, 30, true);
+        target.AddComponent<TutorialMoveTarget>().Show(() => arrived++);
+        Tank(0, 30);
+        Tank(1, 30); // two at once
+        Frames(0.1f);
+        Assert.Equal(1, arrived);
+        Assert.True(target == null);
     }
 }

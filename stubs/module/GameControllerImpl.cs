@@ -54,6 +54,8 @@ public class GameControllerImpl : GameController
         PlayerTankController.OnMainPlayerPickupDropItem += PickItem;
         DungeonManager.instance.OnGameControllerStart(this);
         OzTcpClient.instance.SendMsg(new MsgRequestLoadOver());
+        if (TutorialManager.Instance.IsPlayTutorial)
+            gameObject.AddComponent<TutorialStepController>();
     }
 
     public override void OnDestroy()
