@@ -83,7 +83,7 @@ namespace GameServerStub
                 {
                     player_id = p.PlayerId, name = p.Name, level = 1, camp = team ? (uint)(i % 2 + 1) : (uint)(i + 1),
                     born_place = i + 1, hp = MAX_HP, state = 0,
-                    tankdata = new TankData { type = 1, maxhp = MAX_HP, lefthp = MAX_HP, damage = DAMAGE, speed_move = 3500, reload_cd = 3000, rotation_body = 60, rotation_turret = 100 },
+                    tankdata = new TankData { type = 101, maxhp = MAX_HP, lefthp = MAX_HP, damage = DAMAGE, speed_move = 3500, reload_cd = 3000, rotation_body = 60, rotation_turret = 100 },
                 };
                 d.Members.Add(new Member { Session = sessions[i], Info = info });
             }
