@@ -237,7 +237,8 @@ public class BattleScriptTests : ViewTest
         Assert.Equal("_Pool_", plane.transform.parent.name);
 
         OzTcpClient.instance.FireMsg(new MsgNotifyAddPickItem { data = new PickItemInfo { id = 5, type = 1, born_place = 1, time = 60 } });
-        DropItem drop = GameController.instance.DropItems.Single();
+        DropItemController drops = UnityEngine.Object.FindObjectOfType<DropItemController>();
+        DropItem drop = drops.DropItems.Single();
         Assert.False(drop.gameObject.activeSelf); // under its parachute
         Frames(2.1f);
         Assert.Equal(new Vector3(200, 1, 222), drop.transform.position);
@@ -251,7 +252,7 @@ public class BattleScriptTests : ViewTest
         for (int i = 0; i < 2; i++)
             OzTcpClient.instance.FireMsg(new MsgNotifyFrameSync { data = { new PlayerFrameSyncInfo { playerid = 1, pick_id = 5 } } });
         Assert.False(drop.gameObject.activeSelf);
-        Assert.Empty(GameController.instance.DropItems);
+        Assert.Empty(drops.DropItems);
         Assert.Null(DungeonManager.instance.GetItem(5));
     }
 }

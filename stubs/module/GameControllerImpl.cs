@@ -32,8 +32,6 @@ public class GameControllerImpl : GameController
 
     public override Dictionary<uint, GameObject> mMapTank { get { return mTanks; } }
 
-    public override List<DropItem> DropItems { get { return mDrops != null ? mDrops.DropItems : null; } }
-
     public override void InitTankPfb(GameObject myObj, GameObject otherObj, GameObject robotObj, GameObject fixedObj)
     {
         MyTankObj = myObj;
@@ -101,11 +99,6 @@ public class GameControllerImpl : GameController
         GameObject tank;
         mTanks.TryGetValue(tankID, out tank);
         return tank;
-    }
-
-    public override GameObject FindTargetObject(uint iTargetId)
-    {
-        return FindTankObject(iTargetId);
     }
 
     public override GameObject FindMainRole()
@@ -214,14 +207,14 @@ public class GameControllerImpl : GameController
 
     /// <summary>
     /// The joystick drives the own tank (its dead zone: TankController.NormalizeMoveDir); the other
-    /// tanks go on with their last command.
+    /// tanks go on with their last command while they live.
     /// </summary>
     public override void Update()
     {
         foreach (KeyValuePair<uint, uint> cmd in mCmds)
         {
             GameObject other = FindTankObject(cmd.Key);
-            if (other != null)
+            if (other != null && !other.GetComponent<TankController>().isDead)
                 other.GetComponent<TankController>().TankMove(TankController.GetCmdMoveDir(cmd.Value));
         }
         TankController tankCtl = MainTank();

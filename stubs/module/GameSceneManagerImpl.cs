@@ -630,9 +630,9 @@ public class GameSceneManagerImpl : GameSceneManager
     {
         MsgResponseEnterDungeon resp = (MsgResponseEnterDungeon)msg;
         DungeonManager.InviteDungeonId = 0;
-        if (!string.IsNullOrEmpty(resp.failreason) || resp.sceneid >= GAME_SCENES.Length)
+        if (!string.IsNullOrEmpty(resp.failreason))
         {
-            Dialog.Alert(string.IsNullOrEmpty(resp.failreason) ? "地图不存在" : resp.failreason, Color.yellow, AlertType.CENTER, DialogFadeType.ToUp, 3f);
+            Dialog.Alert(resp.failreason, Color.yellow, AlertType.CENTER, DialogFadeType.ToUp, 3f);
             return;
         }
         DungeonManager dungeon = DungeonManager.instance;
