@@ -89,9 +89,10 @@ public class TutorialTests : HostTest
         Do(host, "click UI Root/HUD/Fire");
         Window(host, "TutorialTargetFinish");
         Assert.Equal(TutorialManager.TutorialState.DropItem, State);
-        Assert.True(host.WaitFor(() => GameController.instance.DropItems.Count == 1, 5), host.Screen());
+        var drops = Object.FindObjectOfType<DropItemController>().DropItems;
+        Assert.True(host.WaitFor(() => drops.Count == 1, 5), host.Screen());
         Assert.Contains("TutorialDropItem(Clone)", host.Screen());
-        Drive(host, -80, 0, () => Facing(GameController.instance.DropItems[0].transform.position));
+        Drive(host, -80, 0, () => Facing(drops[0].transform.position));
         Drive(host, 0, 80, () => Host.Find("TutorialTargetFinish(Clone)") != null); // over the drop
         Window(host, "TutorialTargetFinish");
         Window(host, "TutorialAirplane");
