@@ -1,9 +1,9 @@
 // Stand-in of the game's scene server: the player's own requests once the link has logged in to the
 // scene (name and portrait, friends, gift codes, guild notice, rank rewards, free revives, mail, the
 // battle tutorial and the main screen's guide steps), each answered from the request and the player's
-// record in the state file. Reports, kicks and chat (GM
-// commands travel as chat) are logged. The fail codes are rows of the client's GameText table
-// (data/Resources/XML/GameText.csv), which shows them with Dialog.AlertServerErrorCode.
+// record in the state file. Reports, kicks and chat (GM commands travel as chat) are logged. The fail
+// codes are rows of the client's GameText table (data/Resources/XML/GameText.csv), which shows them with
+// Dialog.AlertServerErrorCode.
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -138,7 +138,7 @@ namespace GameServerStub
             }
             s.Send(info);
         }
-    
+
         #region 新手教程
 
         // GuideCommon.MAX_STEP (src/GuideCommon.cs): a guide step past it means the guide is over.

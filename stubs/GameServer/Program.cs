@@ -5,8 +5,8 @@
 // Select line points the client back at this same address and port.
 //
 //   dotnet run --project stubs/GameServer -- <port> [--state FILE] [--areas N] [--no-tutorial]
-// (--no-tutorial: new players are made with the battle tutorial finished)
 //   dotnet run --project stubs/GameServer -- --port <port> ...
+// (--no-tutorial: new players are made with the battle tutorial finished)
 //
 // Console commands on stdin: list | drop | drop <n> | battle [team] [<seconds>s] <n>... (Battle.cs) |
 // quit | help. When stdin ends the server keeps running. One line per received and sent message goes to

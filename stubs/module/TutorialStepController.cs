@@ -53,7 +53,8 @@ public class TutorialStepController : MonoBehaviour
     }
 
     /// <summary>
-    /// A tank at the scene's born place of its camp's number (1 the player's, 2 the fixed one, 3 the AI one).
+    /// A tank at the scene's born place of that number (1 the player's, 2 the fixed one, 3 the AI one); the
+    /// player's camp is 1, the others' 2.
     /// </summary>
     void AddTank(uint id, int place, int type)
     {
