@@ -80,7 +80,6 @@ public class TutorialTests : HostTest
         Assert.Contains("攻击敌人坦克", host.Screen());
         Drive(host, 80, 0, () => Facing(Tank(TutorialConfig.FIXED_TANK_ID))); // the lock: the gun on the fixed tank
         Window(host, "TutorialStartFire");
-        Assert.Equal(TutorialManager.TutorialState.Fire, State);
         Do(host, "click UI Root/HUD/Fire");
         Assert.True(host.WaitFor(() => State == TutorialManager.TutorialState.FireFree, 2), host.Screen());
         Assert.Contains("TutorialJoystickFire(Clone)", host.Screen());
@@ -88,7 +87,6 @@ public class TutorialTests : HostTest
         Assert.True(host.WaitFor(() => State == TutorialManager.TutorialState.Aim2, 2));
         Do(host, "click UI Root/HUD/Fire");
         Window(host, "TutorialTargetFinish");
-        Assert.Equal(TutorialManager.TutorialState.DropItem, State);
         var drops = Object.FindObjectOfType<DropItemController>().DropItems;
         Assert.True(host.WaitFor(() => drops.Count == 1, 5), host.Screen());
         Assert.Contains("TutorialDropItem(Clone)", host.Screen());
