@@ -46,9 +46,10 @@ public class AreaListController : LoginPanelAnim
         }
         uint totalAreaCount = GameSceneManager.instance.totalAreaCount;
         uint areaShowNum = GameSceneManager.instance.AreaShowNum;
-        // Integer division gives the last group; with 25 servers and 10 per group it is 2.
+        // The rounded-up group count less one gives the last group; with 25 servers and 10 per group
+        // it is 2.
         // AreaShowNum must not be zero.
-        int num = (int)(totalAreaCount / areaShowNum);
+        int num = (int)((totalAreaCount + areaShowNum - 1) / areaShowNum) - 1;
         if (num >= 0 && num < this.mAreaGroupItemList.Count)
         {
             this.OnClickAreaGroupItem(this.mAreaGroupItemList[num]);
@@ -111,11 +112,10 @@ public class AreaListController : LoginPanelAnim
     {
         uint totalAreaCount = GameSceneManager.instance.totalAreaCount;
         uint areaShowNum = GameSceneManager.instance.AreaShowNum;
-        uint num = totalAreaCount / areaShowNum;
+        uint num = (totalAreaCount + areaShowNum - 1) / areaShowNum;
         this.mAreaGroupItemList = new List<GameObject>();
-        // The loop is inclusive, so 25 servers in groups of 10 gives tabs 1-10, 11-20, 21-25. An
-        // exact multiple also yields an extra tab whose start is past its end.
-        for (int i = 0; i <= (int)num; i++)
+        // The group count rounds up, so 25 servers in groups of 10 gives tabs 1-10, 11-20, 21-25.
+        for (int i = 0; i < (int)num; i++)
         {
             long num2 = (long)(i * (int)areaShowNum + 1);
             long num3 = (long)((i + 1) * (int)areaShowNum);
