@@ -78,6 +78,10 @@ public class BattleAlertIcon : AlertEffectController
     {
         base.EffectEnd();
         PoolManager.DespawnObject(gameObject);
+        if (mCurrentIcon == this)
+        {
+            mCurrentIcon = null;
+        }
         if (hideCallback != null)
         {
             hideCallback();
