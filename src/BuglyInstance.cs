@@ -47,7 +47,7 @@ public class BuglyInstance : BuglyInit {
 		}
 		else
 		{
-			Destroy(mInstance);
+			Destroy(this);
 		}
 
 		base.Awake();
