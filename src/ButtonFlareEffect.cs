@@ -78,5 +78,6 @@ public class ButtonFlareEffect : MonoBehaviour
         // The clip is registered under "flareClip" but is not set as the default clip.
         anim.AddClip(clip, "flareClip");
         mAnimation.target = anim;
+        mAnimation.clipName = "flareClip";
     }
 }
