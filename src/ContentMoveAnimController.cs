@@ -99,9 +99,8 @@ public class ContentMoveAnimController : MonoBehaviour   {
         }
         else
         {
-            // This sets the whole position to zero, not only x, so the authored y and z are
-            // dropped here, unlike the animated path.
-            MoveObj.transform.localPosition = Vector3.zero;
+            // This sets only x to zero and keeps the authored y and z, like the animated path.
+            MoveObj.transform.localPosition = new Vector3(0f, defaultPos.y, defaultPos.z);
             SetAlpha(1.0f);
         }
     }
