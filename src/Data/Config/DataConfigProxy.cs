@@ -201,9 +201,8 @@ public class FileTools
     {
         try
         {
-            // The isSearchChild argument is ignored; this overload always searches all
-            // subdirectories.
-            string[] filePaths = GetFileNames(directoryPath, searchPattern, true);
+            // The isSearchChild argument decides whether subdirectories are searched.
+            string[] filePaths = GetFileNames(directoryPath, searchPattern, isSearchChild);
             if (filePaths.Length == 0)
             {
                 return false;
@@ -516,15 +515,15 @@ public class FileTools
         string fileName = GetFileName(sourceFilePath);
         if (IsExistDirectory(descDirectoryPath))
         {
-            // The path is built with a backslash separator, so it only forms a nested path where
-            // backslash is the separator.
-            if (IsExistFile(descDirectoryPath + "\\" + fileName))
+            // The path is built with the platform separator, so it forms a nested path on every
+            // platform.
+            if (IsExistFile(Path.Combine(descDirectoryPath, fileName)))
             {
-                DeleteFile(descDirectoryPath + "\\" + fileName);
+                DeleteFile(Path.Combine(descDirectoryPath, fileName));
             }
             // Deleting first is needed because File.Move throws when the target exists. Nothing
             // happens when the target directory is missing.
-            System.IO.File.Move(sourceFilePath, descDirectoryPath + "\\" + fileName);
+            System.IO.File.Move(sourceFilePath, Path.Combine(descDirectoryPath, fileName));
         }
     }
 
