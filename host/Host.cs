@@ -1,5 +1,6 @@
 // The engine's part, and no more: the folders the engine stand-in uses, the scenes (a scene that has a
-// view "Scenes/<name>" under data/Resources gets that view when it loads; the program starts by loading
+// view "Scenes/<name>" under data/Resources gets that view, and the views in Scenes/<name>/ as its other
+// root objects, when it loads; the program starts by loading
 // the login scene), the frame loop (about 30 frames a second) and the typed commands:
 //   click <path>          a click on the object at that path (e.g. UI Root/LoginRoot/mEnter/Button)
 //   type <path> <text>    the text typed into the input at that path ("" for none)
@@ -337,17 +338,26 @@ namespace ClientHost
         void OnLevelWasLoaded(int level)
         {
             string scene = Application.loadedLevelName;
-            GameObject view = Resources.Load<GameObject>(Host.SceneViews + scene);
-            if (view != null)
-            {
-                GameObject go = Instantiate(view) as GameObject;
-                go.name = view.name;
-            }
+            GameObject view = Load(scene);
             if (Output != null)
             {
                 Output.WriteLine("[scene " + scene + " loaded" + (view == null ? ", no view" : string.Empty) + "]");
                 Output.Flush();
             }
+        }
+
+        /// <summary>
+        /// Puts up the scene's view and its other root objects, each a view under Scenes/&lt;name&gt;/;
+        /// gives the view, or null where the scene has none.
+        /// </summary>
+        public static GameObject Load(string scene)
+        {
+            GameObject view = Resources.Load<GameObject>(Host.SceneViews + scene);
+            if (view != null)
+                Instantiate(view).name = view.name;
+            foreach (GameObject root in Resources.LoadAll<GameObject>(Host.SceneViews + scene))
+                Instantiate(root).name = root.name;
+            return view;
         }
     }
 }

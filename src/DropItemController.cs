@@ -22,7 +22,8 @@ public class DropItemController : MonoBehaviour
     /// </summary>
     public void init()
     {
-        Transform pointsObj = transform.root.FindChild("/DropPlace");
+        GameObject placeObj = GameObject.Find("/DropPlace");
+        Transform pointsObj = placeObj != null ? placeObj.transform : null;
         if (pointsObj != null)
         {
             for (int i = 0, count = pointsObj.childCount; i < count; ++i)

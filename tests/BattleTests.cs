@@ -195,7 +195,7 @@ public class BattleScriptTests : ViewTest
         DungeonManager.instance.SetBattleType((uint)BattleType.TEAM);
         PlayerData.instance.playerId = 1;
         PlayerData.instance.myCamp = 1;
-        UnityEngine.Object.Instantiate(Resources.Load<GameObject>(ClientHost.Host.SceneViews + GameUtil.SCENE_GAME_0));
+        ClientHost.SceneLoader.Load(GameUtil.SCENE_GAME_0);
         Frames(0.1f);
         foreach (var (progress, result) in new[] { (0, "占领失败"), (200, "占领成功") })
         {
@@ -228,7 +228,7 @@ public class BattleScriptTests : ViewTest
     {
         GameSceneManager.instance.OnInit();
         PlayerData.instance.playerId = 1;
-        UnityEngine.Object.Instantiate(Resources.Load<GameObject>(ClientHost.Host.SceneViews + GameUtil.SCENE_GAME_0));
+        ClientHost.SceneLoader.Load(GameUtil.SCENE_GAME_0);
         Frames(0.1f);
         OzTcpClient.instance.FireMsg(new MsgNotifyPickItemPrepared());
         AirPlane plane = UnityEngine.Object.FindObjectOfType<AirPlane>();
