@@ -115,8 +115,8 @@ public class EffectController : MonoBehaviour {
             }
         }
 
-        // The end callback fires once, on the first Update after the effect stops. Stop(true)
-        // clears it first so it never fires.
+        // The end callback fires once, on the first Update after the effect stops, or at removal
+        // if that comes first. Stop(true) clears it first so it never fires.
         if (onEffectEnd != null && isPlaying == false)
         {
             onEffectEnd();
@@ -198,6 +198,12 @@ public class EffectController : MonoBehaviour {
     protected virtual void Remove()
     {
         mIsRemove = false;
+        if (onEffectEnd != null && isPlaying == false)
+        {
+            EffectEndDelegate callback = onEffectEnd;
+            onEffectEnd = null;
+            callback();
+        }
         if (usePool)
             PoolManager.DespawnObject(gameObject, false);
         else
