@@ -48,8 +48,8 @@ public class FNSdkInit : MonoBehaviour
         }
         else
         {
-            // Destroys only the component of the earlier instance, not the new duplicate.
-            Destroy(mInstance);
+            // Destroys only the component of the new duplicate, not the earlier instance.
+            Destroy(this);
         }
     }
 
