@@ -9,7 +9,7 @@ public class GMPanel : MonoBehaviour {
 	/// <summary>
 	/// Window id from startup time; two windows created in the same second share an id.
 	/// </summary>
-	protected int mWinId = (int)Time.realtimeSinceStartup;
+	protected int mWinId;
 	protected string mTitle = "GM 面板";
 	protected Vector2 mScrollPos;
 	protected float mWinWidth = DEFAULT_WIN_WIDTH;
@@ -18,7 +18,7 @@ public class GMPanel : MonoBehaviour {
 	/// <summary>
 	/// Drag area covers the whole screen, so the window can be dragged from anywhere on it.
 	/// </summary>
-	protected Rect mDragAreaRect = new Rect(0, 0, Screen.width, Screen.height);
+	protected Rect mDragAreaRect;
 	
 	private List<string> mItemNames;
 	private List<string> mItemContents;
@@ -51,6 +51,8 @@ public class GMPanel : MonoBehaviour {
     }
 	
 	void Start() {
+		mWinId = (int)Time.realtimeSinceStartup;
+		mDragAreaRect = new Rect(0, 0, Screen.width, Screen.height);
 		// Lists are created here, so AddItem must not run before Start.
 		mItemNames = new List<string>();
 		mItemContents = new List<string>();
