@@ -29,7 +29,7 @@ public class GameTools {
         // These are dictionary 2^23 (8 MB), pb 2, lc 3, lp 2, and an end marker so the output size
         // need not be stored.
         object[] properties = {
-            (Int32) (23),
+            (Int32) (1 << 23),
             (Int32) (2),
             (Int32) (3),
             (Int32) (2),

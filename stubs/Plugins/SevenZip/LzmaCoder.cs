@@ -70,12 +70,7 @@ namespace SevenZip.Compression.LZMA
                 switch (propIDs[i])
                 {
                     case CoderPropID.DictionarySize:
-                        // Taken as a power of two when small, as GameTools passes 23, else as bytes.
                         int size = ToInt(propIDs[i], value);
-                        if (size >= 0 && size <= 30)
-                        {
-                            size = 1 << size;
-                        }
                         if (size < 1 || size > (1 << 30))
                         {
                             throw new ArgumentException("DictionarySize out of range: " + value);
