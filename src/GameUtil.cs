@@ -389,7 +389,7 @@ public static class GameUtil
 
     public static string LocalAssetBundlePath
     {
-        get { return "jar:file://" + Application.persistentDataPath + "/"; }
+        get { return "file://" + Application.persistentDataPath + "/"; }
     }
 
     public static string AssetDomain
