@@ -29,11 +29,11 @@ class InGameLog : MonoBehaviour {
 	/// "__InGameLog__" object.
 	/// </summary>
 	private static InGameLog sInstance;		
-	private int mWinId = (int)Time.realtimeSinceStartup;					
+	private int mWinId;
 	private float mWinWidth = DEFAULT_WIN_WIDTH;						
 	private float mWinHeight = DEFAULT_WIN_HEIGHT;						
 	private Rect mWinRect = new Rect(0, 0, DEFAULT_WIN_WIDTH, DEFAULT_WIN_HEIGHT);	
-	private Rect mDragAreaRect = new Rect(0, 0, Screen.width, Screen.height);
+	private Rect mDragAreaRect;
 	
 	private List<StaticLogInfo> mStaticLogInfos = new List<StaticLogInfo> ();
 	
@@ -90,6 +90,8 @@ class InGameLog : MonoBehaviour {
 	}
 
 	void Start() {
+		mWinId = (int)Time.realtimeSinceStartup;
+		mDragAreaRect = new Rect(0, 0, Screen.width, Screen.height);
 		mWinRect = new Rect(0, 0, mWinWidth, mWinHeight);
 	}
 	
