@@ -49,12 +49,13 @@ public class LoginNoticeControler : MonoBehaviour
 			DontDestroyOnLoad(gameObject);
 		}
 		else
-			Destroy(mInstance);
+			Destroy(this);
 	}
 
 	void OnDestroy()
 	{
-		mInstance = null;
+		if (mInstance == this)
+			mInstance = null;
 		StopAllCoroutines();
 	}
 
