@@ -38,7 +38,7 @@ public class LoginPanelAnim : MonoBehaviour
     public void Show()
     {
         // Already visible: no fade, only the OnShow hook runs.
-        if (gameObject.activeSelf)
+        if (gameObject.activeSelf && !mIsHide)
         {
             OnShow();
             return;
