@@ -36,7 +36,10 @@ public class CheckWindow : CustomWindow
             // buttons 150 units either side of center.
             if (string.IsNullOrEmpty(value))
             {
-                NGUITools.SetActive(mButtonCancel.gameObject, false);
+                if (mButtonCancel != null)
+                {
+                    NGUITools.SetActive(mButtonCancel.gameObject, false);
+                }
                 if (mButtonOk != null)
                 {
                     //居中显示
@@ -45,8 +48,11 @@ public class CheckWindow : CustomWindow
             }
             else
             {
-                NGUITools.SetActive(mButtonCancel.gameObject, true);
-                mButtonCancel.GetComponentInChildren<UILabel>().text = value;
+                if (mButtonCancel != null)
+                {
+                    NGUITools.SetActive(mButtonCancel.gameObject, true);
+                    mButtonCancel.GetComponentInChildren<UILabel>().text = value;
+                }
                 if (mButtonOk != null && mButtonCancel != null)
                 {
                     //两边显示

@@ -53,7 +53,10 @@ public class MessageWindow : CustomWindow
         {
             if (string.IsNullOrEmpty(value) == true)
             {
-                NGUITools.SetActive(mButtonCancel.gameObject, false);
+                if (mButtonCancel != null)
+                {
+                    NGUITools.SetActive(mButtonCancel.gameObject, false);
+                }
                 if (mButtonOk != null)
                 {
                     mButtonOk.transform.localPosition = new Vector3(0, mButtonOk.transform.localPosition.y, 0);
@@ -61,8 +64,11 @@ public class MessageWindow : CustomWindow
             }
             else
             {
-                NGUITools.SetActive(mButtonCancel.gameObject, true);
-                mButtonCancel.GetComponentInChildren<UILabel>().text = value;
+                if (mButtonCancel != null)
+                {
+                    NGUITools.SetActive(mButtonCancel.gameObject, true);
+                    mButtonCancel.GetComponentInChildren<UILabel>().text = value;
+                }
                 if (mButtonOk != null && mButtonCancel != null)
                 {
 
