@@ -43,7 +43,7 @@ public class OzLoader : OzAbsLoader
     /// persistentDataPath + "/ui/a.png". The trailing "/" guarantees the path contains a slash for
     /// CheckFileOrCreateFile.
     /// </summary>
-    private readonly string TEMP_DOWNLOAD_PATH = Application.persistentDataPath + "/";
+    private string TEMP_DOWNLOAD_PATH { get { return Application.persistentDataPath + "/"; } }
     /// <summary>
     /// This counts the first attempt: m_tryCount starts at 1 and a retry happens only while it is
     /// below 5, so each url gets 5 attempts in all.
@@ -124,7 +124,7 @@ public class OzLoader : OzAbsLoader
         if (mWorker != null)
         {
             loadedSize = mWorker.bytesDownloaded;
-            totalSize = (long)(loadedSize * mWorker.progress);
+            totalSize = mWorker.progress > 0 ? (long)(loadedSize / mWorker.progress) : 0;
             Debug.Log(string.Format("{0}/{1}", loadedSize, mWorker.progress));
         }
         else
@@ -148,6 +148,7 @@ public class OzLoader : OzAbsLoader
     public override void Request(List<string> urls, Action completeCall, Action errorCall = null, int timeOut = 5000, bool supportBKT = false, bool timestamp = false)
     {
         DestoryHttpRequest();
+        m_loadingState = LoadingState.NONE;
         this.m_urls = urls;
         this.m_completeCall = completeCall;
         this.m_errorCall = errorCall;
