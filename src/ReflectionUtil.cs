@@ -24,7 +24,7 @@ public class ReflectionUtil
             }
             else
             {
-                methodInfo = typeLogic.GetMethod(member, allTypes);
+                methodInfo = typeLogic.GetMethod(member, sAll, null, allTypes, null);
             }
             if (methodInfo != null)
             {
@@ -50,7 +50,7 @@ public class ReflectionUtil
             }
             else
             {
-                methodInfo = typeLogic.GetMethod(member, allTypes);
+                methodInfo = typeLogic.GetMethod(member, sAll, null, allTypes, null);
             }
             if (methodInfo != null)
             {
