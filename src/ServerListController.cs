@@ -50,9 +50,9 @@ public class ServerListController : MonoBehaviour
         {
             serverList[i] = areaInfo.info[i].name;
         }
-        // Restores the saved server; if that leaves no server, the first listed area is taken.
+        // Restores the saved server; if that leaves no listed server, the first listed area is taken.
         currentServer = PlayerPrefs.GetString("Server", startingServer);
-        if (string.IsNullOrEmpty(mServer))
+        if (string.IsNullOrEmpty(mServer) || mDictionary.Count == 0)
         {
             if (serverList != null && serverList.Length > 0)
             {
