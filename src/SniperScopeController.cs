@@ -69,6 +69,7 @@ public class SniperScopeController : MonoBehaviour {
             mCenter.spriteName = "miaozhunjing8";
             mCenterOut.spriteName = "miaozhunjing6";
 	        mIsCenterOutAnim = false;
+	        mIsCenter = false;
             mTargetIcon.rotation = Quaternion.identity;
 	    }
         AnimationHandler(Time.deltaTime);
