@@ -109,6 +109,7 @@ public class StartController : MonoBehaviour
                     Application.Quit();
                 }
             }, "重新连接", "退出游戏");
+            yield break;
         }
         yield return new WaitForEndOfFrame();
         LoginRoot.gameObject.SetActive(true);
