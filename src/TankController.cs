@@ -345,11 +345,14 @@ public class TankController : MonoBehaviour
 		MaxFireCooldown = xData.reload_cd * 0.001f;
 		ViewDistance = 150f;
 
-        // Only tank types 7 and 10 set MultipleFire. Other types keep whatever value was already
-        // there.
+        // Only tank types 7 and 10 set MultipleFire. Other types reset it to its default of 0.
         if (xData.type == 7 || xData.type == 10)
         {
             MultipleFire = 2;
+        }
+        else
+        {
+            MultipleFire = 0;
         }
         if (playerCtl.isMainRole && OnFireClick.CoolDownHandler != null)
         {
@@ -435,6 +438,8 @@ public class TankController : MonoBehaviour
 		if (mSetUnvisibleTimer >= mSetUnvisibleTime) 
 		{
 			mIsSetUnvisible = false;
+			// Watching clients never hide tanks.
+			if (PlayerData.instance.dungeonInfo.IsWatch) return;
 			mVisible = false;
 			if (mVisible == Visible)
             {
