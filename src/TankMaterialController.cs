@@ -180,8 +180,7 @@ public class TankMaterialController : MonoBehaviour {
 
     Init();
 
-    // The body loops change sharedMaterials, so the texture lands on the material assets and every
-    // renderer sharing them shows it too.
+    // Init has already given this renderer its own material copies, so this changes only this tank.
     MeshRenderer bodyRender = tankBody.GetComponent<MeshRenderer>();
     for (int i = 0; i < bodyRender.sharedMaterials.Length; i++)
     {
@@ -189,12 +188,14 @@ public class TankMaterialController : MonoBehaviour {
         bodySharedMat.mainTexture = specialMatTexture;
     }
 
-    // No null check here, so a model with no body LOD child throws.
+    // Skipped when the model has no body LOD child; uses materials, so only this tank changes.
+    if (tankBody_lod != null) {
     bodyRender = tankBody_lod.GetComponent<MeshRenderer>();
-    for (int i = 0; i < bodyRender.sharedMaterials.Length; i++)
+    for (int i = 0; i < bodyRender.materials.Length; i++)
     {
-        Material bodySharedMat = bodyRender.sharedMaterials[i];
+        Material bodySharedMat = bodyRender.materials[i];
         bodySharedMat.mainTexture = specialMatTexture;
+    }
     }
 
     MeshRenderer headRender = tankHead.GetComponent<MeshRenderer>();
@@ -204,11 +205,13 @@ public class TankMaterialController : MonoBehaviour {
         Material headMat = headRender.materials[i];
         headMat.mainTexture = specialMatTexture;
     }
+    if (tankHead_lod != null) {
     headRender = tankHead_lod.GetComponent<MeshRenderer>();
     for (int i = 0; i < headRender.materials.Length; i++)
     {
         Material headMat = headRender.materials[i];
         headMat.mainTexture = specialMatTexture;
+    }
     }
 
     if (tankWheel != null) {
@@ -235,6 +238,9 @@ public class TankMaterialController : MonoBehaviour {
   /// </summary>
   public void ResetSpecialTexture()
   {
+    if (tankBody == null) //tank may be unload when the net is slow
+      return;
+
     Init ();
 
     // Returns early unless a coating is active, and also when the captured body had no main
@@ -243,19 +249,20 @@ public class TankMaterialController : MonoBehaviour {
       return;
 
     MeshRenderer bodyRender = tankBody.GetComponent<MeshRenderer>();
-    // Uses materials, not sharedMaterials, so any shared body material that SetSpecialTexture
-    // changed keeps the coating texture.
+    // Uses materials, like SetSpecialTexture, so only this tank's copies are restored.
     for (int i = 0; i < bodyRender.materials.Length; i++)
     {
         Material bodyMat = bodyRender.materials[i];
         bodyMat.mainTexture = mOriginBodyTexture;
     }
 
+    if (tankBody_lod != null) {
     bodyRender = tankBody_lod.GetComponent<MeshRenderer>();
     for (int i = 0; i < bodyRender.materials.Length; i++)
     {
         Material bodyMat = bodyRender.materials[i];
         bodyMat.mainTexture = mOriginBodyTexture;
+    }
     }
 
     MeshRenderer headRender = tankHead.GetComponent<MeshRenderer>();
@@ -264,11 +271,13 @@ public class TankMaterialController : MonoBehaviour {
         Material headMat = headRender.materials[i];
         headMat.mainTexture = mOriginBodyTexture;
     }
+    if (tankHead_lod != null) {
     headRender = tankHead_lod.GetComponent<MeshRenderer>();
     for (int i = 0; i < headRender.materials.Length; i++)
     {
         Material headMat = headRender.materials[i];
         headMat.mainTexture = mOriginBodyTexture;
+    }
     }
 
     if (tankWheel != null) {
@@ -348,11 +357,11 @@ public class TankMaterialController : MonoBehaviour {
 
   public void ResetBlueprint()
   {
-    Init ();
-
     // The body can be unloaded when the network is slow, and this return skips the whole restore.
     if (tankBody == null) //tank may be unload when the net is slow
       return;
+
+    Init ();
 
     MeshRenderer bodyRender = tankBody.GetComponent<MeshRenderer>();
     if (mOriginBodyMaterials != null)
