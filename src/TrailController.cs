@@ -131,7 +131,7 @@ public class TrailController : MonoBehaviour
 
     /// <summary>
     /// First pops expired sections from the old end, then rebuilds vertices and triangles for the
-    /// rest; with fewer than two sections the mesh is not rebuilt.
+    /// rest; with fewer than two sections the mesh is left with no triangles.
     /// </summary>
     void CreateTrailMesh(bool updateTime)
     {
@@ -256,6 +256,14 @@ public class TrailController : MonoBehaviour
             mesh.triangles = triangles;
             mesh.RecalculateNormals();
 
+        }
+        else if (mesh != null)
+        {
+            mesh.vertices = vertices;
+            mesh.colors = colors;
+            mesh.uv = uv;
+            mesh.triangles = new int[0];
+            mesh.RecalculateNormals();
         }
     }
 
