@@ -36,9 +36,9 @@ public class UIEventCenter : MonoBehaviour {
 		}
 		else
 		{
-			// A second copy destroys the first instance's component, while mInstance still points
-			// to it.
-			Destroy(mInstance);
+			// A second copy destroys its own component, so mInstance keeps pointing
+			// to the first one.
+			Destroy(this);
 		}
 	}
 		
