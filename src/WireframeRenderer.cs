@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Replaces the mesh with a line-strip copy of its triangles and gives every material slot a flat
+/// Replaces the mesh with a line copy of its triangle edges and gives every material slot a flat
 /// colour shader.
 /// </summary>
 public class WireframeRenderer : MonoBehaviour {
@@ -27,21 +27,22 @@ public class WireframeRenderer : MonoBehaviour {
 		lineMesh.name = "Generate Wireframe";
 		
 		int count = tempVertices.Length;
-		int[] tri = new int[count];
+		int[] tri = new int[count * 2];
 		Vector2[] uv = new Vector2[count];
 		Vector3[] normals = new Vector3[count];
 		for(int i = 0; i < count; ++i)
 		{
-			tri[i] = i;
+			tri[2 * i] = i;
+			tri[2 * i + 1] = (i % 3 == 2) ? i - 2 : i + 1;
 			uv[i] = new Vector2(0, 1);
 			normals[i] = new Vector3(1, 1, 1);
 		}
 		
 		lineMesh.uv = uv;
 		lineMesh.normals = normals;
-		// A line strip joins each vertex to the next one in order, so edges between neighbouring
-		// triangles are drawn too, not just each triangle's outline.
-		lineMesh.SetIndices(tri, MeshTopology.LineStrip, 0);
+		// Each triangle contributes its three edges as separate line segments, so only
+		// each triangle's outline is drawn.
+		lineMesh.SetIndices(tri, MeshTopology.Lines, 0);
 		
 		gameObject.GetComponent<MeshFilter>().mesh = lineMesh;
 
