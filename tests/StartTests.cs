@@ -56,6 +56,45 @@ public class StartTests : HostTest
     }
 
     [Fact]
+    public void TwentyAreasOpenOnTheSecondGroup_AServerPickedWhileTheEnterPanelFadesOutBringsItBack()
+    {
+        var areas = GameServerStub.Program.Areas;
+        GameServerStub.Program.Areas = GameServerStub.Area.Build(20);
+        try
+        {
+            Host host = Run();
+            Do(host, "click UI Root/LoginRoot/mEnter/Server", "wait 0.5");
+            string screen = host.Screen();
+            Assert.Contains("11服 - 20服", screen);
+            Assert.DoesNotContain("21服", screen);
+            Assert.Contains("Server 20", screen);
+
+            Do(host, "click UI Root/LoginRoot/mAreaList/Areas/AreaItem(Clone)[2]", "wait 0.5");
+            Do(host, "click UI Root/LoginRoot/mEnter/Server", "click UI Root/LoginRoot/mAreaList/Areas/AreaItem(Clone)[3]", "wait 0.5");
+            Assert.True(Host.Find(Enter) != null, mOutput + host.Screen());
+        }
+        finally
+        {
+            GameServerStub.Program.Areas = areas;
+        }
+    }
+
+    [Fact]
+    public void NoNetworkAtStartWaitsForTheRetryButton_EvenWhenTheNetworkComesBackMeanwhile()
+    {
+        var host = new Host(mOutput, false);
+        host.Start();
+        Application.internetReachability = NetworkReachability.NotReachable;
+        Assert.True(host.WaitFor(() => Host.Find("DialogMessage(Clone)") != null, 20), mOutput + host.Screen());
+        Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+        host.Wait(3f);
+        Assert.False(host.Quit);
+        Assert.Contains("当前无网络或网络异常", host.Screen());
+        Do(host, "click DialogMessage(Clone)/OK");
+        Assert.True(host.WaitFor(() => Host.Find(Enter) != null, 20), mOutput + host.Screen());
+    }
+
+    [Fact]
     public void AnUnreachableAreaServerGivesTheRetryBoxWhoseButtonConnectsOnceTheServerIsUp()
     {
         string config = Path.Combine(mDir, "data/assets/AssetBundles/android/config.txt");
