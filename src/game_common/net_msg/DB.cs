@@ -688,9 +688,9 @@ namespace game_common.net_msg
 						regtime = reader.ReadUInt32();
 						break;
 					case 6:
-						// ReadBytes returns a new array, so a message read off the wire never
+						// AppendBytes returns a new array, so a message read off the wire never
 						// holds a null playerdata when field 6 was present, even with zero length.
-						playerdata = reader.ReadBytes();
+						playerdata = ProtoReader.AppendBytes(null, reader);
 						break;
 					default:
 						reader.SkipField();

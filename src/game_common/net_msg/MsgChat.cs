@@ -114,9 +114,9 @@ namespace game_common.net_msg
 				case 15:
 					this.voicemd5 = reader.ReadUInt32();
 					break;
-				// ReadBytes returns a fresh array holding the length-delimited payload.
+				// AppendBytes returns a fresh array holding the length-delimited payload.
 				case 16:
-					this.voices = reader.ReadBytes();
+					this.voices = ProtoReader.AppendBytes(null, reader);
 					break;
 				case 17:
 					this.usingcustomhead = reader.ReadString();

@@ -33,7 +33,7 @@ namespace game_common.net_msg
 					break;
 				case 2:
 					// Replaces any earlier voices array instead of adding to it.
-					this.voices = reader.ReadBytes();
+					this.voices = ProtoReader.AppendBytes(null, reader);
 					break;
 				default:
 					reader.SkipField();

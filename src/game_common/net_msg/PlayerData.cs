@@ -453,7 +453,7 @@ namespace game_common.net_msg
           case 34:
             // Replaces the whole array. When the field is absent, the previous value, usually
             // null, stays.
-            activity_data = reader.ReadBytes();
+            activity_data = global::ProtoBuf.ProtoReader.AppendBytes(null, reader);
             break;
           case 35:
             cal_energy_time = reader.ReadUInt32();
@@ -634,7 +634,7 @@ namespace game_common.net_msg
           case 69:
             // Replaces any existing array. An absent field leaves the previous value, normally
             // null.
-            extra_data = reader.ReadBytes();
+            extra_data = global::ProtoBuf.ProtoReader.AppendBytes(null, reader);
             break;
           case 70:
             {
@@ -664,7 +664,7 @@ namespace game_common.net_msg
             break;
           case 72:
             // Replaces any existing array; an absent field leaves it unchanged.
-            crewdata = reader.ReadBytes();
+            crewdata = global::ProtoBuf.ProtoReader.AppendBytes(null, reader);
             break;
           // Unknown field numbers are skipped so data from a newer schema still loads. Such fields
           // are not kept, so writing this object back out drops them.
@@ -1093,7 +1093,7 @@ namespace game_common.net_msg
       // Only null is skipped; an empty crewdata is written as a zero-length field.
       if(crewdata != null)
       {
-        // Byte arrays are written length-prefixed under the String wire type, matching ReadBytes.
+        // Byte arrays are written length-prefixed under the String wire type, matching AppendBytes.
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(72, global::ProtoBuf.WireType.String, writer);
         global::ProtoBuf.ProtoWriter.WriteBytes(crewdata, writer);
       }

@@ -151,9 +151,9 @@ namespace game_common.net_msg
 						case 1: player_id = reader.ReadUInt32(); break;
 						case 2: money_num = reader.ReadUInt32(); break;
 						case 3: game_money_num = reader.ReadUInt32(); break;
-						// ReadBytes takes the whole length-prefixed payload. The bytes are kept as
+						// AppendBytes takes the whole length-prefixed payload. The bytes are kept as
 						// they arrive and are not parsed in this class.
-						case 4: payrecords = reader.ReadBytes(); break;
+						case 4: payrecords = global::ProtoBuf.ProtoReader.AppendBytes(null, reader); break;
 						default: reader.SkipField(); break;
 					}
 				}
@@ -418,7 +418,7 @@ namespace game_common.net_msg
 					switch (fieldNumber)
 					{
 						case 1: name = reader.ReadString(); break;
-						case 3: data = reader.ReadBytes(); break;
+						case 3: data = global::ProtoBuf.ProtoReader.AppendBytes(null, reader); break;
 						default: reader.SkipField(); break;
 					}
 				}
@@ -466,7 +466,7 @@ namespace game_common.net_msg
 					switch (fieldNumber)
 					{
 						case 1: name = reader.ReadString(); break;
-						case 2: data = reader.ReadBytes(); break;
+						case 2: data = global::ProtoBuf.ProtoReader.AppendBytes(null, reader); break;
 						default: reader.SkipField(); break;
 					}
 				}
@@ -527,7 +527,7 @@ namespace game_common.net_msg
 						case 1: id = reader.ReadUInt32(); break;
 						case 2: playerid = reader.ReadUInt32(); break;
 						case 3: eventid = reader.ReadUInt32(); break;
-						case 4: data = reader.ReadBytes(); break;
+						case 4: data = global::ProtoBuf.ProtoReader.AppendBytes(null, reader); break;
 						default: reader.SkipField(); break;
 					}
 				}
@@ -613,7 +613,7 @@ namespace game_common.net_msg
 						case 1: md5key = reader.ReadString(); break;
 						case 2: playerid = reader.ReadUInt32(); break;
 						case 3: playername = reader.ReadString(); break;
-						case 4: data = reader.ReadBytes(); break;
+						case 4: data = global::ProtoBuf.ProtoReader.AppendBytes(null, reader); break;
 						case 5: state = reader.ReadUInt32(); break;
 						case 6: uptime = reader.ReadUInt32(); break;
 						case 7: pay = reader.ReadUInt32(); break;

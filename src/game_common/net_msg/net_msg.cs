@@ -775,7 +775,7 @@ namespace game_common.net_msg
             break;
 
           case 1:
-            this.picturedata = reader.ReadBytes();
+            this.picturedata = ProtoReader.AppendBytes(null, reader);
             break;
             
           case 4:
@@ -891,7 +891,7 @@ namespace game_common.net_msg
             break;
 
           case 3:
-            this.picturedata = reader.ReadBytes();
+            this.picturedata = ProtoReader.AppendBytes(null, reader);
             break;
 
           case 4:
