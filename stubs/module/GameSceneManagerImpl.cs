@@ -2,7 +2,7 @@
 // login flow (login server, choose area or create a player, select line, scene login) over the shell's
 // OzTcpClient, which it pumps every frame. Worked out from its callers in src (LoginController,
 // AreaListController, AreaItemController, EnterController, ReconnectController, StartController), the
-// comments of GameSceneManager and the messages in src/game_common (MsgLogin.cs and net_msg). It also
+// comments of GameSceneManager and the messages in src/game_common/net_msg (MsgLogin.cs among them). It also
 // keeps the player's data (PlayerInfo) that the scene server sends after the scene login, takes the
 // battle's messages (invite, enter, players, frames, drops, game over, leave) into DungeonManager and
 // GameController, and starts the battle tutorial of a player that has not finished it (TutorialManager).

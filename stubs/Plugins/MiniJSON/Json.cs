@@ -1,4 +1,4 @@
-// Stand-in of the MiniJSON script (MiniJSON.Json), written from the game's callers: CommonAward and FnsdkCallbackUnity read SDK and award JSON, FnsdkCallbackUnity writes one value back out.
+// Stand-in of the MiniJSON script (MiniJSON.Json), written from the game's callers: CommonAward and FNSdkCallbackUnity read SDK and award JSON, FNSdkCallbackUnity writes one value back out.
 using System;
 using System.Collections;
 using System.Collections.Generic;
