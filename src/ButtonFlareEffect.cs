@@ -75,7 +75,8 @@ public class ButtonFlareEffect : MonoBehaviour
         {
             anim = flare.AddComponent<Animation>();
         }
-        // The clip is registered under "flareClip" but is not set as the default clip.
+        // The clip is registered under "flareClip", not as the default clip; UIPlayAnimation plays it
+        // by that name.
         anim.AddClip(clip, "flareClip");
         mAnimation.target = anim;
         mAnimation.clipName = "flareClip";

@@ -177,8 +177,8 @@ public class PlayerMyRankItem : MonoBehaviour
 
 	public void OnClickMyRankItem()
 	{
-		// The rule dialog is built once and its tab index is set only then, so switching tabs
-		// later still shows the first tab's rules.
+		// The rule dialog is destroyed when it closes (autoDestroy), so each open builds it with the
+		// current tab.
 		if (mRuleWindow == null)
 		{
             mRuleWindow = Instantiate(PrefabPool.instance.GetPrefabByKeyName("CommonUI/RankAwardDialog", null)) as GameObject;

@@ -1850,8 +1850,8 @@ public class SoundManager : MonoBehaviour
     public void PlayCriticalHitEnemySpeech()
     {
         float rate = Random.value;
-        // The test is inverted relative to the others, but it is equivalent: the line plays when
-        // rate is at or below the factor.
+        // The test is inverted relative to the others: the line plays when rate is at or below the
+        // factor (the others: below).
         if (rate > criticalHitEnemyRandomFactor)
         {
             return;

@@ -3,7 +3,8 @@ using UnityEngine;
 namespace AssemblyCSharp
 {
     /// <summary>
-    /// Empty type; the phases used for fading live in WindowFadeColor.DialogPhase.
+    /// Empty type; the fading phases are the DialogPhase enums of BaseFadeWindow, PropertyControl
+    /// and WindowFadeColor.
     /// </summary>
     public class DialogPhase
     {
