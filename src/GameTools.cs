@@ -29,12 +29,12 @@ public class GameTools {
         // These are dictionary 2^23 (8 MB), pb 2, lc 3, lp 2, and an end marker so the output size
         // need not be stored.
         object[] properties = {
-            (Int32) (1 << 23),
-            (Int32) (2),
-            (Int32) (3),
-            (Int32) (2),
-            (Int32) (1),
-            (Int32) (128),   // ?? fast Bytes
+            1 << 23,
+            2,
+            3,
+            2,
+            1,
+            128,   // ?? fast Bytes
             "bt4",  // matchfinder: [hc4|bt4]
             true
         };
@@ -56,29 +56,6 @@ public class GameTools {
 
     public static byte[] LzmaDecompress(byte[] inpbuf)
     {
-        CoderPropID[] prodIDs = new CoderPropID[] {
-            CoderPropID.DictionarySize,
-            CoderPropID.PosStateBits,
-            CoderPropID.LitContextBits,
-            CoderPropID.LitPosBits,
-            CoderPropID.Algorithm,
-            CoderPropID.NumFastBytes,
-            CoderPropID.MatchFinder,
-            CoderPropID.EndMarker
-        };
-
-        // The decoder takes its settings from the header bytes only. This array is not used.
-        object[] properties = {
-            (Int32) (23),
-            (Int32) (2),
-            (Int32) (3),
-            (Int32) (2),
-            (Int32) (1),
-            (Int32) (128),   // ?? fast Bytes
-            "bt4",  // matchfinder: [hc4|bt4]
-            0
-        };
-
         //DECOMPRESS
         Decoder decoder = new Decoder();
         byte[] propByte = new byte[5];
