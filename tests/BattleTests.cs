@@ -140,7 +140,7 @@ public class BattleScriptTests : ViewTest
 
     static GameObject Tank(Vector3 position, float yaw)
     {
-        var tank = (GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Prefabs/Tank"), position, Quaternion.Euler(0, yaw, 0));
+        var tank = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Prefabs/Tank"), position, Quaternion.Euler(0, yaw, 0));
         EngineLoop.RunFrame();
         return tank;
     }

@@ -82,7 +82,7 @@ public class LocalDataTests : EngineTest
 
     static Transform Open(string view, out GameObject root)
     {
-        root = (GameObject)UnityEngine.Object.Instantiate(Resources.Load<GameObject>(view));
+        root = UnityEngine.Object.Instantiate(Resources.Load<GameObject>(view));
         EngineLoop.RunFrame();
         return root.transform;
     }

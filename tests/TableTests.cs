@@ -101,7 +101,7 @@ public class TableTests : EngineTest
         TestProxy.Target = new Uri("http://127.0.0.1:" + server.Port);
         try
         {
-            var scene = (GameObject)Object.Instantiate(Resources.Load<GameObject>("Scenes/Login"));
+            var scene = Object.Instantiate(Resources.Load<GameObject>("Scenes/Login"));
             UILabel step = scene.transform.Find("LoginRoot/mLoinStep").GetComponent<UILabel>();
             Assert.True(Pump(() => step.text == "StartLogin", ms: 15000));
         }
@@ -147,7 +147,7 @@ public class TableTests : EngineTest
         Assert.Contains(NameSelector.instance.Get(NameSelector.LAST), columns[2]);
         Assert.Equal(string.Empty, NameSelector.instance.Get("Nickname"));
 
-        var view = (GameObject)Object.Instantiate(ViewLoader.Load(EditorsView, "Editors"));
+        var view = Object.Instantiate(ViewLoader.Load(EditorsView, "Editors"));
         EngineLoop.RunFrame(0.02f);
         UIInput notice = view.transform.Find("Notice/Input").GetComponent<UIInput>();
         notice.value = "我们不是傻逼军团, fuck";

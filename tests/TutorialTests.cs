@@ -173,7 +173,7 @@ public class TutorialScriptTests : ViewTest
         return go;
     }
 
-    static GameObject Tank(float x, float z) => (GameObject)Object.Instantiate(Resources.Load<GameObject>("Prefabs/Tank"), new Vector3(x, 0, z), Quaternion.identity);
+    static GameObject Tank(float x, float z) => Object.Instantiate(Resources.Load<GameObject>("Prefabs/Tank"), new Vector3(x, 0, z), Quaternion.identity);
 
     [Fact]
     public void TheGunsLineOnAnAimTargetSetsAim1_AMoveTargetCallsBackOnce()

@@ -22,7 +22,7 @@ namespace Tests.Support
             Environment.SetEnvironmentVariable("UNITY_DATA_PATH", mOldData);
         }
 
-        protected static GameObject Live(string json) => (GameObject)UnityEngine.Object.Instantiate(ViewLoader.Load(json, null));
+        protected static GameObject Live(string json) => UnityEngine.Object.Instantiate(ViewLoader.Load(json, null));
         protected static void Frames(float seconds) => EngineLoop.RunFrames((int)Math.Round(seconds / 0.02f), 0.02f);
         protected static string Label(string path) => Host.Find(path).GetComponent<UILabel>().text;
         protected static void Click(string path) => Assert.True(UICamera.SimulateClick(Host.Find(path)), path);
