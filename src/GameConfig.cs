@@ -295,12 +295,11 @@ public class GameConfig
 			string key = item.Key;
 			if (key == KEY_FULL_URL || key == KEY_VERSION || key == KEY_SERVER_IP || key == KEY_SERVER_PORT)
 				continue;
-			// Despite the name, localCfg holds the cached value and promptResCfg the local one.
-			string localCfg = GetCachedConfig(key);
-			string promptResCfg = GetLocalConfig(key);
+			string cachedCfg = GetCachedConfig(key);
+			string localCfg = GetLocalConfig(key);
             // An entry is updated only when the server value differs from both copies; a match
             // with either one is enough to skip it.
-            if (item.Value != localCfg && item.Value != promptResCfg)
+            if (item.Value != cachedCfg && item.Value != localCfg)
                 //缓存和本地保存的bundle版本都与服务器提供的不同，就要更新了
             {
                 dict.Add(item.Key, item.Value);
