@@ -17,7 +17,7 @@ public class TutorialAimTarget : TutorialMonoBehaviour
 			return;
 		}
 
-		GetCameraTagGOReferenceIfNeed();
+		GetTowerGOReferenceIfNeed();
 
 		if(mTowerGO == null)
 		{
@@ -40,7 +40,7 @@ public class TutorialAimTarget : TutorialMonoBehaviour
 		}
 	}
 
-	private void GetCameraTagGOReferenceIfNeed()
+	private void GetTowerGOReferenceIfNeed()
 	{
 		if(mTowerGO == null)
 		{
