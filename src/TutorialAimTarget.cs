@@ -44,7 +44,7 @@ public class TutorialAimTarget : TutorialMonoBehaviour
 	{
 		if(mTowerGO == null)
 		{
-			mTowerGO = GameObject.Find("paotai");
+			mTowerGO = GameObject.Find(GameUtil.TANK_HEAD);
 		}
 	}
 
