@@ -14,11 +14,11 @@ public class WireframeRenderer : MonoBehaviour {
 		
 		Vector3[] origVertices = originalMesh.vertices;
 		int[] origIndices = originalMesh.triangles;
-		int origPolyCount = origIndices.Length;
+		int origIndexCount = origIndices.Length;
 		
 		// Each triangle index becomes its own vertex, so the vertex count equals the index count.
 		// Three per triangle.
-		Vector3[] tempVertices = new Vector3[origPolyCount];
+		Vector3[] tempVertices = new Vector3[origIndexCount];
 		for(int i = 0; i < tempVertices.Length; i++)
 			tempVertices[i] = origVertices[origIndices[i]];
 		
@@ -27,13 +27,13 @@ public class WireframeRenderer : MonoBehaviour {
 		lineMesh.name = "Generate Wireframe";
 		
 		int count = tempVertices.Length;
-		int[] tri = new int[count * 2];
+		int[] lineIndices = new int[count * 2];
 		Vector2[] uv = new Vector2[count];
 		Vector3[] normals = new Vector3[count];
 		for(int i = 0; i < count; ++i)
 		{
-			tri[2 * i] = i;
-			tri[2 * i + 1] = (i % 3 == 2) ? i - 2 : i + 1;
+			lineIndices[2 * i] = i;
+			lineIndices[2 * i + 1] = (i % 3 == 2) ? i - 2 : i + 1;
 			uv[i] = new Vector2(0, 1);
 			normals[i] = new Vector3(1, 1, 1);
 		}
@@ -42,7 +42,7 @@ public class WireframeRenderer : MonoBehaviour {
 		lineMesh.normals = normals;
 		// Each triangle contributes its three edges as separate line segments, so only
 		// each triangle's outline is drawn.
-		lineMesh.SetIndices(tri, MeshTopology.Lines, 0);
+		lineMesh.SetIndices(lineIndices, MeshTopology.Lines, 0);
 		
 		gameObject.GetComponent<MeshFilter>().mesh = lineMesh;
 
