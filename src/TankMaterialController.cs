@@ -193,8 +193,8 @@ public class TankMaterialController : MonoBehaviour {
     bodyRender = tankBody_lod.GetComponent<MeshRenderer>();
     for (int i = 0; i < bodyRender.materials.Length; i++)
     {
-        Material bodySharedMat = bodyRender.materials[i];
-        bodySharedMat.mainTexture = specialMatTexture;
+        Material bodyMat = bodyRender.materials[i];
+        bodyMat.mainTexture = specialMatTexture;
     }
     }
 
