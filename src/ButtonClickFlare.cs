@@ -15,11 +15,11 @@ public class ButtonClickFlare : MonoBehaviour
 	void OnClick()
 	{
 		ClearFlare();
-		FlightBorder();
+		FlareBorder();
 		
 	}
 	
-	protected void FlightBorder()
+	protected void FlareBorder()
 	{
 		// The flare child is created once and reused on later clicks.
 		if(mFlare == null)
