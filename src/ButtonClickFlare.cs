@@ -58,13 +58,13 @@ public class ButtonClickFlare : MonoBehaviour
 	/// <summary>
 	/// Values arrive as floats and are truncated to whole pixels for the widget size.
 	/// </summary>
-	private void OnFlareUpdate(Vector3 delta)
+	private void OnFlareUpdate(Vector3 value)
 	{
 		if(mFlareWidget != null)
 		{
-		    mFlareWidget.width = (int)delta.x;
-			mFlareWidget.height = (int)delta.y;
-			mFlareWidget.alpha = delta.z;
+		    mFlareWidget.width = (int)value.x;
+			mFlareWidget.height = (int)value.y;
+			mFlareWidget.alpha = value.z;
 		}
 	}
 }
