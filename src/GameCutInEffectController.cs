@@ -16,9 +16,9 @@ public class GameCutInEffectController : MonoBehaviour {
         anims = gameObject.GetComponentsInChildren<ContentMoveAnimController>();
     }
 
-    public void Play(System.Action m = null)
+    public void Play(System.Action onFinish = null)
     {
-        finishCallback = m;
+        finishCallback = onFinish;
         int length = anims.Length;
 
         for (int i = 0; i < length; i++)
