@@ -28,14 +28,14 @@ public class SniperScopeController : MonoBehaviour {
         // fill.
         DungeonPlayerInfo info = DungeonManager.instance.GetPlayer(PlayerData.instance.playerId);
         if (info != null) {
-            float hpRate = (float)info.hp / (float)info.tankdata.maxhp;
+            float hpRate = (float)info.hp / info.tankdata.maxhp;
             mLeftProgress.fillAmount = hpRate;
         }
     }
 	void Update () {
         DungeonPlayerInfo info = DungeonManager.instance.GetPlayer(PlayerData.instance.playerId);
         if (info != null) {
-            float hpRate = (float)info.hp / (float)info.tankdata.maxhp;
+            float hpRate = (float)info.hp / info.tankdata.maxhp;
             // The bar eases toward hp / maxhp at a rate of 5 per second instead of jumping.
             mLeftProgress.fillAmount = Mathf.Lerp(mLeftProgress.fillAmount, hpRate, Time.deltaTime * 5);
         }
