@@ -67,9 +67,9 @@ public class HexagonSprite : UISprite
         cols.Add(col);
         cols.Add(col);
 
-        int mVertices = verts.size;
+        int vertexCount = verts.size;
         if (onPostFill != null)
-            onPostFill(this, mVertices, verts, uvs, cols);
+            onPostFill(this, vertexCount, verts, uvs, cols);
         
 	}
 
