@@ -49,10 +49,10 @@ public class AreaListController : LoginPanelAnim
         // The rounded-up group count less one gives the last group; with 25 servers and 10 per group
         // it is 2.
         // AreaShowNum must not be zero.
-        int num = (int)((totalAreaCount + areaShowNum - 1) / areaShowNum) - 1;
-        if (num >= 0 && num < this.mAreaGroupItemList.Count)
+        int lastGroupIndex = (int)((totalAreaCount + areaShowNum - 1) / areaShowNum) - 1;
+        if (lastGroupIndex >= 0 && lastGroupIndex < this.mAreaGroupItemList.Count)
         {
-            this.OnClickAreaGroupItem(this.mAreaGroupItemList[num]);
+            this.OnClickAreaGroupItem(this.mAreaGroupItemList[lastGroupIndex]);
         }
         if (GameSceneManager.instance.selectedAreaInfo != null)
         {
@@ -69,16 +69,16 @@ public class AreaListController : LoginPanelAnim
     {
         for (int i = 0; i < this.mAreaGroupItemList.Count; i++)
         {
-            GameObject gameObject = this.mAreaGroupItemList[i];
-            AreaGroupItemController component = gameObject.GetComponent<AreaGroupItemController>();
-            if (obj == gameObject)
+            GameObject groupItem = this.mAreaGroupItemList[i];
+            AreaGroupItemController groupCtl = groupItem.GetComponent<AreaGroupItemController>();
+            if (obj == groupItem)
             {
-                component.Selected(true);
+                groupCtl.Selected(true);
                 this.UpdateAreaItem(i);
             }
             else
             {
-                component.Selected(false);
+                groupCtl.Selected(false);
             }
         }
     }
@@ -87,8 +87,8 @@ public class AreaListController : LoginPanelAnim
     {
         for (int i = 0; i < this.mAreaItemList.Length; i++)
         {
-            GameObject gameObject = this.mAreaItemList[i];
-            if (obj == gameObject)
+            GameObject areaItem = this.mAreaItemList[i];
+            if (obj == areaItem)
             {
                 // The current group index and the row slot together identify the area; false is
                 // shown to the player as maintenance.
@@ -112,36 +112,36 @@ public class AreaListController : LoginPanelAnim
     {
         uint totalAreaCount = GameSceneManager.instance.totalAreaCount;
         uint areaShowNum = GameSceneManager.instance.AreaShowNum;
-        uint num = (totalAreaCount + areaShowNum - 1) / areaShowNum;
+        uint groupCount = (totalAreaCount + areaShowNum - 1) / areaShowNum;
         this.mAreaGroupItemList = new List<GameObject>();
         // The group count rounds up, so 25 servers in groups of 10 gives tabs 1-10, 11-20, 21-25.
-        for (int i = 0; i < (int)num; i++)
+        for (int i = 0; i < (int)groupCount; i++)
         {
-            long num2 = (long)(i * (int)areaShowNum + 1);
-            long num3 = (long)((i + 1) * (int)areaShowNum);
-            if (num3 > (long)((ulong)totalAreaCount))
+            long firstArea = (long)(i * (int)areaShowNum + 1);
+            long lastArea = (long)((i + 1) * (int)areaShowNum);
+            if (lastArea > (long)((ulong)totalAreaCount))
             {
-                num3 = (long)((ulong)totalAreaCount);
+                lastArea = (long)((ulong)totalAreaCount);
             }
-            GameObject gameObject = UnityEngine.Object.Instantiate(this.AreaGroupItemPfb) as GameObject;
-            NGUITools.AddChild(this.groupItemContainer.gameObject, gameObject.transform);
-            UIEventListener.Get(gameObject).onClick = new UIEventListener.VoidDelegate(this.OnClickAreaGroupItem);
-            this.mAreaGroupItemList.Add(gameObject);
-            UILabel componentInChildren = gameObject.GetComponentInChildren<UILabel>();
+            GameObject groupItem = UnityEngine.Object.Instantiate(this.AreaGroupItemPfb) as GameObject;
+            NGUITools.AddChild(this.groupItemContainer.gameObject, groupItem.transform);
+            UIEventListener.Get(groupItem).onClick = new UIEventListener.VoidDelegate(this.OnClickAreaGroupItem);
+            this.mAreaGroupItemList.Add(groupItem);
+            UILabel label = groupItem.GetComponentInChildren<UILabel>();
             // A range of one server shows a single label.
-            if (num2 != num3)
+            if (firstArea != lastArea)
             {
-                componentInChildren.text = string.Format("{0}{1} - {2}{3}", new object[]
+                label.text = string.Format("{0}{1} - {2}{3}", new object[]
                 {
-                    num2,
+                    firstArea,
                     "服",
-                    num3,
+                    lastArea,
                     "服"
                 });
             }
             else
             {
-                componentInChildren.text = string.Format("{0}{1}", num2, "服");
+                label.text = string.Format("{0}{1}", firstArea, "服");
             }
         }
         // Both calls are used so the table lays out now instead of on the next update.
@@ -155,22 +155,22 @@ public class AreaListController : LoginPanelAnim
         // Slot count equals AreaShowNum; rows beyond the reply's count are hidden.
         this.mAreaItemList = new GameObject[(int)areaShowNum];
         float x = 50f;
-        float num = -40f;
+        float y = -40f;
         for (int i = 0; i < (int)areaShowNum; i++)
         {
-            GameObject gameObject = UnityEngine.Object.Instantiate(this.AreaItemPfb) as GameObject;
-            NGUITools.AddChild(this.areaItemContainer, gameObject.transform);
-            gameObject.transform.localPosition = new Vector3(x, num, 0f);
-            this.mAreaItemList[i] = gameObject;
-            AreaItemController component = gameObject.GetComponent<AreaItemController>();
-            component.SetClickHandler(new UIEventListener.VoidDelegate(this.OnClickAreaItem));
-            gameObject.SetActive(false);
+            GameObject areaItem = UnityEngine.Object.Instantiate(this.AreaItemPfb) as GameObject;
+            NGUITools.AddChild(this.areaItemContainer, areaItem.transform);
+            areaItem.transform.localPosition = new Vector3(x, y, 0f);
+            this.mAreaItemList[i] = areaItem;
+            AreaItemController areaCtl = areaItem.GetComponent<AreaItemController>();
+            areaCtl.SetClickHandler(new UIEventListener.VoidDelegate(this.OnClickAreaItem));
+            areaItem.SetActive(false);
             x += 280f;
             // Two columns 280 apart starting at x 50; each new row is 70 lower.
             if ((i + 1) % 2 == 0)
             {
                 x = 50f;
-                num -= 70f;
+                y -= 70f;
             }
         }
     }
@@ -188,16 +188,16 @@ public class AreaListController : LoginPanelAnim
         ClientAreaInfo selectedAreaInfo = GameSceneManager.instance.selectedAreaInfo;
         for (int i = 0; i < this.mAreaItemList.Length; i++)
         {
-            GameObject gameObject = this.mAreaItemList[i];
-            AreaItemController component = gameObject.GetComponent<AreaItemController>();
+            GameObject areaItem = this.mAreaItemList[i];
+            AreaItemController areaCtl = areaItem.GetComponent<AreaItemController>();
             if (i < count)
             {
                 ClientAreaInfo areaInfo = info.info[i];
-                component.SetAreaInfo(areaInfo);
+                areaCtl.SetAreaInfo(areaInfo);
             }
             else
             {
-                component.SetAreaInfo(null);
+                areaCtl.SetAreaInfo(null);
             }
         }
     }
