@@ -117,11 +117,11 @@ public class AreaListController : LoginPanelAnim
         // The group count rounds up, so 25 servers in groups of 10 gives tabs 1-10, 11-20, 21-25.
         for (int i = 0; i < (int)groupCount; i++)
         {
-            long firstArea = (long)(i * (int)areaShowNum + 1);
-            long lastArea = (long)((i + 1) * (int)areaShowNum);
-            if (lastArea > (long)((ulong)totalAreaCount))
+            long firstArea = i * (int)areaShowNum + 1;
+            long lastArea = (i + 1) * (int)areaShowNum;
+            if (lastArea > totalAreaCount)
             {
-                lastArea = (long)((ulong)totalAreaCount);
+                lastArea = totalAreaCount;
             }
             GameObject groupItem = UnityEngine.Object.Instantiate(this.AreaGroupItemPfb) as GameObject;
             NGUITools.AddChild(this.groupItemContainer.gameObject, groupItem.transform);
