@@ -92,8 +92,7 @@ public class AreaListController : LoginPanelAnim
             {
                 // The current group index and the row slot together identify the area; false is
                 // shown to the player as maintenance.
-                bool flag = GameSceneManager.instance.SetSelectedArea(this.mCurrentIndex, i);
-                if (flag)
+                if (GameSceneManager.instance.SetSelectedArea(this.mCurrentIndex, i))
                 {
                     if (this.mShowEnterCallback != null)
                     {
