@@ -130,13 +130,7 @@ public class AreaListController : LoginPanelAnim
             // A range of one server shows a single label.
             if (firstArea != lastArea)
             {
-                label.text = string.Format("{0}{1} - {2}{3}", new object[]
-                {
-                    firstArea,
-                    "服",
-                    lastArea,
-                    "服"
-                });
+                label.text = string.Format("{0}{1} - {2}{3}", firstArea, "服", lastArea, "服");
             }
             else
             {
