@@ -404,17 +404,13 @@ public class CameraSmoothFollow : MonoBehaviour
 			return;
 		}
 		Vector3 vector2;
-		Quaternion quaternion;
-		Quaternion quaternion2;
 		if (IsFocusTarget)
 		{
-			quaternion = Quaternion.Euler(0f, 0f - mTarget.eulerAngles.y, 0f);
-			vector2 = quaternion * Vector3.forward;
+			vector2 = Quaternion.Euler(0f, 0f - mTarget.eulerAngles.y, 0f) * Vector3.forward;
 		}
 		else
 		{
-			quaternion2 = Quaternion.Euler(0f, mTarget.eulerAngles.y, 0f);
-			vector2 = quaternion2 * Vector3.forward;
+			vector2 = Quaternion.Euler(0f, mTarget.eulerAngles.y, 0f) * Vector3.forward;
 		}
 		Vector3 vector3 = mTarget.position;
 		// defaultPos is kept at the unshortened distance so the wall check in
@@ -457,17 +453,13 @@ public class CameraSmoothFollow : MonoBehaviour
 		else
 		{
 			Vector3 vector2;
-			Quaternion quaternion;
-			Quaternion quaternion2;
 			if (IsFocusTarget)
 			{
-				quaternion = Quaternion.Euler(0f, 0f - mTarget.eulerAngles.y, 0f);
-				vector2 = quaternion * Vector3.forward;
+				vector2 = Quaternion.Euler(0f, 0f - mTarget.eulerAngles.y, 0f) * Vector3.forward;
 			}
 			else
 			{
-				quaternion2 = Quaternion.Euler(0f, mTarget.eulerAngles.y, 0f);
-				vector2 = quaternion2 * Vector3.forward;
+				vector2 = Quaternion.Euler(0f, mTarget.eulerAngles.y, 0f) * Vector3.forward;
 			}
 			Vector3 vector3 = mTarget.position;
 			defaultPos = vector3 - vector2 * defaultDistance;
