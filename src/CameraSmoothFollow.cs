@@ -256,14 +256,14 @@ public class CameraSmoothFollow : MonoBehaviour
 		mFocusTimer = 5f;
 		// The yaw is negated here and in Follow, so the focus view direction mirrors the target's
 		// heading rather than sitting behind it.
-		Quaternion quaternion = Quaternion.Euler(0f, 0f - mTarget.eulerAngles.y, 0f);
-		Vector3 vector = quaternion * Vector3.forward;
-		Vector3 vector2 = mTarget.position;
+		Quaternion yaw = Quaternion.Euler(0f, 0f - mTarget.eulerAngles.y, 0f);
+		Vector3 forward = yaw * Vector3.forward;
+		Vector3 targetPos = mTarget.position;
 		// Starts 30 units further back than normal (11 + 30 = 41) before Follow pulls the camera
 		// in.
-		Vector3 vector3 = vector2 - vector * (distance + 30f);
-		vector3.y += height;
-		mTransform.position = vector3;
+		Vector3 cameraPos = targetPos - forward * (distance + 30f);
+		cameraPos.y += height;
+		mTransform.position = cameraPos;
 		mTransform.LookAt(mTarget);
 	}
 
@@ -278,13 +278,13 @@ public class CameraSmoothFollow : MonoBehaviour
 			mTargetTank = tank;
 			mRealTargetTank = tank;
 			mMode = ((!isWatch) ? CameraMode.Normal : CameraMode.Watch);
-			Vector3 vector = mTarget.position;
-			Quaternion quaternion = Quaternion.Euler(0f, mTarget.eulerAngles.y, 0f);
-			Vector3 vector2 = vector - quaternion * Vector3.forward * distance;
-			vector2.y += height;
-			mTransform.position = vector2;
+			Vector3 targetPos = mTarget.position;
+			Quaternion yaw = Quaternion.Euler(0f, mTarget.eulerAngles.y, 0f);
+			Vector3 cameraPos = targetPos - yaw * Vector3.forward * distance;
+			cameraPos.y += height;
+			mTransform.position = cameraPos;
 			mTransform.LookAt(mTarget);
-			defaultPos = vector2;
+			defaultPos = cameraPos;
 		}
 	}
 
@@ -299,15 +299,15 @@ public class CameraSmoothFollow : MonoBehaviour
 		mMode = CameraMode.Normal;
 		if (mTarget != null)
 		{
-			Vector3 vector = mTarget.position;
-			Quaternion quaternion = Quaternion.Euler(0f, mTarget.eulerAngles.y, 0f);
+			Vector3 targetPos = mTarget.position;
+			Quaternion yaw = Quaternion.Euler(0f, mTarget.eulerAngles.y, 0f);
 			// Starts 3 units further back than the follow distance so the next smooth Follow eases
 			// in.
-			Vector3 vector2 = vector - quaternion * Vector3.forward * (distance + 3f);
-			vector2.y += height;
-			mTransform.position = vector2;
+			Vector3 cameraPos = targetPos - yaw * Vector3.forward * (distance + 3f);
+			cameraPos.y += height;
+			mTransform.position = cameraPos;
 			mTransform.LookAt(mTarget);
-			defaultPos = vector2;
+			defaultPos = cameraPos;
 		}
 	}
 
@@ -385,10 +385,10 @@ public class CameraSmoothFollow : MonoBehaviour
 		if (IsSniper)
 		{
 			mTransform.position = Vector3.Lerp(mTransform.position, mPlayerCtl.RaycastSniperPoint, mDistanceDamping * fDelta);
-			Vector3 vector = mSniperLookAt - mTransform.position;
+			Vector3 toLookAt = mSniperLookAt - mTransform.position;
 			// When the look-at point is behind the camera along the aim, the camera moves just
 			// above it and looks along the aim so it never faces backwards.
-			if (Vector3.Dot(mPlayerCtl.RaycastDirection, vector) < 0f)
+			if (Vector3.Dot(mPlayerCtl.RaycastDirection, toLookAt) < 0f)
 			{
 				mTransform.position = mSniperLookAt + Vector3.up * 0.3f;
 				mTransform.LookAt(mTransform.position + mPlayerCtl.RaycastDirection);
@@ -403,31 +403,31 @@ public class CameraSmoothFollow : MonoBehaviour
 		{
 			return;
 		}
-		Vector3 vector2;
+		Vector3 forward;
 		if (IsFocusTarget)
 		{
-			vector2 = Quaternion.Euler(0f, 0f - mTarget.eulerAngles.y, 0f) * Vector3.forward;
+			forward = Quaternion.Euler(0f, 0f - mTarget.eulerAngles.y, 0f) * Vector3.forward;
 		}
 		else
 		{
-			vector2 = Quaternion.Euler(0f, mTarget.eulerAngles.y, 0f) * Vector3.forward;
+			forward = Quaternion.Euler(0f, mTarget.eulerAngles.y, 0f) * Vector3.forward;
 		}
-		Vector3 vector3 = mTarget.position;
+		Vector3 targetPos = mTarget.position;
 		// defaultPos is kept at the unshortened distance so the wall check in
 		// UpdateCheckViewCollider casts from the target toward the ideal spot.
-		defaultPos = vector3 - vector2 * defaultDistance;
+		defaultPos = targetPos - forward * defaultDistance;
 		defaultPos.y += defaultHeight;
-		Vector3 vector4 = vector3 - vector2 * distance;
-		vector4.y += height;
+		Vector3 cameraPos = targetPos - forward * distance;
+		cameraPos.y += height;
 		if (smooth)
 		{
-			mTransform.position = Vector3.Lerp(mTransform.position, vector4, mDistanceDamping * fDelta);
+			mTransform.position = Vector3.Lerp(mTransform.position, cameraPos, mDistanceDamping * fDelta);
 		}
 		else
 		{
-			mTransform.position = vector4;
+			mTransform.position = cameraPos;
 		}
-		mTransform.LookAt(vector3);
+		mTransform.LookAt(targetPos);
 	}
 
 	/// <summary>
@@ -435,12 +435,12 @@ public class CameraSmoothFollow : MonoBehaviour
 	/// </summary>
 	public void ForceFollow()
 	{
-		Vector3 vector;
+		Vector3 toLookAt;
 		if (IsSniper)
 		{
 			mTransform.position = mPlayerCtl.RaycastSniperPoint;
-			vector = mSniperLookAt - mTransform.position;
-			if (Vector3.Dot(mPlayerCtl.RaycastDirection, vector) < 0f)
+			toLookAt = mSniperLookAt - mTransform.position;
+			if (Vector3.Dot(mPlayerCtl.RaycastDirection, toLookAt) < 0f)
 			{
 				mTransform.position = mSniperLookAt + Vector3.up * 0.3f;
 				mTransform.LookAt(mTransform.position + mPlayerCtl.RaycastDirection);
@@ -452,30 +452,30 @@ public class CameraSmoothFollow : MonoBehaviour
 		}
 		else
 		{
-			Vector3 vector2;
+			Vector3 forward;
 			if (IsFocusTarget)
 			{
-				vector2 = Quaternion.Euler(0f, 0f - mTarget.eulerAngles.y, 0f) * Vector3.forward;
+				forward = Quaternion.Euler(0f, 0f - mTarget.eulerAngles.y, 0f) * Vector3.forward;
 			}
 			else
 			{
-				vector2 = Quaternion.Euler(0f, mTarget.eulerAngles.y, 0f) * Vector3.forward;
+				forward = Quaternion.Euler(0f, mTarget.eulerAngles.y, 0f) * Vector3.forward;
 			}
-			Vector3 vector3 = mTarget.position;
-			defaultPos = vector3 - vector2 * defaultDistance;
+			Vector3 targetPos = mTarget.position;
+			defaultPos = targetPos - forward * defaultDistance;
 			defaultPos.y += defaultHeight;
-			Vector3 vector4 = vector3 - vector2 * distance;
-			vector4.y += height;
-			mTransform.position = vector4;
-			mTransform.LookAt(vector3);
+			Vector3 cameraPos = targetPos - forward * distance;
+			cameraPos.y += height;
+			mTransform.position = cameraPos;
+			mTransform.LookAt(targetPos);
 		}
 	}
 
 	public static bool CheckEffectByViewPos(Vector3 vDisplayPoint, GameObject target)
 	{
 		Camera mainCamera = GetMainCamera();
-		Vector3 vector = mainCamera.WorldToViewportPoint(vDisplayPoint);
-		return vector.z >= 0f && vector.x >= 0f && vector.x <= 1f && vector.y >= 0f && vector.y <= 1f;
+		Vector3 viewportPos = mainCamera.WorldToViewportPoint(vDisplayPoint);
+		return viewportPos.z >= 0f && viewportPos.x >= 0f && viewportPos.x <= 1f && viewportPos.y >= 0f && viewportPos.y <= 1f;
 	}
 
 	/// <summary>
@@ -485,8 +485,8 @@ public class CameraSmoothFollow : MonoBehaviour
 	public static bool CheckShowEffect(Vector3 vDisplayPoint, GameObject target)
 	{
 		Camera mainCamera = GetMainCamera();
-		Vector3 vector = mainCamera.WorldToViewportPoint(vDisplayPoint);
-		if (vector.z >= 0f && vector.x >= 0f && vector.x <= 1f && vector.y >= 0f && vector.y <= 1f)
+		Vector3 viewportPos = mainCamera.WorldToViewportPoint(vDisplayPoint);
+		if (viewportPos.z >= 0f && viewportPos.x >= 0f && viewportPos.x <= 1f && viewportPos.y >= 0f && viewportPos.y <= 1f)
 		{
 			Vector3 position = mainCamera.transform.position;
 			Vector3 direction = vDisplayPoint - position;
@@ -512,10 +512,10 @@ public class CameraSmoothFollow : MonoBehaviour
 		LayerMask layerMask = (LayerMask)9472;
 		layerMask = (LayerMask)(~(int)layerMask);
 		Vector3 position = mTarget.position;
-		float num = Vector3.Distance(defaultPos, position);
-		Vector3 vector = defaultPos - position;
-		vector.Normalize();
-		if (Physics.Raycast(position, vector, out hitInfo, num, layerMask) && !hitInfo.collider.isTrigger)
+		float maxDistance = Vector3.Distance(defaultPos, position);
+		Vector3 direction = defaultPos - position;
+		direction.Normalize();
+		if (Physics.Raycast(position, direction, out hitInfo, maxDistance, layerMask) && !hitInfo.collider.isTrigger)
 		{
 			Vector3 point = hitInfo.point;
 			// Height becomes the hit's height relative to the target, so the camera sits at the
