@@ -73,9 +73,8 @@ public class CameraSmoothFollow : MonoBehaviour
 		{
 			// Only reached when no camera is cached; the first camera tagged as main that is not
 			// on layer 12 wins, so later matches are ignored.
-			Camera[] array = Object.FindObjectsOfType<Camera>();
-			Camera[] array2 = array;
-			foreach (Camera camera in array2)
+			Camera[] cameras = Object.FindObjectsOfType<Camera>();
+			foreach (Camera camera in cameras)
 			{
 				if (!(camera == null) && camera.gameObject.layer != 12 && camera.tag == GameUtil.TAG_MAIN_CAMERA)
 				{
