@@ -172,7 +172,7 @@ public class CameraSmoothFollow : MonoBehaviour
 	public void ToggleSniper(PlayerController player)
 	{
 		// Sniper mode cannot be toggled while the player's tank is dead, in either direction.
-		if ((bool)PlayerTankController.Instance && PlayerTankController.Instance.isDead)
+		if (PlayerTankController.Instance && PlayerTankController.Instance.isDead)
 		{
 			return;
 		}
