@@ -72,11 +72,11 @@ public class CameraSmoothFollow : MonoBehaviour
 		if (mCamera == null)
 		{
 			// Only reached when no camera is cached; the first camera tagged as main that is not
-			// on layer 12 wins, so later matches are ignored.
+			// on GameUtil.LAYER_UI wins, so later matches are ignored.
 			Camera[] cameras = Object.FindObjectsOfType<Camera>();
 			foreach (Camera camera in cameras)
 			{
-				if (!(camera == null) && camera.gameObject.layer != 12 && camera.tag == GameUtil.TAG_MAIN_CAMERA)
+				if (!(camera == null) && camera.gameObject.layer != GameUtil.LAYER_UI && camera.tag == GameUtil.TAG_MAIN_CAMERA)
 				{
 					mCamera = camera;
 					break;
