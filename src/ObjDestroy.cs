@@ -21,79 +21,79 @@ public class ObjDestroy : MonoBehaviour
 		}
 		// A pooled replacement is spawned even when it is null; the original object is still
 		// destroyed in either case.
-		GameObject gameObject = PoolManager.Instance.SpawnDestroyObject(mDestroyParam.type);
-		Transform transform = null;
+		GameObject replacement = PoolManager.Instance.SpawnDestroyObject(mDestroyParam.type);
+		Transform target = null;
 		if (mDestroyParam.DestroyParent)
 		{
-			transform = base.transform.parent;
+			target = base.transform.parent;
 		}
 		else
 		{
-			transform = base.transform;
+			target = base.transform;
 		}
 		// A missing parent falls back to this object so something is always destroyed.
-		if (transform == null)
+		if (target == null)
 		{
-			transform = base.transform;
+			target = base.transform;
 		}
-		if (gameObject != null)
+		if (replacement != null)
 		{
-			if (!gameObject.activeSelf)
+			if (!replacement.activeSelf)
 			{
-				gameObject.SetActive(true);
+				replacement.SetActive(true);
 			}
-			if (transform.parent != null)
+			if (target.parent != null)
 			{
-				gameObject.transform.parent = transform.parent;
+				replacement.transform.parent = target.parent;
 			}
-			gameObject.transform.position = transform.position;
-			Tree component = gameObject.GetComponent<Tree>();
+			replacement.transform.position = target.position;
+			Tree tree = replacement.GetComponent<Tree>();
 			// Tree replacements copy the pose and fall away from the hit point.
-			if (component != null)
+			if (tree != null)
 			{
-				gameObject.transform.rotation = transform.rotation;
-				gameObject.transform.localScale = transform.localScale;
-				component.NeedDestroy = mDestroyParam.DestroyEffect;
-				component.OnReset();
-				component.OnHitPoint(pos);
+				replacement.transform.rotation = target.rotation;
+				replacement.transform.localScale = target.localScale;
+				tree.NeedDestroy = mDestroyParam.DestroyEffect;
+				tree.OnReset();
+				tree.OnHitPoint(pos);
 			}
-			EffectController component2 = gameObject.GetComponent<EffectController>();
-			if (component2 != null)
+			EffectController effect = replacement.GetComponent<EffectController>();
+			if (effect != null)
 			{
-				component2.autoRemove = mDestroyParam.DestroyEffect;
-				component2.Play();
+				effect.autoRemove = mDestroyParam.DestroyEffect;
+				effect.Play();
 			}
 			if (mPlayerCrashSE)
 			{
 				mPlayerCrashSE = false;
 			}
-			SoundManager.Instance.PlayObjDestroy(mDestroyParam.type, isTrigger, transform.position);
+			SoundManager.Instance.PlayObjDestroy(mDestroyParam.type, isTrigger, target.position);
 		}
-		Object.Destroy(transform.gameObject);
+		Object.Destroy(target.gameObject);
 	}
 
 	protected virtual void OnTriggerEnter(Collider collision)
 	{
 		if (!(mDestroyParam == null))
 		{
-			GameObject gameObject = collision.gameObject;
+			GameObject other = collision.gameObject;
 			mPlayerCrashSE = false;
 			if (NeedPlaySound(mDestroyParam.type))
 			{
 				Transform parent;
 				// Walks up the hierarchy so a collider on any child of the main player's tank
 				// counts.
-				for (parent = gameObject.transform; parent != null; parent = parent.parent)
+				for (parent = other.transform; parent != null; parent = parent.parent)
 				{
-					PlayerController component = parent.GetComponent<PlayerController>();
-					if (component != null && component.isMainRole)
+					PlayerController player = parent.GetComponent<PlayerController>();
+					if (player != null && player.isMainRole)
 					{
 						mPlayerCrashSE = true;
 						break;
 					}
 				}
 			}
-			Vector3 position = gameObject.transform.position;
+			Vector3 position = other.transform.position;
 			OnHitPoint(position, true);
 		}
 	}
