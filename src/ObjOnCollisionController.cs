@@ -16,8 +16,8 @@ public class ObjOnCollisionController : MonoBehaviour
 		{
 			// The target rotation points forward straight up with its up vector away from the hit,
 			// so the object tips over away from the impact.
-			Quaternion quaternion = Quaternion.LookRotation(Vector3.up, mFallDownDirection);
-			base.transform.rotation = Quaternion.Slerp(base.transform.rotation, quaternion, mAcceleratedSpeed * Time.deltaTime);
+			Quaternion targetRotation = Quaternion.LookRotation(Vector3.up, mFallDownDirection);
+			base.transform.rotation = Quaternion.Slerp(base.transform.rotation, targetRotation, mAcceleratedSpeed * Time.deltaTime);
 			// Stops once it has turned more than 85 degrees from its upright forward, then
 			// freezes, spawns dust and is removed 4 seconds later.
 			if (Vector3.Angle(mCollierDirection, base.transform.forward) > 85f)
@@ -25,10 +25,10 @@ public class ObjOnCollisionController : MonoBehaviour
 				bFallDown = false;
 				base.gameObject.isStatic = true;
 				Invoke("DestroyObjectEx", 4f);
-				GameObject gameObject = PoolManager.Instance.SpawnObject(PoolObjectType.TreeDownEffect);
-				gameObject.transform.position = base.transform.position + base.transform.up * 10f;
-				EffectController component = gameObject.GetComponent<EffectController>();
-				component.Play();
+				GameObject dust = PoolManager.Instance.SpawnObject(PoolObjectType.TreeDownEffect);
+				dust.transform.position = base.transform.position + base.transform.up * 10f;
+				EffectController effect = dust.GetComponent<EffectController>();
+				effect.Play();
 			}
 			// The Slerp factor grows by 0.02 each frame, so the fall speeds up the longer it
 			// lasts.
@@ -48,8 +48,8 @@ public class ObjOnCollisionController : MonoBehaviour
 
 	private void OnTriggerEnter(Collider collision)
 	{
-		GameObject gameObject = collision.gameObject;
-		Vector3 position = gameObject.transform.position;
+		GameObject other = collision.gameObject;
+		Vector3 position = other.transform.position;
 		position.y = base.transform.position.y;
 		mFallDownDirection = base.transform.position - position;
 		mCollierDirection = base.transform.forward;
