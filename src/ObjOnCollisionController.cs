@@ -64,11 +64,9 @@ public class ObjOnCollisionController : MonoBehaviour
 
 	private void DestroyCollider()
 	{
-		Collider[] componentsInChildren = base.gameObject.GetComponentsInChildren<Collider>();
-		Collider[] array = componentsInChildren;
-		foreach (Collider obj in array)
+		foreach (Collider col in base.gameObject.GetComponentsInChildren<Collider>())
 		{
-			Object.Destroy(obj);
+			Object.Destroy(col);
 		}
 	}
 }
