@@ -63,24 +63,24 @@ public class MaterialAnimtion : MonoBehaviour
 		{
 			if (mMat == null)
 			{
-				Renderer component = base.GetComponent<MeshRenderer>();
-				if (component == null)
+				Renderer rend = base.GetComponent<MeshRenderer>();
+				if (rend == null)
 				{
-					component = base.GetComponent<SkinnedMeshRenderer>();
+					rend = base.GetComponent<SkinnedMeshRenderer>();
 				}
 				// Unity adds " (Instance)" to cloned material names, and Contains still finds the
 				// lowercased name.
-				SetMatName(component.material.name.ToLower());
+				SetMatName(rend.material.name.ToLower());
 			}
 			// The step scales with frame time: speed 0.01 moves the offset by 1 per second.
-			float num = autoSpeed * Time.deltaTime * 100f;
+			float step = autoSpeed * Time.deltaTime * 100f;
 			if (xAnim)
 			{
-				EnableAnim(true, new Vector2(num, 0f));
+				EnableAnim(true, new Vector2(step, 0f));
 			}
 			else
 			{
-				EnableAnim(true, new Vector2(0f, num));
+				EnableAnim(true, new Vector2(0f, step));
 			}
 		}
 		if (mMat != null && bEnableAnim)
