@@ -40,8 +40,7 @@ public class MaterialAnimtion : MonoBehaviour
 		Material[] materials = base.GetComponent<Renderer>().materials;
 		if (materials.Length > 0)
 		{
-			Material[] array = materials;
-			foreach (Material material in array)
+			foreach (Material material in materials)
 			{
 				if (material.name.ToLower().Contains(MatNameLower))
 				{
