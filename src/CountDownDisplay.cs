@@ -130,25 +130,25 @@ public class CountDownDisplay : DynamicComponent {
 				}
 				// Clamped to the int range so Convert.ToInt32 does not overflow; e.g. 125.4 gives
 				// 2 minutes 5 seconds.
-				float num = Mathf.Clamp(remainTimeInSec, -2.1474836E+09f, 2.1474836E+09f);
-				int num2 = Convert.ToInt32(num) / 60;
-				int num3 = Convert.ToInt32(num) % 60;
+				float totalSeconds = Mathf.Clamp(remainTimeInSec, -2.1474836E+09f, 2.1474836E+09f);
+				int minutes = Convert.ToInt32(totalSeconds) / 60;
+				int seconds = Convert.ToInt32(totalSeconds) % 60;
 				string result = DisplayFormat;
 				if (DisplayFormat.IndexOf("{mm}") != -1)
 				{
-					result = result.Replace("{mm}", num2.ToString("00"));
+					result = result.Replace("{mm}", minutes.ToString("00"));
 				}
 				else if (DisplayFormat.IndexOf("{m}") != -1)
 				{
-					result = result.Replace("{m}", num2.ToString("0"));
+					result = result.Replace("{m}", minutes.ToString("0"));
 				}
 				if (DisplayFormat.IndexOf("{ss}") != -1)
 				{
-					result = result.Replace("{ss}", num3.ToString("00"));
+					result = result.Replace("{ss}", seconds.ToString("00"));
 				}
 				else if (DisplayFormat.IndexOf("{s}") != -1)
 				{
-					result = result.Replace("{s}", num3.ToString("0"));
+					result = result.Replace("{s}", seconds.ToString("0"));
 				}
 				return result;
 			}
