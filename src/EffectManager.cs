@@ -21,12 +21,12 @@ public class EffectManager : MonoBehaviour
     /// </summary>
     public void ShowTextEffect(string image ,string text , Color color )
 	{
-		GameObject obj =  null  ;
-		if (obj  == null)
+		GameObject effectObj =  null  ;
+		if (effectObj  == null)
 		{
-			obj = GameObject.Instantiate(PrefabPool.instance.GetPrefabByKeyName("CommonUI/CommonEffect") as GameObject) as GameObject ;
+			effectObj = GameObject.Instantiate(PrefabPool.instance.GetPrefabByKeyName("CommonUI/CommonEffect") as GameObject) as GameObject ;
 		}
-		GameUtil.RefreshShader(obj);
+		GameUtil.RefreshShader(effectObj);
 		string className = "TextEffectLogic" ;
 		object component = null;
 		// The type is taken from AssemblyManager when possible, otherwise the component is added
@@ -34,28 +34,28 @@ public class EffectManager : MonoBehaviour
 		mTextEffect =  AssemblyManager.Instance.GetClassTypeByName(className);
 		if (mTextEffect != null)
 		{
-			component = obj.AddComponent(mTextEffect) ;
+			component = effectObj.AddComponent(mTextEffect) ;
 		}
 		else
 		{
-			component = obj.AddComponent(className) ;
+			component = effectObj.AddComponent(className) ;
 		}
 		
 		if(component == null)
 		{
-			component = obj.GetComponent(className) ;
+			component = effectObj.GetComponent(className) ;
 		}
 		
 		// Setup methods are invoked by name, so the component's methods must be public instance
 		// methods with exactly these names and parameter lists.
 		mTextEffect = component.GetType() ;
-		object[] obj1 = new object[2] { image ,text };
-		mTextEffect.InvokeMember("Set" ,BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod ,null ,component ,obj1 );
-		obj1 = new object[1] {UILabel.Effect.Outline };
-		mTextEffect.InvokeMember("SetEffectType" ,BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod ,null ,component ,obj1 );
-		obj1 = new object[1] { color };
-		mTextEffect.InvokeMember("SetEffectColor" ,BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod ,null ,component ,obj1 );
-	    Dialog.ShowEffectWindow(obj ,true , DialogFadeType.FromCenter );
+		object[] args = new object[2] { image ,text };
+		mTextEffect.InvokeMember("Set" ,BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod ,null ,component ,args );
+		args = new object[1] {UILabel.Effect.Outline };
+		mTextEffect.InvokeMember("SetEffectType" ,BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod ,null ,component ,args );
+		args = new object[1] { color };
+		mTextEffect.InvokeMember("SetEffectColor" ,BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod ,null ,component ,args );
+	    Dialog.ShowEffectWindow(effectObj ,true , DialogFadeType.FromCenter );
 	}
 	
 	public void ShowValueChangeEffect(int oldVal , int newVal , string desc )
@@ -73,10 +73,10 @@ public class EffectManager : MonoBehaviour
         {
             return;
         }
-		int num = newVal - oldVal;
-		string symbol =  num <= 0 ? string.Empty : "+" ;
+		int delta = newVal - oldVal;
+		string symbol =  delta <= 0 ? string.Empty : "+" ;
 
-		desc = desc + symbol + num.ToString() ;
+		desc = desc + symbol + delta.ToString() ;
 		ShowTextEffect(string.Empty, desc, color);
 	}
 
@@ -117,8 +117,8 @@ public class EffectManager : MonoBehaviour
 		}
 		
 		mTankLvEffect = component.GetType() ;
-		object[] obj = new object[2] { before ,after };
-		mTankLvEffect.InvokeMember("Set" ,BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod ,null ,component ,obj);
+		object[] args = new object[2] { before ,after };
+		mTankLvEffect.InvokeMember("Set" ,BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod ,null ,component ,args);
 
         AudioManager.instance.Play("Common/Upgrade", false);
 		Dialog.ShowEffectWindow(mTankLvEffectObject ,true , DialogFadeType.FromCenter );
@@ -166,8 +166,8 @@ public class EffectManager : MonoBehaviour
 		}
 		
 		mEnergyEffect = component.GetType() ;
-		object[] obj = new object[1] { energy };
-		mEnergyEffect.InvokeMember("Set" ,BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod ,null ,component ,obj);
+		object[] args = new object[1] { energy };
+		mEnergyEffect.InvokeMember("Set" ,BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod ,null ,component ,args);
 
 		Dialog.ShowEffectWindow(mEnergyEffectObject ,true , DialogFadeType.FromCenter );
 	}
@@ -176,32 +176,32 @@ public class EffectManager : MonoBehaviour
     /// </summary>
     public void ShowFightingEffct()
     {
-        GameObject obj = null;
-        if (obj == null)
+        GameObject effectObj = null;
+        if (effectObj == null)
         {
-            obj = GameObject.Instantiate(PrefabPool.instance.GetPrefabByKeyName("CommonUI/FightingEffect") as GameObject) as GameObject;
+            effectObj = GameObject.Instantiate(PrefabPool.instance.GetPrefabByKeyName("CommonUI/FightingEffect") as GameObject) as GameObject;
         }
-        GameUtil.RefreshShader(obj);
+        GameUtil.RefreshShader(effectObj);
         string className = "TextEffectLogic";
         object component = null;
         mTextEffect = AssemblyManager.Instance.GetClassTypeByName(className);
         if (mTextEffect != null)
         {
-            component = obj.AddComponent(mTextEffect);
+            component = effectObj.AddComponent(mTextEffect);
         }
         else
         {
-            component = obj.AddComponent(className);
+            component = effectObj.AddComponent(className);
         }
 
         if (component == null)
         {
-            component = obj.GetComponent(className);
+            component = effectObj.GetComponent(className);
         }
 
         mTextEffect = component.GetType();
-        object[] obj1 = new object[2] { "Tank/Fighting", string.Empty };
-        mTextEffect.InvokeMember("Set", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, component, obj1);
-        Dialog.ShowEffectWindow(obj, true, DialogFadeType.FromCenter);
+        object[] args = new object[2] { "Tank/Fighting", string.Empty };
+        mTextEffect.InvokeMember("Set", BindingFlags.Public | BindingFlags.Instance | BindingFlags.InvokeMethod, null, component, args);
+        Dialog.ShowEffectWindow(effectObj, true, DialogFadeType.FromCenter);
     }
 }
