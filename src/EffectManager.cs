@@ -21,11 +21,7 @@ public class EffectManager : MonoBehaviour
     /// </summary>
     public void ShowTextEffect(string image ,string text , Color color )
 	{
-		GameObject effectObj =  null  ;
-		if (effectObj  == null)
-		{
-			effectObj = GameObject.Instantiate(PrefabPool.instance.GetPrefabByKeyName("CommonUI/CommonEffect") as GameObject) as GameObject ;
-		}
+		GameObject effectObj = GameObject.Instantiate(PrefabPool.instance.GetPrefabByKeyName("CommonUI/CommonEffect") as GameObject) as GameObject ;
 		GameUtil.RefreshShader(effectObj);
 		string className = "TextEffectLogic" ;
 		object component = null;
@@ -176,11 +172,7 @@ public class EffectManager : MonoBehaviour
     /// </summary>
     public void ShowFightingEffct()
     {
-        GameObject effectObj = null;
-        if (effectObj == null)
-        {
-            effectObj = GameObject.Instantiate(PrefabPool.instance.GetPrefabByKeyName("CommonUI/FightingEffect") as GameObject) as GameObject;
-        }
+        GameObject effectObj = GameObject.Instantiate(PrefabPool.instance.GetPrefabByKeyName("CommonUI/FightingEffect") as GameObject) as GameObject;
         GameUtil.RefreshShader(effectObj);
         string className = "TextEffectLogic";
         object component = null;
