@@ -49,8 +49,8 @@ public class BattleUISetupItem : MonoBehaviour
     public Vector3 RestrictPos(Vector2 pos)
     {
         // The first step clamps to the screen, 0..width and 0..height.
-        pos.x = ((pos.x >= 0f) ? ((pos.x <= (float)Screen.width) ? pos.x : ((float)Screen.width)) : 0f);
-        pos.y = ((pos.y >= 0f) ? ((pos.y <= (float)Screen.height) ? pos.y : ((float)Screen.height)) : 0f);
+        pos.x = ((pos.x >= 0f) ? ((pos.x <= Screen.width) ? pos.x : (Screen.width)) : 0f);
+        pos.y = ((pos.y >= 0f) ? ((pos.y <= Screen.height) ? pos.y : (Screen.height)) : 0f);
         Vector3 restricted = Vector3.zero;
         switch (this.area)
         {
@@ -61,36 +61,36 @@ public class BattleUISetupItem : MonoBehaviour
             case ScreenArea.Left:
                 // Half-screen areas then clamp to the middle line; with width 1280, Left caps x at
                 // 640.
-                restricted.x = ((pos.x <= (float)Screen.width * 0.5f) ? pos.x : ((float)Screen.width * 0.5f));
+                restricted.x = ((pos.x <= Screen.width * 0.5f) ? pos.x : (Screen.width * 0.5f));
                 restricted.y = pos.y;
                 break;
             case ScreenArea.Right:
-                restricted.x = ((pos.x >= (float)Screen.width * 0.5f) ? pos.x : ((float)Screen.width * 0.5f));
+                restricted.x = ((pos.x >= Screen.width * 0.5f) ? pos.x : (Screen.width * 0.5f));
                 restricted.y = pos.y;
                 break;
             case ScreenArea.Top:
                 restricted.x = pos.x;
-                restricted.y = ((pos.y >= (float)Screen.height * 0.5f) ? pos.y : ((float)Screen.height * 0.5f));
+                restricted.y = ((pos.y >= Screen.height * 0.5f) ? pos.y : (Screen.height * 0.5f));
                 break;
             case ScreenArea.Bottom:
                 restricted.x = pos.x;
-                restricted.y = ((pos.y <= (float)Screen.height * 0.5f) ? pos.y : ((float)Screen.height * 0.5f));
+                restricted.y = ((pos.y <= Screen.height * 0.5f) ? pos.y : (Screen.height * 0.5f));
                 break;
             case ScreenArea.TopLeft:
-                restricted.x = ((pos.x <= (float)Screen.width * 0.5f) ? pos.x : ((float)Screen.width * 0.5f));
-                restricted.y = ((pos.y >= (float)Screen.height * 0.5f) ? pos.y : ((float)Screen.height * 0.5f));
+                restricted.x = ((pos.x <= Screen.width * 0.5f) ? pos.x : (Screen.width * 0.5f));
+                restricted.y = ((pos.y >= Screen.height * 0.5f) ? pos.y : (Screen.height * 0.5f));
                 break;
             case ScreenArea.TopRight:
-                restricted.x = ((pos.x >= (float)Screen.width * 0.5f) ? pos.x : ((float)Screen.width * 0.5f));
-                restricted.y = ((pos.y >= (float)Screen.height * 0.5f) ? pos.y : ((float)Screen.height * 0.5f));
+                restricted.x = ((pos.x >= Screen.width * 0.5f) ? pos.x : (Screen.width * 0.5f));
+                restricted.y = ((pos.y >= Screen.height * 0.5f) ? pos.y : (Screen.height * 0.5f));
                 break;
             case ScreenArea.BottomLeft:
-                restricted.x = ((pos.x <= (float)Screen.width * 0.5f) ? pos.x : ((float)Screen.width * 0.5f));
-                restricted.y = ((pos.y <= (float)Screen.height * 0.5f) ? pos.y : ((float)Screen.height * 0.5f));
+                restricted.x = ((pos.x <= Screen.width * 0.5f) ? pos.x : (Screen.width * 0.5f));
+                restricted.y = ((pos.y <= Screen.height * 0.5f) ? pos.y : (Screen.height * 0.5f));
                 break;
             case ScreenArea.BottomRight:
-                restricted.x = ((pos.x >= (float)Screen.width * 0.5f) ? pos.x : ((float)Screen.width * 0.5f));
-                restricted.y = ((pos.y <= (float)Screen.height * 0.5f) ? pos.y : ((float)Screen.height * 0.5f));
+                restricted.x = ((pos.x >= Screen.width * 0.5f) ? pos.x : (Screen.width * 0.5f));
+                restricted.y = ((pos.y <= Screen.height * 0.5f) ? pos.y : (Screen.height * 0.5f));
                 break;
         }
         // Any unlisted area value returns (0,0,0).
