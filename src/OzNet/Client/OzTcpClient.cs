@@ -115,7 +115,7 @@ namespace OzNet.Client
         public virtual bool isNetworkSlow()
         {
             // Slow means over 3 s one way, or no pong for over 8 s.
-            return getLatency() > 3.0f || Time.realtimeSinceStartup - m_fLastPongTime > 8.0f;
+            return getLatency() > NETWORK_SLOW_THRESHOLD || Time.realtimeSinceStartup - m_fLastPongTime > 8.0f;
         }
 
         public virtual float getLatency()
