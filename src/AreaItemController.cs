@@ -78,9 +78,9 @@ public class AreaItemController : MonoBehaviour
 
     private void SetAreaItem(UILabel itemText, uint areaID, string areaName, uint state)
     {
-        // State 1, 2 and 3 each get a tag and a colour; any other state shows just the id and name
-        // in white.
-        if (state == 1u)
+        // AREA_FULL, AREA_NEW and AREA_CLOSE each get a tag and a colour; any other state shows
+        // just the id and name in white.
+        if (state == GameUtil.AREA_FULL)
         {
             itemText.text = string.Format("{0}{1}  {2}  {3}", new object[]
             {
@@ -91,7 +91,7 @@ public class AreaItemController : MonoBehaviour
             });
             itemText.color = new Color(0.99607843f, 0.40392157f, 0.11764706f);
         }
-        else if (state == 2u)
+        else if (state == GameUtil.AREA_NEW)
         {
             itemText.text = string.Format("{0}{1}  {2}  {3}", new object[]
             {
@@ -102,7 +102,7 @@ public class AreaItemController : MonoBehaviour
             });
             itemText.color = new Color(0.5411765f, 0.8901961f, 0.7647059f);
         }
-        else if (state == 3u)
+        else if (state == GameUtil.AREA_CLOSE)
         {
             itemText.text = string.Format("{0}{1}  {2}  {3}", new object[]
             {
