@@ -82,35 +82,17 @@ public class AreaItemController : MonoBehaviour
         // just the id and name in white.
         if (state == GameUtil.AREA_FULL)
         {
-            itemText.text = string.Format("{0}{1}  {2}  {3}", new object[]
-            {
-                areaID,
-                "服",
-                areaName,
-                "爆满"
-            });
+            itemText.text = string.Format("{0}{1}  {2}  {3}", areaID, "服", areaName, "爆满");
             itemText.color = new Color(0.99607843f, 0.40392157f, 0.11764706f);
         }
         else if (state == GameUtil.AREA_NEW)
         {
-            itemText.text = string.Format("{0}{1}  {2}  {3}", new object[]
-            {
-                areaID,
-                "服",
-                areaName,
-                "新区"
-            });
+            itemText.text = string.Format("{0}{1}  {2}  {3}", areaID, "服", areaName, "新区");
             itemText.color = new Color(0.5411765f, 0.8901961f, 0.7647059f);
         }
         else if (state == GameUtil.AREA_CLOSE)
         {
-            itemText.text = string.Format("{0}{1}  {2}  {3}", new object[]
-            {
-                areaID,
-                "服",
-                areaName,
-                "维护"
-            });
+            itemText.text = string.Format("{0}{1}  {2}  {3}", areaID, "服", areaName, "维护");
             itemText.color = new Color(0.38431373f, 0.68235296f, 0.9254902f);
         }
         else
