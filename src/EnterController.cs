@@ -10,7 +10,7 @@ public class EnterController : LoginPanelAnim
     private Transform btnEnter;
 
     /// <summary>
-    /// A server under maintenance (state 3) shows the tag in place of its name.
+    /// A server under maintenance (GameUtil.AREA_CLOSE) shows the tag in place of its name.
     /// </summary>
     protected override void OnShow()
     {
@@ -18,7 +18,7 @@ public class EnterController : LoginPanelAnim
         if (GameSceneManager.instance.selectedAreaInfo != null)
         {
             ClientAreaInfo selectedAreaInfo = GameSceneManager.instance.selectedAreaInfo;
-            if (selectedAreaInfo.state == 3u)
+            if (selectedAreaInfo.state == GameUtil.AREA_CLOSE)
             {
                 this.areaText.text = string.Format("{0}{1} {2}", selectedAreaInfo.areaid, "服", "维护");
             }
