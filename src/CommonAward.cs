@@ -165,14 +165,14 @@ public class CommonAward : MonoBehaviour
         ItemIcon.spriteName = string.Empty;
         switch (item.Item)
         {
-            case 1:
+            case CommonAwardType.Gold:
                 ItemIcon.atlas = ProtypePool.instance.GetAtlas(ProtypePool.AtlasType.IconAtlas);
                 ItemNum.text = "+" + item.Num;
                 ItemIcon.spriteName = "BigIcon/GoldIcon";
                 ItemIcon.MakePixelPerfect();
                 ItemIcon.color = Color.white;
                 break;
-            case 3:
+            case CommonAwardType.Coin:
                 ItemIcon.atlas = ProtypePool.instance.GetAtlas(ProtypePool.AtlasType.IconAtlas);
                 ItemNum.text = "+" + item.Num;
                 ItemIcon.spriteName = "BigIcon/CoinIcon";
@@ -180,14 +180,14 @@ public class CommonAward : MonoBehaviour
                 ItemIcon.color = Color.white;
                 mAudioKey = "Common/GreatReward";
                 break;
-            case 2:
+            case CommonAwardType.Score:
                 ItemIcon.atlas = ProtypePool.instance.GetAtlas(ProtypePool.AtlasType.IconAtlas);
                 ItemNum.text = "+" + item.Num;
                 ItemIcon.spriteName = "BigIcon/ScoreIcon";
                 ItemIcon.MakePixelPerfect();
                 ItemIcon.color = Color.white;
                 break;
-            case 4:
+            case CommonAwardType.Coat:
                 {
                     var info = DataConfigProxy.instance.GetInstance("Coats", item.Id);
                     // Coat ids up to 28 are looked up in the first coat atlas, and higher ids in
@@ -209,7 +209,7 @@ public class CommonAward : MonoBehaviour
                     ItemIcon.color = Color.white;
                     break;
                 }
-            case 5:
+            case CommonAwardType.Sign:
                 {
                     ItemIcon.atlas = ProtypePool.instance.GetAtlas(ProtypePool.AtlasType.CoatAtlas);
                     var info = DataConfigProxy.instance.GetInstance("Signs", item.Id);
@@ -220,21 +220,21 @@ public class CommonAward : MonoBehaviour
                     ItemIcon.color = Color.white;
                     break;
                 }
-            case 6:
+            case CommonAwardType.Tank:
                 ItemIcon.atlas = ProtypePool.instance.GetAtlas(ProtypePool.AtlasType.IconAtlas);
                 ItemIcon.spriteName = "Icon/Tank_" + item.Id;
                 ItemIcon.MakePixelPerfect();
                 ItemNum.text = "+" + item.Num;
                 ItemIcon.color = Color.white;
                 break;
-            case 7:
+            case CommonAwardType.Energy:
                 ItemIcon.atlas = ProtypePool.instance.GetAtlas(ProtypePool.AtlasType.IconAtlas);
                 ItemNum.text = "+" + item.Num;
                 ItemIcon.spriteName = "Icon/EnergyIcon";
                 ItemIcon.MakePixelPerfect();
                 ItemIcon.color = Color.white;
                 break;
-            case 8:
+            case CommonAwardType.Materials:
                 {
                     ItemIcon.atlas = ProtypePool.instance.GetAtlas(ProtypePool.AtlasType.IconAtlas);
                     ItemNum.text = "+" + item.Num;
@@ -243,8 +243,8 @@ public class CommonAward : MonoBehaviour
                     {
                         string icon = DataConfigProxy.instance.Get<string>("ItemIcon", info);
                         // A consumable whose icon name contains "Coat" is redrawn as a coat:
-                        // "Coat_12" becomes type 4 with id 12. This changes the queued item
-                        // itself.
+                        // "Coat_12" becomes type CommonAwardType.Coat with id 12. This changes the
+                        // queued item itself.
                         if (icon.IndexOf("Coat") != -1)
                         {
                             int coatId = 1;
@@ -252,7 +252,7 @@ public class CommonAward : MonoBehaviour
                             // default of 1.
                             int.TryParse(icon.Replace("Coat_", string.Empty), out coatId);
 
-                            item.Item = 4;
+                            item.Item = CommonAwardType.Coat;
                             item.Id = coatId;
                             UpdateData(item);
                         }
@@ -271,15 +271,15 @@ public class CommonAward : MonoBehaviour
                     }
                     break;
                 }
-            case 9:
+            case CommonAwardType.Props:
                 {
                     ItemIcon.atlas = ProtypePool.instance.GetAtlas(ProtypePool.AtlasType.IconAtlas);
                     ItemNum.text = "+" + item.Num;
                     var info = DataConfigProxy.instance.GetInstance("ConsumeItemConfig", item.Id);
                     if (info != null)
                     {
-                        // For type 9 the sprite name gets the "Props" prefix in front of the
-                        // configured icon.
+                        // For CommonAwardType.Props the sprite name gets the "Props" prefix in
+                        // front of the configured icon.
                         ItemIcon.spriteName = string.Format("Icon/Props{0}", DataConfigProxy.instance.Get<string>("ItemIcon", info));
                         ItemIcon.MakePixelPerfect();
                         ItemIcon.color = GameUtil.TANK_LEVEL[DataConfigProxy.instance.Get<int>("ItemPriority", info)];
@@ -291,7 +291,7 @@ public class CommonAward : MonoBehaviour
                     }
                     break;
                 }
-            case 10:
+            case CommonAwardType.GuildPoint:
                 {
                     ItemIcon.atlas = ProtypePool.instance.GetAtlas(ProtypePool.AtlasType.IconAtlas);
                     ItemNum.text = "+" + item.Num;
@@ -301,7 +301,7 @@ public class CommonAward : MonoBehaviour
                     break;
                 }
 
-            case 11:
+            case CommonAwardType.GuildScore:
                 {
                     ItemIcon.atlas = ProtypePool.instance.GetAtlas(ProtypePool.AtlasType.IconAtlas);
                     ItemNum.text = "+" + item.Num;
