@@ -7,14 +7,14 @@ public class AnimationController : MonoBehaviour   {
     public float mass = 1.0F;
 
     /// <summary>
-    /// Lifts the object 3 units, puts it on layer 11 and gives every child its own collider and
-    /// rigidbody pushed out from the root, so the pieces scatter. hitPos is not read. The object is
-    /// destroyed existTime seconds later.
+    /// Lifts the object 3 units, puts it on GameUtil.LAYER_EFFECT and gives every child its own
+    /// collider and rigidbody pushed out from the root, so the pieces scatter. hitPos is not read.
+    /// The object is destroyed existTime seconds later.
     /// </summary>
     public void Play( Vector3 hitPos )
     {
         transform.gameObject.transform.position += Vector3.up * 3f;
-        GameUtil.SetLayer(gameObject, 11);
+        GameUtil.SetLayer(gameObject, GameUtil.LAYER_EFFECT);
 
 
         Transform[] childs = GetComponentsInChildren<Transform>();
