@@ -65,9 +65,9 @@ public class LegionPostItem : MonoBehaviour
                 mTank.transform.localPosition = Vector3.zero;
                 mTank.transform.localRotation = Quaternion.identity;
                 mTank.transform.localScale = Vector3.one * 1;
-                // Layer 10 makes the tank render for the post view; it is reset to 0 before the
-                // tank goes back to the pool.
-                NGUITools.SetLayer(mTank, 10);
+                // LAYER_TANK makes the tank render for the post view; it is reset to LAYER_DEFAULT
+                // before the tank goes back to the pool.
+                NGUITools.SetLayer(mTank, GameUtil.LAYER_TANK);
             }
         }
     }
@@ -76,7 +76,7 @@ public class LegionPostItem : MonoBehaviour
     {
         if (null != mTank)
         {
-            NGUITools.SetLayer(mTank, 0);
+            NGUITools.SetLayer(mTank, GameUtil.LAYER_DEFAULT);
             PoolManager.DestroyTank(mTank);
             mTank = null;
         }
