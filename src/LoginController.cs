@@ -347,7 +347,7 @@ public class LoginController : MonoBehaviour
         {
             GameObject uiGameObject = NGUITools.AddChild(uiRoot.gameObject, PrefabPool.instance.GetPrefabByKeyName("CommonUI/LoginContainer", null));
             GameUtil.RefreshShader(uiGameObject);
-            GameUtil.SetLayer(uiGameObject, 12);
+            GameUtil.SetLayer(uiGameObject, GameUtil.LAYER_UI);
             mNameInput = uiGameObject.GetComponentInChildren<UIInput>();
 
             UIPopupList[] popList = uiGameObject.GetComponentsInChildren<UIPopupList>(true);
