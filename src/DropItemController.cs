@@ -77,8 +77,8 @@ public class DropItemController : MonoBehaviour
             Vector3 item_pos = posArray[kInfo.born_place - 1];
 
             GameObject dropItem = PoolManager.Instance.CreateDropItem(kInfo.type);
-            // Layer 8 is applied to both spawn paths so drops stay on the same layer.
-            GameUtil.SetLayer(dropItem, 8);
+            // LAYER_COLLISION is applied to both spawn paths so drops stay on the same layer.
+            GameUtil.SetLayer(dropItem, GameUtil.LAYER_COLLISION);
             DropItem item = dropItem.GetComponent<DropItem>();
 
             item.StartDrop(kInfo, item_pos, OnDropItemPickup);
@@ -95,7 +95,7 @@ public class DropItemController : MonoBehaviour
         pos = GameController.instance.DecompressPos(pos);
 
         GameObject go = PoolManager.Instance.CreateDropItem(kInfo.type);
-        GameUtil.SetLayer(go, 8);
+        GameUtil.SetLayer(go, GameUtil.LAYER_COLLISION);
         DropItem drop = go.GetComponent<DropItem>();
 
         drop.StartDrop(kInfo, pos, OnDropItemPickup);
