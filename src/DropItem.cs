@@ -77,7 +77,7 @@ public class DropItem : MonoBehaviour
     {
         this.data = data;
 
-        GameUtil.SetLayer(this.gameObject, 13);
+        GameUtil.SetLayer(this.gameObject, GameUtil.LAYER_DROPITEM);
 
         this.pickupHandler = pickupCallback;
         dropDownPosition = downPos;
