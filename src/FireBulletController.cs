@@ -31,8 +31,8 @@ public class FireBulletController : MonoBehaviour
 
         RaycastHit hit;
         Vector3 forward = transform.TransformDirection(Vector3.forward);
-        // Excludes layer 13 from the raycast by inverting a single-bit mask.
-        LayerMask mask = 1 << 13;
+        // Excludes GameUtil.LAYER_DROPITEM from the raycast by inverting a single-bit mask.
+        LayerMask mask = 1 << GameUtil.LAYER_DROPITEM;
         mask = ~mask.value;
 
         GameObject hitTarget = null, orignalHitTarget = null;
