@@ -58,7 +58,7 @@ public class FireBulletController : MonoBehaviour
             hitpos = transform.position + forward * 150;        // 只要是个足够远的位置都可以
         }
 
-        // Hit side codes: 0 none, 1 rear, 2 side, 3 front.
+        // Hit side codes, as StringUtil.HIT_POSITION names them: 0 none, 1 front, 2 side, 3 rear.
         if (hitTarget == null)
         {
             hitTankPosition = 0;
@@ -97,8 +97,10 @@ public class FireBulletController : MonoBehaviour
 
                     Vector3 objCenter = player.RaycastPoint;
 
-                    // Direction from the hit point towards the tank centre; a large dot with the
-                    // tank's forward means the shot entered from ahead.
+                    // Direction from the hit point towards the tank centre. A shot into the rear
+                    // points along the tank's forward, so a dot above rightProduct gives 3 (rear);
+                    // one into the front points against it, so a dot below leftProduct gives 1
+                    // (front).
                     Vector3 objLen = (objCenter - hitpos);
                     objLen.Normalize();
                     dotProduct = Vector3.Dot(objForward, objLen);
