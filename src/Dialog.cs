@@ -280,9 +280,9 @@ public class Dialog
         if (window != null)
         {
             NGUITools.SetActive(window, true);
-            // Moves the whole window hierarchy to layer 12, the same layer used for the alert,
-            // wait and message box panels.
-            NGUITools.SetLayer(window, 12);
+            // Moves the whole window hierarchy to GameUtil.LAYER_UI, the same layer used for the
+            // alert, wait and message box panels.
+            NGUITools.SetLayer(window, GameUtil.LAYER_UI);
 
             var win = window.GetComponent<CustomWindow>();
             if (win == null)
@@ -624,13 +624,13 @@ public class Dialog
                 go.tag = "Alert";
                 go.name = "AlerPanel";
                 AlertPanel = go.gameObject;
-                AlertPanel.layer = 12;
+                AlertPanel.layer = GameUtil.LAYER_UI;
                 UIWidget tw = NGUITools.AddChild<UIWidget>(AlertPanel);
                 tw.width = 1136;
                 tw.height = 640;
                 AlertPanel = tw.gameObject;
                 AlertPanel.AddComponent<UIWidgetAdapter>();
-                AlertPanel.layer = 12;
+                AlertPanel.layer = GameUtil.LAYER_UI;
                 AlertPanel.name = "Table";
             }
             else
@@ -640,7 +640,7 @@ public class Dialog
                 tw.height = 640;
                 AlertPanel = tw.gameObject;
                 AlertPanel.AddComponent<UIWidgetAdapter>();
-                AlertPanel.layer = 12;
+                AlertPanel.layer = GameUtil.LAYER_UI;
                 AlertPanel.name = "Table";
             }
         }
@@ -666,7 +666,7 @@ public class Dialog
                 uipanel.name = "WaitPanel";
 
                 panel = uipanel.gameObject;
-                panel.layer = 12;
+                panel.layer = GameUtil.LAYER_UI;
 
                 uipanel.cachedTransform.localPosition = new UnityEngine.Vector3(0, 0, 0);
             }
@@ -740,7 +740,7 @@ public class Dialog
                 uipanel.name = "WaitPanel";
 
                 panel = uipanel.gameObject;
-                panel.layer = 12;
+                panel.layer = GameUtil.LAYER_UI;
 
                 uipanel.cachedTransform.localPosition = new UnityEngine.Vector3(0, 0, 0);
             }
@@ -983,7 +983,7 @@ public class Dialog
                     uipanel.tag = "MsgBox";
                     uipanel.name = "MsgBoxPanel";
                     MsgBoxPanel = uipanel.gameObject;
-                    MsgBoxPanel.layer = 12;
+                    MsgBoxPanel.layer = GameUtil.LAYER_UI;
                     var go = NGUITools.AddChild<UIWidget>(MsgBoxPanel);
                     go.width = 1136;
                     go.height = 640;
@@ -994,7 +994,7 @@ public class Dialog
                     table.direction = UITable.Direction.Down;
                     table.padding = new Vector2(5, 5);
                     MsgBoxPanel.name = "Table";
-                    MsgBoxPanel.layer = 12;
+                    MsgBoxPanel.layer = GameUtil.LAYER_UI;
                     // The table starts 200 units left and 260 units up from the centre of the
                     // 1136x640 area.
                     MsgBoxPanel.transform.localPosition = new Vector3(-200, 260, 0);
@@ -1013,7 +1013,7 @@ public class Dialog
                     table.direction = UITable.Direction.Down;
                     table.padding = new Vector2(5, 5);
                     MsgBoxPanel.name = "Table";
-                    MsgBoxPanel.layer = 12;
+                    MsgBoxPanel.layer = GameUtil.LAYER_UI;
                     MsgBoxPanel.transform.localPosition = new Vector3(-200, 260, 0);
                 }
             }
