@@ -41,9 +41,9 @@ public class NewPlayerGuideLoginc : MonoBehaviour
             int iTempStep = 0;
             foreach (Transform trans in TipObject)
             {
-                // Layer 14 is the layer the guide renders on; the completion handler resets it to
-                // 0.
-                NGUITools.SetLayer(trans.gameObject, 14);
+                // GameUtil.LAYER_GUIDE is the layer the guide renders on; the completion handler
+                // resets it to LAYER_DEFAULT.
+                NGUITools.SetLayer(trans.gameObject, GameUtil.LAYER_GUIDE);
                 // Only objects not already under the guide parent record their old parent.
                 // mOriginPrarent is then indexed by TipObject position, so that only lines up when
                 // every object was moved.
@@ -89,7 +89,7 @@ public class NewPlayerGuideLoginc : MonoBehaviour
             }
             foreach (Transform trans in TipObject)
             {
-                NGUITools.SetLayer(trans.gameObject, 0);
+                NGUITools.SetLayer(trans.gameObject, GameUtil.LAYER_DEFAULT);
                 tTransform = mOriginPrarent[iTempStep];
                 if (trans.parent != tTransform)
                 {
