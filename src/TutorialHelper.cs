@@ -7,7 +7,7 @@ public class TutorialHelper
         Camera[] cameas = GameObject.FindObjectsOfType<Camera>();
 		foreach (Camera cam in cameas)
 		{
-			if(cam.gameObject.layer == 12)
+			if(cam.gameObject.layer == GameUtil.LAYER_UI)
 			{
 				continue;;
 			}
