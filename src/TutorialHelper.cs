@@ -9,7 +9,7 @@ public class TutorialHelper
 		{
 			if(cam.gameObject.layer == GameUtil.LAYER_UI)
 			{
-				continue;;
+				continue;
 			}
 			if(cam.tag == GameUtil.TAG_MAIN_CAMERA)
 			{
