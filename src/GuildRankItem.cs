@@ -30,7 +30,7 @@ public class GuildRankItem : GridItem
 		ViewManager.instance.iSubView = 1;             //查看类型为行会 
 
 		// 切換界面
-		Notice.OnSwitchToView.Fire(21);
+		Notice.OnSwitchToView.Fire(ViewManager.LEGION_DETAIL_VIEW);
 	}
     
 	public override void SetData(object data)
