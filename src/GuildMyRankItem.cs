@@ -41,15 +41,15 @@ public class GuildMyRankItem : MonoBehaviour
 
 	#region tools
 	/// <summary>
-	/// View 12 is the guild screen; the fire is skipped when already there so the view is not
-	/// switched onto itself.
+	/// ViewManager.LEGION_VIEW is the guild screen; the fire is skipped when already there so the
+	/// view is not switched onto itself.
 	/// </summary>
 	public void OnClickGuildButton()
 	{
 		// 上次不是到行会界面，这次就跳转到行会界面
-		if(ViewManager.instance.ViewState != 12)
+		if(ViewManager.instance.ViewState != ViewManager.LEGION_VIEW)
 		{
-			Notice.OnSwitchToView.Fire(12);
+			Notice.OnSwitchToView.Fire(ViewManager.LEGION_VIEW);
 		}
 
 		AudioManager.instance.Play("Common/Click", false);
