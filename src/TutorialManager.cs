@@ -557,9 +557,9 @@ public class TutorialManager : MonoBehaviour
     /// </summary>
     public void TutorialToChangeName()
     {
-        // Outside view state 1 the main scene is loaded; otherwise the server is asked about the
-        // rename cost.
-        if (ViewManager.instance.ViewState != 1)
+        // Outside ViewManager.MAIN_VIEW the main scene is loaded; otherwise the server is asked
+        // about the rename cost.
+        if (ViewManager.instance.ViewState != ViewManager.MAIN_VIEW)
         {
             LoadingScene.Instance.LoadLevel(GameUtil.SCENE_MAIN, true);
         }
