@@ -62,9 +62,10 @@ public class GuideCommon
     public static readonly int NewPlayerTankType = 3;
 
     /// <summary>
-    /// Must equal the highest step id, GUIDE_END_MSG = 26, if steps are added.
+    /// Must equal the highest step id, now GUIDE_END_MSG, if steps are added. GUIDE_END_MSG is
+    /// declared above, so it is initialised first.
     /// </summary>
-    public static int MAX_STEP = 26;
+    public static int MAX_STEP = GUIDE_END_MSG;
 
     /// <summary>
     /// Mutable shared state tracking tutorial progress; 0 means no step.
