@@ -332,12 +332,12 @@ namespace ProtoBuf.Net
             m_kSendHead.HostId = 0;
             m_kSendHead.MsgId = iMsgId;
             byte[] bData = BitConverter.GetBytes(m_kSendHead.DogHead);
-            buf.Write(bData, 0, 2); // write the dog flag
+            buf.Write(bData, 0, MsgHead.DogHeadSize); // write the dog flag
             long iPos2 = buf.Position;
             bData = BitConverter.GetBytes(m_kSendHead.Length);
-            buf.Write(bData, 0, 2); // write the length
+            buf.Write(bData, 0, MsgHead.LengthSize); // write the length
             bData = BitConverter.GetBytes(m_kSendHead.HostId);
-            buf.Write(bData, 0, 4); // write the host id
+            buf.Write(bData, 0, MsgHead.HostIdSize); // write the host id
             bData = BitConverter.GetBytes(m_kSendHead.MsgId);
             buf.Write(bData, 0, 4); // write the message id
             ProtoWriter kWriter = new ProtoWriter(buf, RuntimeTypeModel.Default, null);
@@ -350,7 +350,7 @@ namespace ProtoBuf.Net
             bData = BitConverter.GetBytes(iMsgLen);
             long iPos3 = buf.Position;
             buf.Position = iPos2;
-            buf.Write(bData, 0, 2);
+            buf.Write(bData, 0, MsgHead.LengthSize);
             buf.Position = iPos3;
             m_iSendMsg++;
 
