@@ -167,7 +167,7 @@ public static class GameUtil
     public static int TANK_MAX_STRE = 8;
 
     //双倍奖励时间 晚上七点到晚上八点
-    public static int DOUBLE_TIME = LAYER_INFO;
+    public static int DOUBLE_TIME = 19;
 
     //坦克等级文字颜色
     public static readonly Color[] TANK_LEVEL = new Color[] { new Color(255 / 255f, 255 / 255f, 255 / 255f),     //D级
