@@ -286,9 +286,9 @@ public static class GameUtil
 
     public static string NumberFormat(int digital)
     {
-        // The index is clamped to 0..10, because LAYER_TANK holds 10. StringUtil.NUMBER_STR must
-        // therefore have at least 11 entries.
-        return StringUtil.NUMBER_STR[Mathf.Clamp(digital, 0, LAYER_TANK)];
+        // The index is clamped to the indices of StringUtil.NUMBER_STR, 0..10, so a negative
+        // number shows as "0" and one above 10 as "10".
+        return StringUtil.NUMBER_STR[Mathf.Clamp(digital, 0, StringUtil.NUMBER_STR.Length - 1)];
     }
 
     public static string FormatSecond(float second)
