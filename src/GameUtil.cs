@@ -167,7 +167,7 @@ public static class GameUtil
     public static int TANK_MAX_STRE = 8;
 
     //双倍奖励时间 晚上七点到晚上八点
-    public static int DOUBLE_TIME = LAYER_INFO;
+    public static int DOUBLE_TIME = 19;
 
     //坦克等级文字颜色
     public static readonly Color[] TANK_LEVEL = new Color[] { new Color(255 / 255f, 255 / 255f, 255 / 255f),     //D级
@@ -286,9 +286,9 @@ public static class GameUtil
 
     public static string NumberFormat(int digital)
     {
-        // The index is clamped to 0..10, because LAYER_TANK holds 10. StringUtil.NUMBER_STR must
-        // therefore have at least 11 entries.
-        return StringUtil.NUMBER_STR[Mathf.Clamp(digital, 0, LAYER_TANK)];
+        // The index is clamped to the indices of StringUtil.NUMBER_STR, 0..10, so a negative
+        // number shows as "0" and one above 10 as "10".
+        return StringUtil.NUMBER_STR[Mathf.Clamp(digital, 0, StringUtil.NUMBER_STR.Length - 1)];
     }
 
     public static string FormatSecond(float second)

@@ -7,9 +7,9 @@ public class TutorialHelper
         Camera[] cameas = GameObject.FindObjectsOfType<Camera>();
 		foreach (Camera cam in cameas)
 		{
-			if(cam.gameObject.layer == 12)
+			if(cam.gameObject.layer == GameUtil.LAYER_UI)
 			{
-				continue;;
+				continue;
 			}
 			if(cam.tag == GameUtil.TAG_MAIN_CAMERA)
 			{
