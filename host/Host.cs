@@ -1,7 +1,7 @@
 // The engine's part, and no more: the folders the engine stand-in uses, the scenes (a scene that has a
 // view "Scenes/<name>" under data/Resources gets that view, and the views in Scenes/<name>/ as its other
-// root objects, when it loads; the program starts by loading
-// the login scene), the frame loop (about 30 frames a second) and the typed commands:
+// root objects, when it loads; the program starts by loading the login scene), the frame loop (about 30
+// frames a second) and the typed commands:
 //   click <path>          a click on the object at that path (e.g. UI Root/LoginRoot/mEnter/Button)
 //   type <path> <text>    the text typed into the input at that path ("" for none)
 //   screen                the active UI: each object with its labels' text and sprites' names; then
