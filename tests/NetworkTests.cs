@@ -103,6 +103,18 @@ public class NetworkTests : EngineTest
         Assert.True(Pump(() => events.Count > 0, () => client.Update(0)));
         Assert.Equal(new[] { false }, events);
         Assert.False(client.isConnected);
+
+        // a connect result that comes after Close is caught, not thrown on the socket's thread
+        var late = new LateConnector();
+        late.Connect("127.0.0.1", port);
+        late.Close();
+        late.Finish();
+    }
+
+    class LateConnector : Connector
+    {
+        public LateConnector() : base(new MsgRouter()) { }
+        public void Finish() => OnConnect(null);
     }
 
     [Fact]

@@ -279,7 +279,7 @@ namespace ProtoBuf.Net
                 m_kSock.EndConnect(iar);
                 bSuccess = true;
             }
-            catch (SocketException e)
+            catch (Exception e)
             {
                 bSuccess = false;
                 m_kErrLogs.WriteOne(string.Format("Network, on connect err:{0}", e.ToString()));
