@@ -1075,7 +1075,7 @@ public class SoundManager : MonoBehaviour
     public static void Init()
     {
         // The manager is looked up first as a root object named _Sound_, then created from
-        // Resources/Prefabs/Sound, and finally as a bare object.
+        // Resources/Prefabs/Sound, and finally as a new object holding only the manager.
         if (mIns == null)
         {
             GameObject obj = GameObject.Find("/_Sound_");
@@ -1090,7 +1090,7 @@ public class SoundManager : MonoBehaviour
 
                 if (prefab == null)
                 {
-                    obj = new GameObject("_Sound_");
+                    obj = new GameObject("_Sound_", typeof(SoundManager));
                 }
             }
             mIns = obj.GetComponent<SoundManager>();
@@ -2749,10 +2749,12 @@ public class SoundManager : MonoBehaviour
         {
             isLoading = true;
             AssetBundle assetBundle = assetBundles[name];
-            // isLoading stays true if the stored bundle is null, so later PlayMusic calls return
-            // early.
+            // A bundle that failed to load is stored as null: it is dropped so a later PlayMusic
+            // loads it again, and the load ends.
             if (assetBundle == null)
             {
+                assetBundles.Remove(name);
+                isLoading = false;
                 yield break;
             }
 

@@ -110,6 +110,8 @@ public class AudioTests : EngineTest
         sound.PlayOutFire();
         Assert.Equal("outFireSpeech_cn", My[6].clip.name);
 
+        sound.PlayMusic("none"); // no such bundle: the load ends, and the next track plays
+        Assert.True(Pump(() => !sound.isPlaying));
         sound.PlayMusic("bgm");
         Assert.True(Pump(() => My[0].isPlaying));
         sound.StopMusic(1f);
