@@ -109,12 +109,12 @@ public class MailContentItem : MonoBehaviour {
 
 		Header.text = mailData.label;
 
-		// The time is seconds since 1970-01-01 plus a fixed 8-hour offset, then converted with
-		// ToLocalTime. For example, 0 seconds becomes 1970-01-01 08:00 before that conversion.
+		// The time is seconds since 1970-01-01 plus a fixed 8-hour offset, shown as UTC+8 wall-clock
+		// time like TimerTicker.Now. For example, 0 seconds shows 1970-01-01 08:00.
 		System.DateTime dtStart = new System.DateTime(1970, 1, 1);
 		System.DateTime dt = dtStart.AddHours(8);
 		dt = dt.AddSeconds(mailData.time);
-		TextTime.text = dt.ToLocalTime().ToString();
+		TextTime.text = dt.ToString();
 		Description.text = mailData.text;
 		
 		if(AwardItems == null)

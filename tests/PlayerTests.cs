@@ -288,11 +288,17 @@ public class PlayerTests : HostTest
         mails.Set(list);
         Assert.True(host.WaitFor(() => host.Screen().Contains("Num label=\"+2\""), 5), host.Screen());
         Assert.Contains("Icon sprite=\"Icon/Item31\"", host.Screen());
-        // hide and show keep the latest list
+        // hide and show keep the latest list; its times show as UTC+8 on a device in any zone
+        string zone = Environment.GetEnvironmentVariable("TZ");
+        Environment.SetEnvironmentVariable("TZ", "Asia/Shanghai");
+        TimeZoneInfo.ClearCachedData();
         mails.gameObject.SetActive(false);
         mails.gameObject.SetActive(true);
         host.Frame();
+        Environment.SetEnvironmentVariable("TZ", zone);
+        TimeZoneInfo.ClearCachedData();
         Assert.Equal("CBA", header(1) + header(2) + header(3));
+        Assert.Equal(new DateTime(1970, 1, 1, 8, 1, 40).ToString(), Host.Find("MailSystemDialog(Clone)/List/MailItem_03/Time").GetComponent<UILabel>().text);
         Assert.Null(Host.Find("MailSystemDialog(Clone)/List/MailItem_02/Recieve"));
     }
 }
