@@ -700,8 +700,8 @@ public class FileTools
     public static string GetFileNameNoExtension(string filePath)
     {
         System.IO.FileInfo fileInfo = new System.IO.FileInfo(filePath);
-        // Cuts at the first dot, so a.b.txt gives a, not a.b.
-        return fileInfo.Name.Split('.')[0];
+        // Cuts at the last dot, so a.b.txt gives a.b.
+        return System.IO.Path.GetFileNameWithoutExtension(fileInfo.Name);
     }
 
     /// <summary>
