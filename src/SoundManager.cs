@@ -2768,6 +2768,8 @@ public class SoundManager : MonoBehaviour
             AudioClip clip = r.asset as AudioClip;
             if (clip != null)
             {
+                // A new track ends the fade-out of the one before, which would stop it too.
+                fadeout = Fadeout.none;
                 mMusicAudio.clip = clip;
                 mMusicAudio.volume = musicVolume;
                 mMusicAudio.Play();

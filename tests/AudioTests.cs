@@ -119,6 +119,15 @@ public class AudioTests : EngineTest
         Assert.InRange(My[0].volume, 0.1f, 0.9f);
         Seconds(0.55f);
         Assert.False(sound.isPlaying);
+
+        sound.PlayMusic("bgm");
+        Assert.True(Pump(() => My[0].isPlaying));
+        AudioClip faded = My[0].clip;
+        sound.StopMusic(3f);
+        sound.PlayMusic("bgm"); // the next track, started while the last fades out, plays on
+        Assert.True(Pump(() => My[0].clip != faded));
+        Seconds(3.1f);
+        Assert.True(My[0].isPlaying);
     }
 
     [Fact]
