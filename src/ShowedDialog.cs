@@ -157,8 +157,14 @@ public class ShowedDialog : MonoBehaviour
 
         if (cacheObject != null)
         {
-            // Stops the pending timer so OnFadeComplete can't call Close a second time.
+            // Stops the pending timer so OnFadeComplete can't call Close a second time, and a shift
+            // still under way, so a pooled notice doesn't carry it into its next use.
             iTween.Stop(cacheObject);
+            TweenPosition vTween = cacheObject.GetComponent<TweenPosition>();
+            if (vTween != null)
+            {
+                vTween.enabled = false;
+            }
 
             if (needDestroy == true)
             {
@@ -215,7 +221,8 @@ public class ShowedDialog : MonoBehaviour
     }
 
     /// <summary>
-    /// Tweens by the offset over 0.1 s from the current spot, counting each shift toward MaxTime.
+    /// Tweens by the offset over 0.1 s from the current spot, or from the end of a shift still
+    /// under way, counting each shift toward MaxTime.
     /// </summary>
     public void PositionAdd(Vector3 postion)
     {
@@ -223,7 +230,8 @@ public class ShowedDialog : MonoBehaviour
         {
             return;
         }
-        Vector3 vDestPotision = mTrans.localPosition;
+        TweenPosition vShift = cacheObject.GetComponent<TweenPosition>();
+        Vector3 vDestPotision = (vShift != null && vShift.enabled) ? vShift.to : mTrans.localPosition;
         vDestPotision += postion;
         TweenPosition vTween=TweenPosition.Begin(cacheObject,0.1f,vDestPotision);
 

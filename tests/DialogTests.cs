@@ -86,10 +86,16 @@ public class DialogTests : ViewTest
         EngineLoop.RunFrame();
         Assert.Equal(new[] { "t1", "t2", "t3" }, Host.Find("AlerPanel/Table").GetComponentsInChildren<UILabel>().Select(l => l.text));
         Assert.False(first.activeSelf); // the oldest ended, kept by the pool
+        Frames(0.2f); // the shifts, all made in one frame, end 50 apart
+        float[] y = Host.Find("AlerPanel/Table").GetComponentsInChildren<ShowedDialog>().Select(d => d.transform.localPosition.y).ToArray();
+        Assert.Equal(new[] { y[2] + 100, y[2] + 50, y[2] }, y);
 
         Dialog.Alert("t4", Color.white, AlertType.BUTTOM);
         Assert.True(first.activeSelf);
         Assert.Equal("t4", first.GetComponentInChildren<UILabel>().text);
+        float bottom = first.transform.localPosition.y;
+        Frames(0.2f); // no shift left over from its last use
+        Assert.Equal(bottom, first.transform.localPosition.y);
         Frames(3.1f);
         Assert.Empty(Host.Find("AlerPanel/Table").GetComponentsInChildren<UILabel>());
     }
